@@ -1,0 +1,11 @@
+namespace Orientation
+{
+    class OrientationList : SelectableListBase
+    {
+        public OrientationList()
+        {
+            // Fixed two-entry list; index 0 is Vertical and index 1 is Horizontal.
+            Items = new string[] { "Vertical", "Horizontal" };
+        }
+    }
+}

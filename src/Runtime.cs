@@ -1,0 +1,9 @@
+using System; using System.Collections.Generic; using System.Linq; using System.Text; namespace ZenlaDor { partial class Runtime {    public static SortedDictionary<long, dynamic> distanceToPoint(dynamic point, List<dynamic> points, int type)          {            SortedDictionary<long, dynamic> pointIdOrders = new SortedDictionary<long, dynamic>();
+            // Any type other than 1 reads pos_x/pos_y instead of X/Y. Differences are truncated to
+            // int before squaring.
+            int xDistance;            int yDistance;            long orderToAccesspoint;
+            // Equal squared distances are bumped upward to the next free key, so each point keeps
+            // an entry. For example, two points at 25 get keys 25 and 26, and the later one sorts
+            // after the earlier. Keys are squared distances because squaring keeps the same order
+            // as true distance.
+            foreach (dynamic pointIds in points)            {                xDistance = 0;                yDistance = 0;                if (type == 1)                {                    xDistance = (int) ((int) ((dynamic) pointIds.X - (dynamic) point.X));                    yDistance = (int) ((int) ((dynamic) pointIds.Y - (dynamic) point.Y));                }                else                {                    xDistance = (int) ((int) ((dynamic) pointIds.pos_x - (dynamic) point.pos_x));                    yDistance = (int) ((int) ((dynamic) pointIds.pos_y - (dynamic) point.pos_y));                }                orderToAccesspoint = (long) (xDistance * xDistance + yDistance * yDistance);                while (pointIdOrders.ContainsKey(orderToAccesspoint))                {                    ++orderToAccesspoint;                }                pointIdOrders.Add(orderToAccesspoint, pointIds);            }            return pointIdOrders;        }}}
