@@ -17,7 +17,6 @@ using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 
 using Apitron.PDF.Rasterizer;
-using System.Data.SQLite;
 using C1.Win.C1Report;
 using C1.Win.C1Chart;
 using log4net;

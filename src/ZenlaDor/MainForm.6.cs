@@ -14,7 +14,6 @@ using System.Security.Cryptography.X509Certificates;
 using ZenlaDor.Properties;
 using ZenlaDor.Helper;
 using ZenlaDor.Dialogs;
-using System.Data.SQLite;
 using Dynamic.CallSites;
 using App.Logging;
 using App.Support;
