@@ -15,13 +15,16 @@ namespace ZenlaDor.APPDSTableAdapters
 
         internal static SqliteConnection Open()
         {
-            bool fresh = !File.Exists(FilePath);
-            if (fresh)
+            string seedSql = null;
+            if (!File.Exists(FilePath))
+            {
+                seedSql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "catalogue.sql"));
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
+            }
             SqliteConnection connection = new SqliteConnection("Data Source=" + FilePath);
             connection.Open();
-            if (fresh)
-                using (SqliteCommand command = new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "catalogue.sql")), connection))
+            if (seedSql != null)
+                using (SqliteCommand command = new SqliteCommand(seedSql, connection))
                     command.ExecuteNonQuery();
             return connection;
         }
