@@ -14,12 +14,8 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1Input;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1Command;
-using C1.Win.C1FlexGrid;
 
-using Apitron.PDF.Rasterizer;
 using System.Data.SQLite;
-using C1.Win.C1Report;
-using C1.Win.C1Chart;
 using log4net;
 using System.Reflection;
 using Newtonsoft.Json;

@@ -18,6 +18,9 @@ using System.Data.SQLite;
 using Dynamic.CallSites;
 using App.Logging;
 using App.Support;
+using System.Collections;
+using RestSharp;
+using ZenlaDor.locaction_api;
 
 
 namespace ZenlaDor
@@ -409,6 +412,24 @@ namespace ZenlaDor
 
         #region Constructor
 
+        private static readonly ILog log = LogConfigurator.CreateLogger(typeof(MainForm));
+        public static string key = "ZenlaDor gate credentials";
+        private ProjectDataSet projectData;
+        private PropagationConfiguraitonForm PropConfigDlg;
+        private System.ComponentModel.BackgroundWorker pollWorker;
+        private System.ComponentModel.IContainer components;
+        private bool hasUnsavedChanges;
+        private string filePath;
+        private bool FileSave;
+        private ExtBitmap.BlurType blurType;
+
+        private delegate void AccessPointsHandler(ArrayList wtp_list, ProjectDataSet.GaldaviaGateRow fg);
+        private delegate void RogueLocationsHandler(List<RogueLocation> list, ProjectDataSet.GaldaviaGateRow fg);
+        private delegate void SurveyImportHandler(IRestResponse<List<ZenlaDor.rest_system_api.wlap>> response);
+        private delegate void SetControlsEnabledHandler(bool enabled);
+        private delegate void SetBusyHandler(bool force_refresh);
+        private delegate void SetItemEnabledHandler(bool enabled);
+
         public MainForm(string filename)
         {
             AppInitializer.Initialize();
@@ -422,6 +443,7 @@ namespace ZenlaDor
             FileSave = false;
 
             projectData = CallSiteHost.Project;
+            PropConfigDlg = new PropagationConfiguraitonForm();
 
             InitializeComponent();
 

@@ -10,9 +10,6 @@ using Microsoft.Win32;
 using System.Diagnostics;
 
 using C1.Win.C1Ribbon;
-using C1.Win.C1Chart;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1Report;
 using C1.Win.C1Input;
 using C1.Win.C1Command;
 

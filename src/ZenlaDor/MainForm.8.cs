@@ -18,7 +18,7 @@ namespace ZenlaDor
 	{
 		private void SetProjectConfig(string name, Object val)
 		{
-			var configs = projectData.ProjectConfig.Where(r => r.key == name);
+			var configs = projectData.ProjectConfig.Where(r => r.name == name);
 			if (configs.Count() == 0)
 			{
 				projectData.ProjectConfig.AddProjectConfigRow(name, val);
@@ -32,7 +32,7 @@ namespace ZenlaDor
 
 		private String GetProjectConfig(string key)
 		{
-			var configs = CallSiteHost.Project.ProjectConfig.Where(r => r.key == key);
+			var configs = CallSiteHost.Project.ProjectConfig.Where(r => r.name == key);
 			String val = null;
 			if (configs.Count() != 0)
 			{
@@ -214,7 +214,7 @@ namespace ZenlaDor
 							}
 							if (FloorPage.Parent == null) DockTabs.TabPages.Add(FloorPage);
 							if (DisplayPage.Parent == null) DockTabs.TabPages.Add(DisplayPage);
-							if (SurveyPage.Parent == null) SurveyDockTab.TabPages.Add(SurveyPage);
+							if (propertyTab.Parent == null) SurveyDockTab.TabPages.Add(propertyTab);
 							if (LogPage.Parent == null) SideDockTabs.TabPages.Add(LogPage);
 							if (logPage.Parent == null) SideDockTabs.TabPages.Add(logPage);
 					}
@@ -496,6 +496,88 @@ namespace ZenlaDor
 					}
 				}
 			}
+		}
+
+		private void SaveProjectEvent(object sender, EventArgs e)
+		{
+			if (filePath == "")
+				saveProjectAsMenuButton_Click(sender, e);
+			else
+				SaveProject(filePath);
+		}
+
+		private void saveProjectMenuButton_Click(object sender, EventArgs e)
+		{
+			SaveProjectEvent(sender, e);
+		}
+
+		private void saveProjectAsMenuButton_Click(object sender, EventArgs e)
+		{
+			var dlg = new SaveFileDialog { Filter = "Planner project (*.planner)|*.planner", DefaultExt = "planner" };
+			if (dlg.ShowDialog(this) == DialogResult.OK)
+				SaveProject(dlg.FileName);
+		}
+
+		private void openProjectMenuButton_Click(object sender, EventArgs e)
+		{
+			if (CheckNSaveProject() == DialogResult.Cancel)
+				return;
+			var dlg = new OpenFileDialog { Filter = "Planner project (*.planner)|*.planner|All files (*.*)|*.*" };
+			if (dlg.ShowDialog(this) == DialogResult.OK)
+				LoadProject(dlg.FileName);
+		}
+
+		private void closeProjectMenuButton_Click(object sender, EventArgs e)
+		{
+			if (CheckNSaveProject() != DialogResult.Cancel)
+				CloseProject();
+		}
+
+		private void btnExitApp_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void btnExport_Click(object sender, EventArgs e)
+		{
+			var dlg = new SaveFileDialog { Filter = "PNG image (*.png)|*.png", DefaultExt = "png" };
+			if (dlg.ShowDialog(this) != DialogResult.OK)
+				return;
+			using (var bmp = new Bitmap(displayPanel.Width, displayPanel.Height))
+			{
+				displayPanel.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+				bmp.Save(dlg.FileName, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			log.Info("Floor view exported to " + dlg.FileName);
+		}
+
+		private void aboutButton_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(this, Text, "About " + LicenseMgr.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void licenseManagementButton_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(this, String.Format("{0}\nPro: {1}\nSite survey: {2}\nLocation service: {3}\nAccess point limit: {4}\nCamera limit: {5}",
+				LicenseMgr.ProductName, LicenseMgr.IsProVersion, LicenseMgr.SiteSurveyEnabled, LicenseMgr.LocationServiceEnabled, LicenseMgr.APLimit, LicenseMgr.CameraLimit),
+				"License Management", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void OpenWebsite(object sender, EventArgs e)
+		{
+			try { System.Diagnostics.Process.Start(Program.website_url); }
+			catch (Exception ex) { log.Error("Could not open " + Program.website_url + ": " + ex.Message); }
+		}
+
+
+		private void LoadProjectv1(String path)
+		{
+			MessageBox.Show("conversion of project file v1 not supported");
+		}
+
+		private void LoadProjectv2_zip(String path)
+		{
+			MessageBox.Show("conversion of project file v2 not supported");
 		}
 
 		private void LoadProjectv0(String path)

@@ -3,8 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1Chart;
 using C1.C1Report;
 using C1.Win.C1Ribbon;
 
@@ -292,7 +290,7 @@ namespace ZenlaDor
             // 
             this.HelpButton.Name = "autoFitButton";
             this.HelpButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("autoFitButton.SmallImage")));
-            this.HelpButton.Click += new System.EventHandler(this.autoFitButton_Click);
+            this.HelpButton.Click += new System.EventHandler(this.zoomFitButton_Click);
 
             // 
             // zoomTextLabel
@@ -431,7 +429,7 @@ namespace ZenlaDor
             // 
             this.UndoListItem.Items.Add(this.RedoButton);
             this.UndoListItem.Name = "rlitemUserGuide";
-            this.UndoListItem.Click += new System.EventHandler(this.userGuideButton_Click);
+            this.UndoListItem.Click += new System.EventHandler(this.OpenWebsite);
             //
             // rbtnUserGuideRight
             //
@@ -444,7 +442,7 @@ namespace ZenlaDor
             this.RedoListItem.Items.Add(this.CutButton);
             this.RedoListItem.Name = "rlitemQuickStartGuide";
             this.RedoListItem.Visible = false;
-            this.RedoListItem.Click += new System.EventHandler(this.quickStartGuideButton_Click);
+            this.RedoListItem.Click += new System.EventHandler(this.OpenWebsite);
             //
             // rbtnQuickStartGuideRight
             //
@@ -456,7 +454,7 @@ namespace ZenlaDor
             // 
             this.CopyListItem.Items.Add(this.PasteButton);
             this.CopyListItem.Name = "rlitemReleaseNotes";
-            this.CopyListItem.Click += new System.EventHandler(this.releaseNotesButton_Click);
+            this.CopyListItem.Click += new System.EventHandler(this.OpenWebsite);
             //
             // rbtnReleaseNotesRight
             //
@@ -468,7 +466,7 @@ namespace ZenlaDor
             // 
             this.PasteListItem.Items.Add(this.DeleteButton);
             this.PasteListItem.Name = "rlitemSupportForum";
-            this.PasteListItem.Click += new System.EventHandler(this.supportForumButton_Click);
+            this.PasteListItem.Click += new System.EventHandler(this.OpenWebsite);
             //
             // rbtnSupportForumRight
             //
@@ -742,7 +740,7 @@ namespace ZenlaDor
             this.ViewResetButton.Name = "editAccessPointGalleryButton";
             this.ViewResetButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("editAccessPointGalleryButton.SmallImage")));
             this.ViewResetButton.Text = "Edit Device";
-            this.ViewResetButton.Click += new System.EventHandler(this.editAccessPointGalleryButton_Click);
+            this.ViewResetButton.Click += new System.EventHandler(this.apEditButton_Click);
 
             //
             // apTypeComboBox
@@ -1279,7 +1277,7 @@ namespace ZenlaDor
             this.ScanSplitButton.Name = "liveRogueLabelsButton";
             this.ScanSplitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueLabelsButton.SmallImage")));
             this.ScanSplitButton.Text = "Labels";
-            this.ScanSplitButton.Click += new System.EventHandler(this.liveRogueLabelsButton_Click);
+            this.ScanSplitButton.Click += new System.EventHandler(this.ssidButton_Click);
             // 
             // liveRogueNameButton
             // 
@@ -1362,7 +1360,7 @@ namespace ZenlaDor
             this.ViewReportsButton.Name = "ViewReportsButton";
             this.ViewReportsButton.Text = "Project Deployment Plan";
             this.ViewReportsButton.ToolTip = "<b>Click to generate reports</b>";
-            this.ViewReportsButton.Click += new System.EventHandler(this.ViewReportsButton_Click);
+            this.ViewReportsButton.Click += new System.EventHandler(this.reportButton_Click);
             // 
             // displayRibbonTab
             // 
@@ -1440,7 +1438,7 @@ namespace ZenlaDor
             this.ShowGridToggle.Text = "2.4 GHz";
             this.ShowGridToggle.ToggleGroupName = "Frequency";
             this.ShowGridToggle.ToolTip = "<b>Show coverage for 2.4 Ghz radio</b>";
-            this.ShowGridToggle.PressedChanged += new System.EventHandler(this.frequency24Button_PressedChanged);
+            this.ShowGridToggle.PressedChanged += new System.EventHandler(this.ribbonGallery2_SelectedItemChanged);
             // 
             // frequency50Button
             // 
@@ -1621,21 +1619,21 @@ namespace ZenlaDor
             this.ThresholdEnabledCheck.Name = "toolboxDisplayCheckBox1";
             this.ThresholdEnabledCheck.Text = "Icon and Text";
             this.ThresholdEnabledCheck.ToolTip = "<b>Click to show Icon and Text </b>";
-            this.ThresholdEnabledCheck.Click += new System.EventHandler(this.CheckDubplicate);
+            this.ThresholdEnabledCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
             // 
             // toolboxDisplayCheckBox2
             // 
             this.ThresholdAutoCheck.Name = "toolboxDisplayCheckBox2";
             this.ThresholdAutoCheck.Text = "Icon only";
             this.ThresholdAutoCheck.ToolTip = "<b>Show Icon only</b>";
-            this.ThresholdAutoCheck.Click += new System.EventHandler(this.CheckDubplicate);
+            this.ThresholdAutoCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
             // 
             // toolboxDisplayCheckBox3
             // 
             this.ThresholdShowCheck.Name = "toolboxDisplayCheckBox3";
             this.ThresholdShowCheck.Text = "Text only";
             this.ThresholdShowCheck.ToolTip = "<b>Show Text only</b>";
-            this.ThresholdShowCheck.Click += new System.EventHandler(this.CheckDubplicate);
+            this.ThresholdShowCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
 
             // 
             // floatingWindowGroup
@@ -1944,7 +1942,7 @@ namespace ZenlaDor
             this.projectView.ParentForm = null;
             this.projectView.Size = new System.Drawing.Size(329, 356);
             this.projectView.TabIndex = 0;
-            this.projectView.DoubleClickOnFloor += new ProjectWindow.DoubleClickOnFloorHandler(this.FloorListWindow_DoubleClicked);
+            this.projectView.DoubleClickOnFloor += new ProjectWindow.DoubleClickOnFloorHandler(this.SwitchToResultMatrix);
             // 
             // floorTab
             // 
@@ -2152,5 +2150,224 @@ namespace ZenlaDor
             this.ResumeLayout(false);
             this.PerformLayout();
         }   
+
+        private C1.Win.C1Ribbon.C1StatusBar statusBar;
+        private C1.Win.C1Ribbon.RibbonButton SurveyStopButton;
+        private UiAppenders.RibbonStatusAppender statusListener;
+        private C1.Win.C1Ribbon.RibbonButton HelpButton;
+        internal C1.Win.C1Ribbon.RibbonLabel zoomTextLabel;
+        internal C1.Win.C1Ribbon.RibbonTrackBar zoomTrackBar;
+        private C1.Win.C1Ribbon.RibbonSeparator ZoomSeparator;
+        private C1.Win.C1Ribbon.C1Ribbon MainRibbon;
+        private C1.Win.C1Ribbon.RibbonApplicationMenu AppMenu;
+        private C1.Win.C1Ribbon.RibbonButton OpenButton;
+        private C1.Win.C1Ribbon.RibbonButton btnNewProject;
+        private C1.Win.C1Ribbon.RibbonButton SaveAsButton;
+        private C1.Win.C1Ribbon.RibbonSeparator FileSeparator;
+        private C1.Win.C1Ribbon.RibbonButton PrintButton;
+        private C1.Win.C1Ribbon.RibbonButton PrintPreviewButton;
+        private C1.Win.C1Ribbon.RibbonButton ExitButton;
+        private C1.Win.C1Ribbon.RibbonSeparator ExitSeparator;
+        private C1.Win.C1Ribbon.RibbonButton UndoButton;
+        private C1.Win.C1Ribbon.RibbonListItem UndoListItem;
+        private C1.Win.C1Ribbon.RibbonButton RedoButton;
+        private C1.Win.C1Ribbon.RibbonListItem RedoListItem;
+        private C1.Win.C1Ribbon.RibbonButton CutButton;
+        private C1.Win.C1Ribbon.RibbonListItem CopyListItem;
+        private C1.Win.C1Ribbon.RibbonButton PasteButton;
+        private C1.Win.C1Ribbon.RibbonListItem PasteListItem;
+        private C1.Win.C1Ribbon.RibbonButton DeleteButton;
+        private C1.Win.C1Ribbon.RibbonListItem SelectListItem;
+        private C1.Win.C1Ribbon.RibbonSeparator EditSeparator;
+        private C1.Win.C1Ribbon.RibbonListItem ZoomListItem;
+        private C1.Win.C1Ribbon.RibbonButton FitButton;
+        private C1.Win.C1Ribbon.RibbonListItem RogueModeItem;
+        private C1.Win.C1Ribbon.RibbonButton RogueHelpButton;
+        private C1.Win.C1Ribbon.RibbonListItem SnapModeItem;
+        private C1.Win.C1Ribbon.RibbonButton SnapSettingsButton;
+        private C1.Win.C1Ribbon.RibbonBottomToolBar BottomToolBar;
+        private C1.Win.C1Ribbon.RibbonConfigToolBar QuickAccessConfig;
+        private C1.Win.C1Ribbon.RibbonQat QuickAccessToolbar;
+        private C1.Win.C1Ribbon.RibbonTab HomeTab;
+        private C1.Win.C1Ribbon.RibbonGroup FloorGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox FloorCombo;
+        private C1.Win.C1Ribbon.RibbonButton AddFloorButton;
+        private C1.Win.C1Ribbon.RibbonGroup RogueOptionsGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox RogueEnabledCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox RogueAutoCheck;
+        private C1.Win.C1Ribbon.RibbonTab RogueTab;
+        private C1.Win.C1Ribbon.RibbonGroup RogueGroup;
+        private C1.Win.C1Ribbon.RibbonGallery RogueGallery;
+        private C1.Win.C1Ribbon.RibbonButton RogueStopButton;
+        private C1.Win.C1Ribbon.RibbonSplitButton RogueSplitButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueShowToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueLockToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueHideToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueAlertToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueTrackToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueMuteToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueFilterToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton RogueNotifyToggle;
+        private C1.Win.C1Ribbon.RibbonTab ViewTab;
+        private C1.Win.C1Ribbon.RibbonGroup ViewGroup;
+        private C1.Win.C1Ribbon.RibbonGallery ViewGallery;
+        private C1.Win.C1Ribbon.RibbonButton ViewResetButton;
+        private C1.Win.C1Ribbon.RibbonComboBox labelApType;
+        private C1.Win.C1Ribbon.RibbonSplitButton LiveSplitButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton LiveShowToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton LiveLockToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton LiveHideToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton DirectionButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton LiveTrackToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ChannelButton;
+        private C1.Win.C1Ribbon.RibbonGroup ScaleGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox ApplicationCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox DeviceCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox GridCombo;
+        private C1.Win.C1Ribbon.RibbonButton ScaleApplyButton;
+        private C1.Win.C1Ribbon.RibbonCheckBox AutoLoadCheck;
+        private C1.Win.C1Ribbon.RibbonGroup GridGroup;
+        private C1.Win.C1Ribbon.RibbonButton GridSnapButton;
+        private C1.Win.C1Ribbon.RibbonGroup ChannelSettingsGroup;
+        private C1.Win.C1Ribbon.RibbonButton ChannelApplyButton;
+        internal C1.Win.C1Ribbon.RibbonGroup WifiAPChannelGroup;
+        private C1.Win.C1Ribbon.RibbonTab AnalysisTab;
+        private C1.Win.C1Ribbon.RibbonGroup AnalysisGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox ChannelWidthCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox TxPowerCombo;
+        private C1.Win.C1Ribbon.RibbonButton ExportReportButton;
+        private C1.Win.C1Ribbon.RibbonButton ImportButton;
+        private C1.Win.C1Ribbon.RibbonButton RefreshButton;
+        private C1.Win.C1Ribbon.RibbonButton ClearButton;
+        private C1.Win.C1Ribbon.RibbonButton HelpLinkButton;
+        private C1.Win.C1Ribbon.RibbonGroup ChannelGroup;
+        internal C1.Win.C1Ribbon.RibbonComboBox ssidBox;
+        private C1.Win.C1Ribbon.RibbonComboBox channelBox;
+        private C1.Win.C1Ribbon.RibbonComboBox macBox;
+        private C1.Win.C1Ribbon.RibbonSplitButton SurveySplitButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton surveyPointNameButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton SurveyShowToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton SurveyClearToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton SurveyRecordToggle;
+        private C1.Win.C1Ribbon.RibbonGroup ExtraGroup;
+        private C1.Win.C1Ribbon.RibbonButton ExportCsvButton;
+        private C1.Win.C1Ribbon.RibbonButton selectNoneButton;
+        private C1.Win.C1Ribbon.RibbonButton PrintLayoutButton;
+        private C1.Win.C1Ribbon.RibbonTab ChannelTab;
+        private C1.Win.C1Ribbon.RibbonGroup PlaybackGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox PlaybackSpeedCombo;
+        private C1.Win.C1Ribbon.RibbonButton PlayButton;
+        private C1.Win.C1Ribbon.RibbonButton PauseButton;
+        private C1.Win.C1Ribbon.RibbonButton StepForwardButton;
+        private C1.Win.C1Ribbon.RibbonButton StepBackButton;
+        private C1.Win.C1Ribbon.RibbonButton RewindButton;
+        private C1.Win.C1Ribbon.RibbonButton FastForwardButton;
+        private C1.Win.C1Ribbon.RibbonButton SurveyStartButton;
+        private C1.Win.C1Ribbon.RibbonGroup AutoGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox SnapToWallsCheck;
+        private C1.Win.C1Ribbon.RibbonSplitButton ExportSplitButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowMarkersToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowPathsToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowPointsToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowNoiseToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowSignalToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowNamesToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowRssiToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowChannelToggle;
+        private C1.Win.C1Ribbon.RibbonGroup SnapGroup;
+        private C1.Win.C1Ribbon.RibbonButton ThresholdResetButton;
+        private C1.Win.C1Ribbon.RibbonCheckBox LogEnabledCheck;
+        private C1.Win.C1Ribbon.RibbonSplitButton ScanSplitButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowGuidesToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveRogueMacButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowRangeToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ScanToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton SurveyPauseToggle;
+        private C1.Win.C1Ribbon.RibbonGroup ExportGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox AutoSaveCheck;
+        internal C1.Win.C1Ribbon.RibbonGroup LiveAPChannelGroup;
+        private C1.Win.C1Ribbon.RibbonTab ToolsTab;
+        private C1.Win.C1Ribbon.RibbonGroup ReplayGroup;
+        private C1.Win.C1Ribbon.RibbonButton ViewReportsButton;
+        private C1.Win.C1Ribbon.RibbonTab SettingsTab;
+        private C1.Win.C1Ribbon.RibbonGroup SettingsGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox RegulatoryDomainCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox CountryCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox BandCombo;
+        private C1.Win.C1Ribbon.RibbonGroup ModeGroup;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowGridToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowLabelsToggle;
+        private C1.Win.C1Ribbon.RibbonGroup OverlayGroup;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowHeatmapToggle;
+        private C1.Win.C1Ribbon.RibbonSeparator OverlaySeparator;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowWallsToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowAntennasToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton ShowCoverageToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton LiveScanToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton FilterInvertToggle;
+        private C1.Win.C1Ribbon.RibbonGroup LegendGroup;
+        private C1.Win.C1Ribbon.RibbonGallery LegendGallery;
+        private C1.Win.C1Ribbon.RibbonCheckBox AutoScaleCheck;
+        private C1.Win.C1Ribbon.RibbonComboBox LiveBandCombo;
+        private C1.Win.C1Ribbon.RibbonGroup ToolsGroup;
+        private C1.Win.C1Ribbon.RibbonComboBox ToolCombo;
+        private C1.Win.C1Ribbon.RibbonButton ToolApplyButton;
+        private C1.Win.C1Ribbon.RibbonButton ToolResetButton;
+        private C1.Win.C1Ribbon.RibbonComboBox SignalLevelCombo;
+        private C1.Win.C1Ribbon.RibbonGroup ThresholdGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdEnabledCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdAutoCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdShowCheck;
+        private C1.Win.C1Ribbon.RibbonGroup FilterGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox floatingWindowCheckBox;
+        private C1.Win.C1Ribbon.RibbonGroup LiveOptionsGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox LiveAutoCheck;
+        private C1.Win.C1Ribbon.RibbonTab ReportTab;
+        private C1.Win.C1Ribbon.RibbonGroup ReportGroup;
+        private C1.Win.C1Ribbon.RibbonButton PreviewReportButton;
+        private C1.Win.C1Ribbon.RibbonButton PrintReportButton;
+        private C1.Win.C1Ribbon.RibbonButton RogueScanButton;
+        private C1.Win.C1Ribbon.RibbonGroup ProjectGroup;
+        private C1.Win.C1Ribbon.RibbonButton dbgRegistrationButton;
+        private C1.Win.C1Ribbon.RibbonButton OpenProjectButton;
+        private C1.Win.C1Ribbon.RibbonButton LiveScanButton;
+        private C1.Win.C1Ribbon.RibbonGroup DataGroup;
+        private C1.Win.C1Ribbon.RibbonButton ImportDataButton;
+        private C1.Win.C1Ribbon.RibbonButton ExportDataButton;
+        private C1.Win.C1Ribbon.RibbonGroup WindowGroup;
+        private C1.Win.C1Ribbon.RibbonButton ShowProjectButton;
+        private C1.Win.C1Ribbon.RibbonButton ShowFloorButton;
+        private C1.Win.C1Ribbon.RibbonButton SurveyResetButton;
+        private C1.Win.C1Ribbon.RibbonNumericBox MinRssiBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox MaxRssiBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox MaxSnrBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox NoiseFloorBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox MinSnrBox;
+        private C1.Win.C1Ribbon.RibbonGroup LoggingGroup;
+        private C1.Win.C1Ribbon.RibbonButton ZoomFitButton;
+        private C1.Win.C1Ribbon.RibbonButton ScanNowButton;
+        private C1.Win.C1Ribbon.RibbonGroup SurveyGroup;
+        private C1.Win.C1Ribbon.RibbonButton StartSurveyButton;
+        private C1.Win.C1Ribbon.RibbonButton ThresholdApplyButton;
+        private C1.Win.C1Ribbon.RibbonCheckBox GridVisibleCheck;
+        private C1.Win.C1Ribbon.RibbonTopToolBar TopToolBar;
+        private C1.Win.C1Ribbon.RibbonButton RunScanButton;
+        private C1.Win.C1Ribbon.RibbonButton StopScanButton;
+        private C1.Win.C1Command.C1CommandDock LeftDock;
+        private C1.Win.C1Command.C1DockingTab DockTabs;
+        private C1.Win.C1Command.C1DockingTabPage FloorPage;
+        private ProjectWindow projectView;
+        private C1.Win.C1Command.C1DockingTabPage DisplayPage;
+        private FloorWindow floorView;
+        private C1.Win.C1Command.C1DockingTab SurveyDockTab;
+        private C1.Win.C1Command.C1DockingTabPage propertyTab;
+        private PropertyGridHost.CameraPropertyGrid activeSurvey;
+        private C1.Win.C1Command.C1CommandDock BottomDock;
+        private C1.Win.C1Command.C1DockingTab SideDockTabs;
+        private C1.Win.C1Command.C1DockingTabPage LogPage;
+        private LogWindow logView;
+        private C1.Win.C1Command.C1DockingTabPage logPage;
+        private RogueWindow rogueView;
+        private DisplayPannel displayPanel;
     }
 }

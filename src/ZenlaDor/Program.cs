@@ -36,6 +36,7 @@ namespace ZenlaDor
                     catch (Exception) { }
                 }
 
+                if (args.Length > 0 && !Uri.IsWellFormedUriString(args[0], UriKind.Absolute)) args[0] = new Uri(Path.GetFullPath(args[0])).AbsoluteUri;
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location));
 
                 LogHelper.InitializeLog();
