@@ -69,7 +69,7 @@ namespace ZenlaDor
         private void ssidButton_Click(object sender, EventArgs e)
         {
             ShowRangeToggle.Pressed = !ShowRangeToggle.Pressed;
-            liveAPSSIDChannelDataLabelButton.Pressed = !liveAPSSIDChannelDataLabelButton.Pressed;
+            liveRogueMacButton.Pressed = !liveRogueMacButton.Pressed;
 
             ShowGuidesToggle.Pressed = !ShowGuidesToggle.Pressed;
             ScanToggle.Pressed = !ScanToggle.Pressed;

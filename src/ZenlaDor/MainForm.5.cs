@@ -74,7 +74,7 @@ namespace ZenlaDor
         /// differ afterwards.
         /// </summary>
         private void OnToggleButtonsInverted(object sender, EventArgs e) {
-            editAnnotationButton.Pressed = !editAnnotationButton.Pressed;
+            surveyPointNameButton.Pressed = !surveyPointNameButton.Pressed;
             SurveyClearToggle.Pressed = !SurveyClearToggle.Pressed;
             SurveyShowToggle.Pressed = !SurveyShowToggle.Pressed;
             SurveyRecordToggle.Pressed = !SurveyRecordToggle.Pressed;
@@ -418,7 +418,7 @@ namespace ZenlaDor
             }
 
             displayPanel.Repaint(false);
-            ribbon1.Update();
+            MainRibbon.Update();
             log.Debug($"Display Properties: display unit changed -> {UnitSettings.Get()}");
         }
     }

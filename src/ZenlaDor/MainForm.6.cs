@@ -382,7 +382,7 @@ namespace ZenlaDor
         /// </summary>
         private void PopulateApGallery(object sender, EventArgs e)
         {
-            string str = e9AERpTala.Text;
+            string str = labelApType.Text;
 
             ViewGallery.Items.Clear();
 
@@ -392,7 +392,7 @@ namespace ZenlaDor
                     continue;
                 Bitmap pic = LoadScaledThumbnail(row.picture);
                 RibbonGalleryItem item = new RibbonGalleryItem(row.name, pic);
-                // Prefix match against the text of e9AERpTala, case-sensitive. When the filter is
+                // Prefix match against the text of labelApType, case-sensitive. When the filter is
                 // exactly the base series name, the three sub-series prefixes checked below are
                 // hidden, so only the base series shows.
                 if (row.name.StartsWith(str))

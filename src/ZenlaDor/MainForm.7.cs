@@ -19,6 +19,8 @@ using ManagedWifi;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 
 using Dynamic.CallSites;
 
@@ -101,18 +103,18 @@ namespace ZenlaDor
             if (RogueEnabledCheck.Checked)
                 Properties.Settings.Default.FloorPlan_Setting = 0;
 
-            vendorGalleryItem.Items.Add("FortiAP");
-            vendorGalleryItem.Items.Add("FortiAP-S");
-            vendorGalleryItem.Items.Add("FortiAP-U");
-            vendorGalleryItem.Items.Add("FortiAP-C");
-            vendorGalleryItem.Items.Add("FortiWifi");
-            vendorGalleryItem.Items.Add("MeruAP");
+            labelApType.Items.Add("FortiAP");
+            labelApType.Items.Add("FortiAP-S");
+            labelApType.Items.Add("FortiAP-U");
+            labelApType.Items.Add("FortiAP-C");
+            labelApType.Items.Add("FortiWifi");
+            labelApType.Items.Add("MeruAP");
 
-            SyncItem(vendorGalleryItem);
+            SyncItem(labelApType);
 
             // This must run after SyncItem, because the device gallery is filtered by whatever
             // vendor text is current here.
-            string vendor = vendorGalleryItem.Text;
+            string vendor = labelApType.Text;
 
             // reset the device gallery
             if (ViewGallery.Items.Count > 0)
@@ -271,7 +273,7 @@ namespace ZenlaDor
             AppInfo.DisplaySettings.GetToggleControls().Add(LiveHideToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(DirectionButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(LiveTrackToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(LiveExtraToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(ChannelButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(SurveyClearToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(SurveyShowToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(SurveyRecordToggle);
@@ -284,7 +286,7 @@ namespace ZenlaDor
             AppInfo.DisplaySettings.GetToggleControls().Add(ShowRssiToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(ShowChannelToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(ScanToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowClientsToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueMacButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(ShowGuidesToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(ShowRangeToggle);
             AppInfo.DisplaySettings.GetToggleControls().Add(SurveyPauseToggle);
@@ -494,6 +496,22 @@ namespace ZenlaDor
                 displayPanel.Mode = DisplayPannel.ModeType.LIVE;
             else if (sender == RogueTab)
                 displayPanel.Mode = DisplayPannel.ModeType.CAMERA;
+        }
+
+        private void OnSurveyPathCompleted(object sender, EventArgs e)
+        {
+            UpdateSurveyDropdowns();
+            displayPanel.Repaint();
+        }
+
+        private void OnSurveyDataRowDeleted(object sender, DataRowChangeEventArgs e)
+        {
+            UpdateSurveyDropdowns();
+        }
+
+        private bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
 
         private void SwitchToResultMatrix()
