@@ -29,7 +29,7 @@ namespace ZenlaDor
             AddStep("Initialize", () =>
             {
                 planner = new AutoPlanner();
-                planner.Initialize(project, CallSiteHost.GetCurrentAccessPoint(), 100, 1.0, -70, 1, CallSiteHost.GetCurrentAccessPoint().radio1_tx_power > 0 ? 2400 : 5500);
+                planner.Initialize(project, CallSiteHost.GetCurrentAccessPoint(), 100, 1.0, -70, 1, AppInfo.DisplaySettings.GetFrequency());
                 planner.BuildGrid();
                 planner.ApplyPinnedAccessPoints();
             });
