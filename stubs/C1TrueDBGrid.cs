@@ -72,7 +72,17 @@ namespace C1.Win.C1TrueDBGrid
         public bool Visible { get { return Col.Visible; } set { Col.Visible = value; } }
         /// <summary>When set, the grid raises FetchCellStyle for this column's cells.</summary>
         public bool FetchStyle { get { return Equals(Col.Tag, true); } set { Col.Tag = value; } }
-        public void AutoSize() { Col.Width = Col.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true); }
+        public void AutoSize()
+        {
+            DataGridView g = Col.DataGridView;
+            int w = TextRenderer.MeasureText(Col.HeaderText, g.Font).Width;
+            foreach (DataGridViewRow r in g.Rows)
+            {
+                object v = r.Cells[Col.Index].FormattedValue;
+                w = Math.Max(w, v is Image i ? i.Width : TextRenderer.MeasureText(Convert.ToString(v), g.Font).Width);
+            }
+            Col.Width = w + 8;
+        }
     }
 
     public class C1DataColumnCollection
@@ -126,6 +136,7 @@ namespace C1.Win.C1TrueDBGrid
         public C1TrueDBGrid()
         {
             BindingContext = new BindingContext();
+            AutoGenerateColumns = false;
             AllowUserToAddRows = AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             Splits = new[] { new Split(this) };
@@ -184,7 +195,7 @@ namespace C1.Win.C1TrueDBGrid
             get { return CurrentCellAddress.Y; }
             set
             {
-                DataGridViewColumn col = base.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn col = base.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (value < 0 || value >= RowCount || col == null) return;
                 CurrentCell = Rows[value].Cells[col.Index];
                 Rows[value].Selected = true;
@@ -192,7 +203,13 @@ namespace C1.Win.C1TrueDBGrid
         }
 
         public int RowBookmark(int row) { return row; }
-        public int RowContaining(int y) { return HitTest(1, y).RowIndex; }
+        /// <summary>The row shown at height y, or -1 when none is.</summary>
+        public int RowContaining(int y)
+        {
+            int top = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+            int r = y < top || RowCount == 0 ? -1 : FirstRow + (y - top) / RowHeight;
+            return r < RowCount ? r : -1;
+        }
         public object this[int row] { get { return Rows[row].DataBoundItem; } }
 
         /// <summary>A box under the grid whose text keeps only the rows with that text in a text column.</summary>
@@ -225,6 +242,21 @@ namespace C1.Win.C1TrueDBGrid
             string like = "'%" + string.Concat(text.Select(c => "*%[]".IndexOf(c) >= 0 ? "[" + c + "]" : c == '\'' ? "''" : c.ToString())) + "%'";
             view.RowFilter = text.Length == 0 ? "" : string.Join(" OR ",
                 view.Table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(string)).Select(c => "[" + c.ColumnName.Replace("]", @"\]") + "] LIKE " + like));
+        }
+
+        /// <summary>One column for each field of the bound table, made here so that later rebinding keeps the columns' settings.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.Columns.Clear();
+            DataTable t = DataSource as DataTable ?? (DataSource as DataView)?.Table;
+            if (t != null)
+                foreach (DataColumn c in t.Columns)
+                {
+                    DataGridViewColumn col = typeof(Image).IsAssignableFrom(c.DataType) ? new DataGridViewImageColumn() : c.DataType == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    col.Name = col.DataPropertyName = col.HeaderText = c.ColumnName;
+                    base.Columns.Add(col);
+                }
+            base.OnDataSourceChanged(e);
         }
 
         protected override void OnResize(EventArgs e)
