@@ -13,11 +13,11 @@ using System.Windows.Forms;
 namespace C1.Win.C1TrueDBGrid
 {
     public enum RowSizingEnum { None, AllRows }
-    public enum MultiSelectEnum { None, Simple, Extended }
-    public enum LineStyleEnum { None, Single }
-    public enum DataViewEnum { Normal, GroupBy }
-    public enum ForeGroundPicturePositionEnum { LeftOfText, PictureOnly }
-    public enum VisualStyle { Custom, Office2010Silver, Office2010Black }
+    public enum MultiSelectEnum { None, Extended }
+    public enum LineStyleEnum { None }
+    public enum DataViewEnum { GroupBy }
+    public enum ForeGroundPicturePositionEnum { PictureOnly }
+    public enum VisualStyle { Office2010Silver, Office2010Black }
 
     public delegate void FetchCellStyleEventHandler(object sender, FetchCellStyleEventArgs e);
     public delegate void FetchRowStyleEventHandler(object sender, FetchRowStyleEventArgs e);

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Infralution.Controls.VirtualTree
 {
-    public enum ColumnAutoSizePolicy { Manual, AutoIncrease }
+    public enum ColumnAutoSizePolicy { AutoIncrease }
     public enum LineStyle { None, Both }
 
     public delegate void GetChildrenHandler(object sender, GetChildrenEventArgs e);
@@ -301,6 +301,7 @@ namespace Infralution.Controls.VirtualTree
         {
             if (initializing) return;
             object selected = SelectedRow?.Item;
+            ItemHeight = Math.Max(ItemHeight, RowBindings.Select(b => b.Height).DefaultIfEmpty().Max());
             quiet = true;
             BeginUpdate();
             try
