@@ -256,6 +256,7 @@ namespace C1.Win.C1TrueDBGrid
                     col.Name = col.DataPropertyName = col.HeaderText = c.ColumnName;
                     base.Columns.Add(col);
                 }
+            if (ExtendRightColumn && ColumnCount > 0) base.Columns[ColumnCount - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             base.OnDataSourceChanged(e);
         }
 
