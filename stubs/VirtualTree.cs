@@ -231,7 +231,6 @@ namespace Infralution.Controls.VirtualTree
         {
             HideSelection = false;
             ShowNodeToolTips = true;
-            ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
             SelectedRows = new SelectedRowList(this);
         }
 
@@ -357,6 +356,7 @@ namespace Infralution.Controls.VirtualTree
             if (rd.Image != null)
             {
                 int i;
+                if (ImageList == null) ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
                 if (!imageIndex.TryGetValue(rd.Image, out i)) { ImageList.Images.Add(rd.Image); imageIndex[rd.Image] = i = ImageList.Images.Count - 1; }
                 n.ImageIndex = n.SelectedImageIndex = i;
             }
