@@ -1,5 +1,5 @@
 // Stands in for ComponentOne Command (C1.Win.C1Command): commands and menus shown as ToolStrip menus, context
-// menus on right-click, and docking tabs (TabControl) whose layout saves to and restores from a stream.
+// menus on right-click, and docks of docking tabs (TabControl) whose layout saves to and restores from XML.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,6 +8,8 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
 
 namespace C1.Win.C1Command
 {
@@ -164,51 +166,65 @@ namespace C1.Win.C1Command
             set { if (value < TabCount) base.SelectedIndex = value; }
         }
 
-        static IEnumerable<C1DockingTab> All(Control c)
+        static IEnumerable<T> All<T>(Control c) where T : Control
         {
             foreach (Control x in c.Controls)
             {
-                if (x is C1DockingTab t) yield return t;
-                foreach (var y in All(x)) yield return y;
+                if (x is T t) yield return t;
+                foreach (var y in All<T>(x)) yield return y;
             }
         }
 
-        /// <summary>Writes one line per docking tab of the form: its name, selected index and page names.</summary>
+        /// <summary>Writes the form's docks as XML: each dock's size, its docking tabs (size, selected index) and their pages by name.</summary>
         public static void SaveLayout(Form form, Stream stream)
         {
-            var w = new StreamWriter(stream, Encoding.ASCII);
-            foreach (var t in All(form))
+            var root = new XElement("Layout");
+            foreach (var d in All<C1CommandDock>(form))
             {
-                w.Write(t.Name + "\t" + t.SelectedIndex);
-                foreach (TabPage p in t.TabPages) w.Write("\t" + p.Name);
-                w.WriteLine();
+                bool side = d.Dock == DockStyle.Left || d.Dock == DockStyle.Right;
+                var de = new XElement("Dock", new XAttribute("Name", d.Name), new XAttribute(side ? "Width" : "Height", side ? d.Width : d.Height));
+                foreach (var t in All<C1DockingTab>(d))
+                {
+                    var te = new XElement("Tab", new XAttribute("Name", t.Name), new XAttribute("Height", t.Height), new XAttribute("SelectedIndex", t.SelectedIndex));
+                    foreach (TabPage p in t.TabPages) te.Add(new XElement("Page", new XAttribute("Name", p.Name)));
+                    de.Add(te);
+                }
+                root.Add(de);
             }
-            w.Flush();
+            using (var w = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true, CloseOutput = false }))
+                new XDocument(root).Save(w);
         }
 
-        /// <summary>Moves the named pages into the named docking tabs in the saved order and selects the saved page.</summary>
+        /// <summary>Reads what SaveLayout writes: sizes the named docks and tabs and moves the named pages into their tabs in order.</summary>
         public static void RestoreLayout(Form form, Stream stream)
         {
+            var docks = new Dictionary<string, C1CommandDock>();
             var tabs = new Dictionary<string, C1DockingTab>();
             var pages = new Dictionary<string, TabPage>();
-            foreach (var t in All(form))
+            foreach (var d in All<C1CommandDock>(form)) docks[d.Name] = d;
+            foreach (var t in All<C1DockingTab>(form))
             {
                 tabs[t.Name] = t;
                 foreach (TabPage p in t.TabPages) pages[p.Name] = p;
             }
-            var r = new StreamReader(stream, Encoding.ASCII);
-            string line;
-            while ((line = r.ReadLine()) != null)
+            foreach (var de in XDocument.Load(stream).Root.Elements("Dock"))
             {
-                var f = line.Split('\t');
-                if (!tabs.TryGetValue(f[0], out var tab)) continue;
-                for (int i = 2; i < f.Length; i++)
-                    if (pages.TryGetValue(f[i], out var p))
-                    {
-                        (p.Parent as TabControl)?.TabPages.Remove(p);
-                        tab.TabPages.Add(p);
-                    }
-                tab.SelectedIndex = int.Parse(f[1]);
+                if (!docks.TryGetValue((string)de.Attribute("Name"), out var dock)) continue;
+                dock.Width = (int?)de.Attribute("Width") ?? dock.Width;
+                dock.Height = (int?)de.Attribute("Height") ?? dock.Height;
+                foreach (var te in de.Elements("Tab"))
+                {
+                    if (!tabs.TryGetValue((string)te.Attribute("Name"), out var tab)) continue;
+                    if (tab.Parent != dock) dock.Controls.Add(tab);
+                    tab.Height = (int?)te.Attribute("Height") ?? tab.Height;
+                    foreach (var pe in te.Elements("Page"))
+                        if (pages.TryGetValue((string)pe.Attribute("Name"), out var p))
+                        {
+                            (p.Parent as TabControl)?.TabPages.Remove(p);
+                            tab.TabPages.Add(p);
+                        }
+                    tab.SelectedIndex = (int?)te.Attribute("SelectedIndex") ?? 0;
+                }
             }
         }
     }
