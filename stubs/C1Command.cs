@@ -131,6 +131,7 @@ namespace C1.Win.C1Command
             control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu.ShowContextMenu(control, e.Location); };
     }
 
+    /// <summary>Stacks its docking tabs top to bottom at full width; the last one takes the height left.</summary>
     public class C1CommandDock : Panel, ISupportInitialize
     {
         public bool AllowFloat { get; set; }
@@ -138,6 +139,17 @@ namespace C1.Win.C1Command
         public int Id { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            int y = 0, n = Controls.Count;
+            for (int i = 0; i < n; i++)
+            {
+                var c = Controls[i];
+                c.SetBounds(0, y, ClientSize.Width, i == n - 1 ? Math.Max(0, ClientSize.Height - y) : c.Height);
+                y += c.Height;
+            }
+        }
     }
 
     public class C1DockingTabPage : TabPage

@@ -100,7 +100,11 @@ namespace C1.Win.C1Ribbon
 
         protected virtual void OnClick(EventArgs e) => Click?.Invoke(this, e);
 
-        protected virtual void Changed() { foreach (var v in Views) Show(v); }
+        protected virtual void Changed()
+        {
+            foreach (var v in Views) Show(v);
+            (Parent as RibbonComboBox)?.Changed();
+        }
 
         protected virtual ToolStripItem CreateView() => new ToolStripButton();
 
