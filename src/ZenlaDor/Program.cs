@@ -15,7 +15,7 @@ namespace ZenlaDor
 
         public static string installer_src = "http://updates.example/update2/Setup.exe";
         public static string website_url = "http://updates.example/update/publish.htm";
-        public static string updater_url = "http://updates.example/update2/updater.xml";
+        public static string updater_url = UpdateConfig.Endpoints.AppUpdateUrl;
 
         /// <summary>
         /// The main entry point for the application.

@@ -32,6 +32,7 @@ namespace App.Logging
         string mytemp = Path.Combine(Path.GetTempPath(), "ZenlaDor");
         if (!Directory.Exists(mytemp))
           Directory.CreateDirectory(mytemp);
+        GlobalContext.Properties["LogDir"] = mytemp;
 
         // save latest only
         string[] files = Directory.GetFiles(mytemp, "Log-*", SearchOption.TopDirectoryOnly);
