@@ -52,6 +52,8 @@ namespace Materials
             ((Dictionary<int, double>) ((ProjectDataSet.ProjectConfigRow) view[0].Row).value)[materialId] = attenuation;
         }
 
+        public static void SetColor(int materialId, Color color) => SaveColorOverride(materialId, color);
+
         public static void SaveColorOverride(int materialId, Color color)
         {
             ProjectDataSet.ProjectConfigDataTable config = Dynamic.CallSites.CallSiteHost.Project.ProjectConfig;

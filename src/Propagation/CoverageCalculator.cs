@@ -341,6 +341,8 @@ namespace Propagation
             #endregion
         }
 
+        public ResultMatrix Propagate(PropagableRTAccessPoint accessPoint, TopologyMatrix topology) => ComputeCoverage(accessPoint, topology, AppInfo.DisplaySettings.GetFrequency(), 0);
+
         /**
          * @brief This code calculates RSSI values for every degree movement from the point (propagable.pos_x, propagable.pos_y)
          * we also save the other variable informations to the rm(Resultmatrix) class.

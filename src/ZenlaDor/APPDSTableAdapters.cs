@@ -11,7 +11,7 @@ namespace ZenlaDor.APPDSTableAdapters
     /// </summary>
     public static class CatalogueDb
     {
-        public static string FilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Garleto", "ZenlaDor", "catalogue.db");
+        public static string FilePath = ZenlaDor.Properties.Settings.Default.catalogue_db != "" ? ZenlaDor.Properties.Settings.Default.catalogue_db : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Garleto", "ZenlaDor", "catalogue.db");
 
         internal static SqliteConnection Open()
         {

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Threading;
 using ZenlaDor.Helper;
 using Dynamic.CallSites;
+using Propagation;
 
 namespace ZenlaDor
 {

@@ -22,6 +22,7 @@ using RestSharp;
 using AutoUpdaterDotNET;
 using System.Diagnostics;
 using Dynamic.CallSites;
+using Propagation;
 
 namespace ZenlaDor
 {

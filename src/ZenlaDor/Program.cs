@@ -26,7 +26,7 @@ namespace ZenlaDor
             try
             {
                 System.IO.Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Garleto", "FortiPlanner 2"));
-                string old_license_path = Path.Combine(UIStateHelper.strClickOncePrevVersionPath, "FortiPlanner.license");
+                string old_license_path = Path.Combine(AppInfo.DisplaySettings.strClickOncePrevVersionPath, "FortiPlanner.license");
                 if (File.Exists(old_license_path))
                 {
                     try

@@ -1,6 +1,7 @@
 using System.Data;
 
 using System.Collections;
+using Dynamic.CallSites;
 
 namespace ZenlaDor
 {
@@ -21,13 +22,13 @@ namespace ZenlaDor
 		public delegate void CheckpointChangedHandler();
 
 		static int redo_pos = 0;
-		static PDS project;
+		static ProjectDataSet project;
 		public static bool HasUndo = false;
 		public static bool HasRedo = false;
 
 		static ProjectStateHelper()
 		{
-			project = Runtime.Project;
+			project = CallSiteHost.Project;
 			logger.Debug("ProjectStateHelper loaded");
 		}
 
@@ -35,14 +36,12 @@ namespace ZenlaDor
 
 		public static void Reset()
 		{
-			Runtime.SelectObject(null);
+			CallSiteHost.SetCurrentRow(null);
 			buffer = new ArrayList();
 			redo_pos = 0;
 			HasUndo = false;
 			HasRedo = false;
-			// Both events are raised without a null check, so a subscriber must exist before any
-			// of these methods run.
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 		}
 
 		public static void Checkpoint()
@@ -65,36 +64,36 @@ namespace ZenlaDor
 				HasUndo = true;
 			HasRedo = false;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 		}
 
 		public static void Undo()
 		{
-			DoingUndoRedo();
-			Runtime.SelectObject(null);
+			DoingUndoRedo?.Invoke();
+			CallSiteHost.SetCurrentRow(null);
 			
 			// The caller must check HasUndo first, because at redo_pos 0 this index goes negative.
 			// The project is cleared and merged in place so that existing references to it stay
 			// valid.
-			var dataset_to_merge = (PDS)buffer[--redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[--redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 			if (redo_pos == 0)
 				HasUndo = false;
 			HasRedo = true;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 
 			logger.Debug("Back to previous checkpoint");
 		}
 
 		public static void Redo()
 		{
-			DoingUndoRedo();
-			Runtime.SelectObject(null);
+			DoingUndoRedo?.Invoke();
+			CallSiteHost.SetCurrentRow(null);
 
 			// The caller must check HasRedo first, otherwise the index passes the end of the list.
-			var dataset_to_merge = (PDS)buffer[++redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[++redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 
@@ -102,7 +101,7 @@ namespace ZenlaDor
 				HasRedo = false;
 			HasUndo = true;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 
 			logger.Debug("Turn to next checkpoint");
 		}

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Dynamic.CallSites;
 using Inferno.Utilities;
+using Propagation;
 
 namespace ZenlaDor
 {
@@ -42,6 +43,8 @@ namespace ZenlaDor
                 for (int y = 0; y < y_size; ++y)
                     rssi[x, y] = -128;
         }
+
+        public static class ImageType { public const int RSSI = 1; }
 
         public ResultMatrix(int x, int y)
         {

@@ -9,6 +9,10 @@ namespace Dynamic.CallSites
 {
     partial class CallSiteHost
     {
+        public enum ViewMode { Planner, Design, All, Default, JUST_CURRENT, Loaded, None, OTHER, Offline_Analysis, RULER, SELECT, Saved }
+        public static List<Action<bool>> EditModeChangedHandlers => BusyChangedHandlers;
+        public static BindingSource FortiGateBindingSource => GaldaviaGateBindingSource;
+        public static ZenlaDor.APPDS.deviceDataTable GetDeviceTable() => GetDevices();
         public static ZenlaDor.ProjectDataSet.FloorRow GetCurrentFloorRow()
         {
             lock (FloorBindingSource)

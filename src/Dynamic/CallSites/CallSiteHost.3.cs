@@ -3,7 +3,6 @@ namespace Dynamic.CallSites
 	using System.Collections.Generic;
 	using System.Data.SqlClient;
 	using System.Resources;
-    using FortiPlanner;
     using log4net;
 
     internal partial class CallSiteHost

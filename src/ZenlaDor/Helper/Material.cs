@@ -27,7 +27,7 @@ namespace ZenlaDor.Helper
             set
             {
                 _attentuation = value;
-                _attChanged(this);
+                _attChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -4,6 +4,9 @@ namespace ZenlaDor.Properties {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         public static Settings Default { get { return defaultInstance; } }
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string catalogue_db { get { return ((string)(this["catalogue_db"])); } set { this["catalogue_db"] = value; } }
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int camera_selected { get { return ((int)(this["camera_selected"])); } set { this["camera_selected"] = value; } }
         [global::System.Configuration.UserScopedSettingAttribute()]

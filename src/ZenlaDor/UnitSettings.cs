@@ -1,9 +1,15 @@
 using System.Data;
+using Dynamic.CallSites;
 
 namespace ZenlaDor
 {
-    class DisplayUnitsHelper
+    class UnitSettings
     {
+		public static DisplayUnits Get() => DisplayUnit;
+		public static DisplayUnits GetCurrent() => DisplayUnit;
+		public static DisplayUnits GetUnitMode() => DisplayUnit;
+		public static DisplayUnits GetUnitSystem() => DisplayUnit;
+		public static void Set(DisplayUnits units) => DisplayUnit = units;
 		const string setting_key = "DisplayUnits";
 		/// <summary>
 		/// Stored as a ProjectConfig row keyed "DisplayUnits". When there is no row, the value is
@@ -15,7 +21,7 @@ namespace ZenlaDor
 			{
 				var display_unit = DisplayUnits.English;
 
-				foreach (PDS.ProjectConfigRow p in Runtime.Project.ProjectConfig.Rows)
+				foreach (ProjectDataSet.ProjectConfigRow p in CallSiteHost.Project.ProjectConfig.Rows)
 					switch (p.name)
 					{
 						case setting_key:
@@ -27,17 +33,17 @@ namespace ZenlaDor
 			}
 			set
 			{
-				var dv = new DataView(Runtime.Project.ProjectConfig);
+				var dv = new DataView(CallSiteHost.Project.ProjectConfig);
 				// The setter updates the first matching row, or adds one when none exists.
 				dv.RowFilter = string.Format("name = '{0}'", setting_key);
 
 				if (dv.Count == 0)
 				{
-					Runtime.Project.ProjectConfig.AddProjectConfigRow(setting_key, value);
+					CallSiteHost.Project.ProjectConfig.AddProjectConfigRow(setting_key, value);
 				}
 				else
 				{
-					PDS.ProjectConfigRow pc_row = (PDS.ProjectConfigRow)dv[0].Row;
+					ProjectDataSet.ProjectConfigRow pc_row = (ProjectDataSet.ProjectConfigRow)dv[0].Row;
 					pc_row.value = value;
 				}
 			}

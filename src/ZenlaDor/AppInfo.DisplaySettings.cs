@@ -4,10 +4,9 @@ using System.Collections;
 using C1.Win.C1Input;
 using System.Linq;
 using System.Windows.Forms;
-using FortiPlanner;
 using C1.Win.C1Ribbon;
 using Microsoft.Win32;
-using ZenlaDor.Forms;
+using Dynamic.CallSites;
 using ZenlaDor.Properties;
 using ZenlaDor.Helper;
 using System.Drawing;
@@ -19,9 +18,11 @@ namespace ZenlaDor
     /// Process-wide state: registry flags read once at type load, label toggle syncing, and typed
     /// views of stored settings.
     /// </summary>
-    class UIStateHelper
+    static partial class AppInfo
     {
-        private static readonly ILog logger = LogHelper.GetLogger(typeof(UIStateHelper));
+    public static partial class DisplaySettings
+    {
+        private static readonly ILog logger = LogHelper.GetLogger(typeof(DisplaySettings));
         private static APPDS _app_db = new APPDS();
         private static ArrayList _auto_plan_device_list = new ArrayList();
         public static List<string> DisabledChannelCoverageList = new List<string>();
@@ -39,9 +40,9 @@ namespace ZenlaDor
         private static Image _imgSelect;
         private static Image _imgNotSelect;
 
-        static UIStateHelper()
+        static DisplaySettings()
         {
-            _app_db = Runtime.AppDB;
+            _app_db = CallSiteHost.GetAppData();
 
             try
             {
@@ -50,23 +51,23 @@ namespace ZenlaDor
                 RegKey = RegKey.CreateSubKey(RegistryEntry);    //Create registry entry if it doesn't exist
                 // A missing value falls back to 0, giving false for the flags and the string "0"
                 // for the two string values.
-                UIStateHelper.Registered = Convert.ToBoolean(RegKey.GetValue("RegistrationComplete", 0));
-                UIStateHelper.EulaAccepted = Convert.ToBoolean(RegKey.GetValue("EulaAccepted", 0));
-                UIStateHelper.EnableDebugTab = Convert.ToBoolean(RegKey.GetValue("DebugMenuFlag", 0));
-                UIStateHelper.strClickOncePrevVersionPath = Convert.ToString(RegKey.GetValue("ClickOncePrevVersionPath", 0));
-                UIStateHelper.strPrevVersionNumber = Convert.ToString(RegKey.GetValue("PrevVersionNumber", 0));
+                DisplaySettings.Registered = Convert.ToBoolean(RegKey.GetValue("RegistrationComplete", 0));
+                DisplaySettings.EulaAccepted = Convert.ToBoolean(RegKey.GetValue("EulaAccepted", 0));
+                DisplaySettings.EnableDebugTab = Convert.ToBoolean(RegKey.GetValue("DebugMenuFlag", 0));
+                DisplaySettings.strClickOncePrevVersionPath = Convert.ToString(RegKey.GetValue("ClickOncePrevVersionPath", 0));
+                DisplaySettings.strPrevVersionNumber = Convert.ToString(RegKey.GetValue("PrevVersionNumber", 0));
             }
             catch
             {
                 logger.Error("Error happened when registry loading");
             }
 
-            logger.Debug("UIStateHelper loaded");
+            logger.Debug("DisplaySettings loaded");
         }
 
         public static ArrayList AutoPlanDeviceList
         {
-            get { return UIStateHelper._auto_plan_device_list; }
+            get { return DisplaySettings._auto_plan_device_list; }
         }
 
         public static ArrayList LabelButtonList { get { return _label_button_list; } }
@@ -80,7 +81,7 @@ namespace ZenlaDor
             foreach (RibbonToggleButton btn in _label_button_list)
             {
                 bool val = true;
-                IEnumerable<PDS.ProjectConfigRow> rows = Runtime.Project.ProjectConfig
+                IEnumerable<ProjectDataSet.ProjectConfigRow> rows = CallSiteHost.Project.ProjectConfig
                     .Where(entry => entry.name == btn.Name + "_Pressed");
                 if (rows.Count() != 0)
                 {
@@ -89,7 +90,7 @@ namespace ZenlaDor
                 }
 
                 // Image and Pressed are set together so the icon always matches the toggle state.
-                btn.SmallImage = val ? UIStateHelper._imgSelect : UIStateHelper._imgNotSelect;
+                btn.SmallImage = val ? DisplaySettings._imgSelect : DisplaySettings._imgNotSelect;
                 btn.Pressed = val;
             }
         }
@@ -98,7 +99,7 @@ namespace ZenlaDor
         /// </summary>
         public static void LabelButtonImageSync(RibbonToggleButton sender)
         {
-            sender.SmallImage = sender.Pressed ? UIStateHelper._imgSelect : UIStateHelper._imgNotSelect;
+            sender.SmallImage = sender.Pressed ? DisplaySettings._imgSelect : DisplaySettings._imgNotSelect;
         }
 
         /// <summary>
@@ -109,7 +110,7 @@ namespace ZenlaDor
         {
             get
             {
-                return Runtime.GetAP((int)(UIStateHelper._auto_plan_device_list[Settings.Default.autoplan_device] as Hashtable)["id"]);
+                return CallSiteHost.FindDeviceById((int)(DisplaySettings._auto_plan_device_list[Settings.Default.autoplan_device] as Hashtable)["id"]);
             }
         }
 
@@ -429,14 +430,14 @@ namespace ZenlaDor
         }
 
         /// <summary>
-        /// The saved value is a position in MaterialsHelper.Materials, not a material ID; an
+        /// The saved value is a position in MaterialCache.GetAllMaterials(), not a material ID; an
         /// out-of-range value throws IndexOutOfRangeException.
         /// </summary>
         public static ZenlaDor.Helper.Material SelectedWallMaterial
         {
             get
             {
-                return ZenlaDor.Helper.MaterialsHelper.Materials[Settings.Default.planner_selected_wall];
+                return Materials.MaterialCache.GetAllMaterials()[Settings.Default.planner_selected_wall];
             }
         }
 
@@ -479,4 +480,5 @@ namespace ZenlaDor
             }
         }
 	}
+    }
 }
