@@ -1,3 +1,5 @@
+using ListConverters;
+
 namespace Orientation
 {
     class OrientationList : SelectableListBase
@@ -5,7 +7,7 @@ namespace Orientation
         public OrientationList()
         {
             // Fixed two-entry list; index 0 is Vertical and index 1 is Horizontal.
-            Items = new string[] { "Vertical", "Horizontal" };
+            Options = new string[] { "Vertical", "Horizontal" };
         }
     }
 }
