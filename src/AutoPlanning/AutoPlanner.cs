@@ -1,3 +1,5 @@
+using ZenlaDor;
+
 namespace AutoPlanning
 {
     using System;
