@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using App.Logging;
+using ZenlaDor.Properties;
 using log4net.Appender;
 using Xunit;
 
@@ -24,6 +25,17 @@ namespace ZenlaDor.Tests
                 Assert.InRange(LicenseMgr.CameraLimit, 1, 10);
             }
             finally { if (!existed) File.Delete(file); }
+        }
+
+        [Fact]
+        public void DisplaySettingIsReadBackAfterSaveAndResetRestoresDefault()
+        {
+            AppInfo.DisplaySettings.SelectedSurveyAdapter = "wlan-test";
+            Settings.Default.Save();
+            Settings.Default.Reload();
+            Assert.Equal("wlan-test", AppInfo.DisplaySettings.GetWifiAdapter());
+            Settings.Default.Reset();
+            Assert.Equal("None", AppInfo.DisplaySettings.GetWifiAdapter());
         }
 
         [Fact]
