@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using App.Logging;
 using ZenlaDor.Properties;
 using log4net.Appender;
@@ -49,6 +50,27 @@ namespace ZenlaDor.Tests
             LogConfigurator.AttachAppender(mem);
             LogHelper.GetLogger(typeof(CoreServicesTests)).Debug("core-log-check");
             Assert.Contains(mem.GetEvents(), e => e.RenderedMessage == "core-log-check");
+        }
+
+        [Fact]
+        public void PropertyGridShowsCameraUnderReadableNames()
+        {
+            Dynamic.CallSites.CallSiteHost.EnsureAppDataLoaded();
+            var project = new ProjectDataSet();
+            var camera = project.Camera.NewCameraRow();
+            camera.name = "Cam 1";
+            camera.device_id = 0;
+            using (var grid = new FilteredPropertyGrid())
+            {
+                grid.SelectedObject = camera;
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                var labels = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Select(i => i.Label).ToList();
+                Assert.Contains("Device", labels);
+                Assert.Contains("Name", labels);
+                Assert.DoesNotContain("device_id", labels);
+                Assert.Same(camera, grid.SelectedObject);
+            }
         }
     }
 }
