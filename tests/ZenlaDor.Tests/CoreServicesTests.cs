@@ -72,5 +72,18 @@ namespace ZenlaDor.Tests
                 Assert.Same(camera, grid.SelectedObject);
             }
         }
+
+        [Fact]
+        public void UndoRestoresTheHubProject()
+        {
+            ProjectStateHelper.Reset();
+            ProjectStateHelper.Checkpoint();
+            UnitSettings.Set(DisplayUnits.Metric);
+            ProjectStateHelper.Checkpoint();
+            Assert.True(ProjectStateHelper.HasUndo);
+            ProjectStateHelper.Undo();
+            Assert.Equal(DisplayUnits.English, UnitSettings.Get());
+            Dynamic.CallSites.CallSiteHost.Project.Clear();
+        }
     }
 }
