@@ -199,6 +199,7 @@ namespace ZenlaDor {
         }
 
 
+        [Serializable]
         public partial class LiveRogueDataTable : TypedTableBase<LiveRogueRow> {
 
             private DataColumn columnfortigate_id;
@@ -363,6 +364,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class FloorDataTable : TypedTableBase<FloorRow> {
 
             private DataColumn columnfloor_id;
@@ -464,6 +466,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AccessPointDataTable : TypedTableBase<AccessPointRow> {
 
             private DataColumn columnplanner_id;
@@ -624,6 +627,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class WallDataTable : TypedTableBase<WallRow> {
 
             private DataColumn columnwall_id;
@@ -705,6 +709,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyDataTable : TypedTableBase<SurveyRow> {
 
             private DataColumn columnsurvey_id;
@@ -793,6 +798,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class BuildingDataTable : TypedTableBase<BuildingRow> {
 
             private DataColumn columnbuilding_id;
@@ -904,6 +910,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class PlannerDataTable : TypedTableBase<PlannerRow> {
 
             private DataColumn columnplanner_id;
@@ -985,6 +992,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class WallDataDataTable : TypedTableBase<WallDataRow> {
 
             private DataColumn columnwall_id;
@@ -1089,6 +1097,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AutoPlanZoneDataTable : TypedTableBase<AutoPlanZoneRow> {
 
             private DataColumn columnplanner_id;
@@ -1178,6 +1187,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyDataDataTable : TypedTableBase<SurveyDataRow> {
 
             private DataColumn columnsurvey_point_id;
@@ -1295,6 +1305,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RegionDataTable : TypedTableBase<RegionRow> {
 
             private DataColumn columnregion_id;
@@ -1370,6 +1381,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyPathDataTable : TypedTableBase<SurveyPathRow> {
 
             private DataColumn columnsurvey_path_id;
@@ -1478,6 +1490,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyPointDataTable : TypedTableBase<SurveyPointRow> {
 
             private DataColumn columnsurvey_point_id;
@@ -1609,6 +1622,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RealtimeDataTable : TypedTableBase<RealtimeRow> {
 
             private DataColumn columnrealtime_id;
@@ -1690,6 +1704,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RTAccessPointDataTable : TypedTableBase<RTAccessPointRow> {
 
             private DataColumn columnwtp_id;
@@ -1950,6 +1965,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class ProjectConfigDataTable : TypedTableBase<ProjectConfigRow> {
 
             private DataColumn columnname;
@@ -2030,6 +2046,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class ProjectDataTable : TypedTableBase<ProjectRow> {
 
             private DataColumn columnname;
@@ -2093,6 +2110,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class GaldaviaGateDataTable : TypedTableBase<GaldaviaGateRow> {
 
             private DataColumn columnfortigate_id;
@@ -2212,6 +2230,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AlertZoneDataTable : TypedTableBase<AlertZoneRow> {
 
             private DataColumn columnrealtime_id;
@@ -2294,6 +2313,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RogueLocationDataTable : TypedTableBase<RogueLocationRow> {
 
             private DataColumn columntime;
@@ -2388,6 +2408,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class CameraDataTable : TypedTableBase<CameraRow> {
 
             private DataColumn columnplanner_id;
@@ -2540,6 +2561,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RTAPClientDataTable : TypedTableBase<RTAPClientRow> {
 
             private DataColumn columnwtp_id;

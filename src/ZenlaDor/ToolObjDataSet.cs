@@ -106,6 +106,7 @@ namespace ZenlaDor {
         }
 
 
+        [Serializable]
         public partial class ScaleLineDataTable : TypedTableBase<ScaleLineRow> {
 
             private DataColumn columnpos_x1;
@@ -198,6 +199,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class MeasureLineDataTable : TypedTableBase<MeasureLineRow> {
 
             private DataColumn columnpos_x1;
@@ -290,6 +292,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RubberBandDataTable : TypedTableBase<RubberBandRow> {
 
             private DataColumn columnpos_x1;
