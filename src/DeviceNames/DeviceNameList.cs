@@ -1,4 +1,5 @@
 using Dynamic.CallSites;
+using ListConverters;
 
 namespace DeviceNames
 {
@@ -6,13 +7,13 @@ namespace DeviceNames
     {
         public DeviceNameList()
         {
-            // Items is sized to the table's row count, so an empty device table yields an empty
+            // Options is sized to the table's row count, so an empty device table yields an empty
             // list, and names keep stored row order.
             ZenlaDor.APPDS.deviceDataTable devices = CallSiteHost.GetDeviceTable();
-            Items = new string[devices.Count];
+            Options = new string[devices.Count];
             for (int i = 0; i < devices.Count; i++)
             {
-                Items[i] = devices[i].name;
+                Options[i] = devices[i].name;
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using TODS = ZenlaDor.ToolObjDataSet;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -1,4 +1,5 @@
 using System;
+using TODS = ZenlaDor.ToolObjDataSet;
 using System.Data;
 using System.Drawing;
 using System.Linq;

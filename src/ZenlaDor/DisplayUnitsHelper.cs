@@ -15,7 +15,7 @@ namespace ZenlaDor
 			{
 				var display_unit = DisplayUnits.English;
 
-				foreach (PDS.ProjectConfigRow p in Runtime.Project.ProjectConfig.Rows)
+				foreach (ProjectDataSet.ProjectConfigRow p in Runtime.Project.ProjectConfig.Rows)
 					switch (p.name)
 					{
 						case setting_key:
@@ -37,7 +37,7 @@ namespace ZenlaDor
 				}
 				else
 				{
-					PDS.ProjectConfigRow pc_row = (PDS.ProjectConfigRow)dv[0].Row;
+					ProjectDataSet.ProjectConfigRow pc_row = (ProjectDataSet.ProjectConfigRow)dv[0].Row;
 					pc_row.value = value;
 				}
 			}

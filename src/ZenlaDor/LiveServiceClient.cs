@@ -24,7 +24,7 @@ namespace ZenlaDor
 
         public string Token;
         private string tag;
-        private ProjectDataSet.FortiGateRow fg;
+        private ProjectDataSet.GaldaviaGateRow fg;
         private RestClient client;
         private bool parameter_updated;
         private double _startTime;
@@ -46,7 +46,7 @@ namespace ZenlaDor
             set { parameter_updated = value; }
         }
 
-        public LiveServiceClient(string tag, ProjectDataSet.FortiGateRow fg)
+        public LiveServiceClient(string tag, ProjectDataSet.GaldaviaGateRow fg)
         {
             this.tag = null;
             this.fg = null;

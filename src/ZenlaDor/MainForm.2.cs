@@ -41,7 +41,7 @@ namespace ZenlaDor
     {
         private delegate void SetRTDataHandler(DataRow row, string field, object value);
 
-        public void UpdateLiveAPClient(ArrayList wtp_list, ProjectDataSet.FortiGateRow fg, Dictionary<string, List<ZenlaDor.rest_wifi_api.ClientResult.Client>> ClientsByAP)
+        public void UpdateLiveAPClient(ArrayList wtp_list, ProjectDataSet.GaldaviaGateRow fg, Dictionary<string, List<ZenlaDor.rest_wifi_api.ClientResult.Client>> ClientsByAP)
         {
             // Snapshot of every AP row in the table. Each AP in wtp_list is taken off this list,
             // and rows left over at the end are deleted, so only APs reported in this poll remain.
@@ -235,7 +235,7 @@ namespace ZenlaDor
                 value
             });
         }
-        private void UpdateAccessPoints(ArrayList wtp_list, ProjectDataSet.FortiGateRow fg)
+        private void UpdateAccessPoints(ArrayList wtp_list, ProjectDataSet.GaldaviaGateRow fg)
         {
             if (this.InvokeRequired)
             {
@@ -298,7 +298,7 @@ namespace ZenlaDor
                 CallSiteHost.HeatmapAccessPointBindingSource.ResetCurrentItem();
             }
         }
-        private void UpdateRogueLocations(List<RogueLocation> list, ProjectDataSet.FortiGateRow a)
+        private void UpdateRogueLocations(List<RogueLocation> list, ProjectDataSet.GaldaviaGateRow a)
         {
             if (this.InvokeRequired)
             {
@@ -415,9 +415,9 @@ namespace ZenlaDor
 
                 // Pairs present before ResetAlertRecords but not re-added this pass; they are
                 // logged as having left their zone.
-                List<ProjectDataSet.FortiGateRow.AlertRecord> aes = a.GetInvalidAlertRecords();
+                List<ProjectDataSet.GaldaviaGateRow.AlertRecord> aes = a.GetInvalidAlertRecords();
 
-                foreach (ProjectDataSet.FortiGateRow.AlertRecord ae in aes)
+                foreach (ProjectDataSet.GaldaviaGateRow.AlertRecord ae in aes)
                 {
                     lock (ae)
                     {
@@ -528,12 +528,12 @@ namespace ZenlaDor
                 LiveServiceHelper.ResetCancelToken();
 
                 int first = 0;
-                int count = this.projectData.FortiGate.Count;
+                int count = this.projectData.GaldaviaGate.Count;
                 // Controllers are polled in parallel. The lock on each row keeps two pollers from
                 // working on the same controller at once.
                 Parallel.For(first, count, (index) =>
                 {
-                    ProjectDataSet.FortiGateRow d = this.projectData.FortiGate[index];
+                    ProjectDataSet.GaldaviaGateRow d = this.projectData.GaldaviaGate[index];
                     lock (d)
                     {
                         LiveServicePolling(d, LiveServiceHelper.LiveCancelTokenSource.Token);
@@ -542,7 +542,7 @@ namespace ZenlaDor
                 Thread.Sleep((int)LiveServiceHelper.UpdateIntervalMillis);
             }
         }
-		public void LiveServicePolling(ProjectDataSet.FortiGateRow fg, CancellationToken ct)
+		public void LiveServicePolling(ProjectDataSet.GaldaviaGateRow fg, CancellationToken ct)
 		{
             // Disabled controllers are skipped without calling SetStart/SetFinish.
             if (!fg.enable) return;
@@ -557,7 +557,7 @@ namespace ZenlaDor
 
             liveService.SetFinish();
 		}
-        public async void LiveRefreshAP(LiveServiceClient lc, ProjectDataSet.FortiGateRow fg, CancellationToken ct)
+        public async void LiveRefreshAP(LiveServiceClient lc, ProjectDataSet.GaldaviaGateRow fg, CancellationToken ct)
         {
             // Exceptions in an async void method are not returned to the caller, so they are
             // caught and logged here.
@@ -580,7 +580,7 @@ namespace ZenlaDor
 
         }
 
-		public void LiveRefreshLocation(LiveServiceClient lc, ProjectDataSet.FortiGateRow fg, CancellationToken ct)
+		public void LiveRefreshLocation(LiveServiceClient lc, ProjectDataSet.GaldaviaGateRow fg, CancellationToken ct)
 		{
             List<RogueLocation> rlList = new List<RogueLocation>();
             try

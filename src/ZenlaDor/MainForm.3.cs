@@ -42,7 +42,7 @@ namespace ZenlaDor
         {
             // Gateways are queried one after another on the calling thread, and null responses are
             // skipped.
-            foreach (ProjectDataSet.FortiGateRow fortiGate in projectData.FortiGate)
+            foreach (ProjectDataSet.GaldaviaGateRow fortiGate in projectData.GaldaviaGate)
             {
                 LiveServiceClient client = LiveServiceHelper.GetClient(fortiGate);
                 RestSharp.IRestResponse<List<rest_system_api.wlap>> response = client.GetSurveyData();

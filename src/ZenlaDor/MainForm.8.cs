@@ -18,7 +18,7 @@ namespace ZenlaDor
 	{
 		private void SetProjectConfig(string name, Object val)
 		{
-			var configs = projectData.ProjectConfig.Where(r => r.key == name);
+			var configs = projectData.ProjectConfig.Where(r => r.name == name);
 			if (configs.Count() == 0)
 			{
 				projectData.ProjectConfig.AddProjectConfigRow(name, val);
@@ -32,7 +32,7 @@ namespace ZenlaDor
 
 		private String GetProjectConfig(string key)
 		{
-			var configs = CallSiteHost.Project.ProjectConfig.Where(r => r.key == key);
+			var configs = CallSiteHost.Project.ProjectConfig.Where(r => r.name == key);
 			String val = null;
 			if (configs.Count() != 0)
 			{

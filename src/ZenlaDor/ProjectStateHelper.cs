@@ -21,7 +21,7 @@ namespace ZenlaDor
 		public delegate void CheckpointChangedHandler();
 
 		static int redo_pos = 0;
-		static PDS project;
+		static ProjectDataSet project;
 		public static bool HasUndo = false;
 		public static bool HasRedo = false;
 
@@ -76,7 +76,7 @@ namespace ZenlaDor
 			// The caller must check HasUndo first, because at redo_pos 0 this index goes negative.
 			// The project is cleared and merged in place so that existing references to it stay
 			// valid.
-			var dataset_to_merge = (PDS)buffer[--redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[--redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 			if (redo_pos == 0)
@@ -94,7 +94,7 @@ namespace ZenlaDor
 			Runtime.SelectObject(null);
 
 			// The caller must check HasRedo first, otherwise the index passes the end of the list.
-			var dataset_to_merge = (PDS)buffer[++redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[++redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 

@@ -376,7 +376,7 @@ namespace ZenlaDor
 						{
 							// FortiGate rows are left out of the tree unless the build is a debug
 							// or Pro license.
-							if (!LicenseMgr.IsDebugMode && !LicenseMgr.IsProVersion && dr is ProjectDataSet.FortiGateRow)
+							if (!LicenseMgr.IsDebugMode && !LicenseMgr.IsProVersion && dr is ProjectDataSet.GaldaviaGateRow)
 							{
 								// skip fortigate in free version
 								continue;
@@ -523,9 +523,9 @@ namespace ZenlaDor
 					ProjectDataSet.RTAccessPointRow ap = (ProjectDataSet.RTAccessPointRow)dr;
 					// A live access point in another region jumps to that region's first floor. In
 					// the same region no branch breaks, so the walk goes on to the parent row.
-					if (ap.FortiGateRow.RegionRow != CallSiteHost.GetCurrentFloorRow().BuildingRow.RegionRow)
+					if (ap.GaldaviaGateRow.RegionRow != CallSiteHost.GetCurrentFloorRow().BuildingRow.RegionRow)
 					{
-						DataRow[] buildings = ap.FortiGateRow.RegionRow.GetChildRows("FK_Region_Building");
+						DataRow[] buildings = ap.GaldaviaGateRow.RegionRow.GetChildRows("FK_Region_Building");
 						foreach (DataRow building in buildings)
 						{
 							ProjectDataSet.BuildingRow b = (ProjectDataSet.BuildingRow)building;
@@ -556,7 +556,7 @@ namespace ZenlaDor
 					if (liveAPs.Count() == 1)
 						liveAPs.First().selected = true;
 				}
-				else if (dr is ProjectDataSet.FortiGateRow || dr is ProjectDataSet.LiveRogueRow)
+				else if (dr is ProjectDataSet.GaldaviaGateRow || dr is ProjectDataSet.LiveRogueRow)
 				{
 					break;
 				}
@@ -661,7 +661,7 @@ namespace ZenlaDor
 					newFortiGateCmd.Enabled = false;
 				}
 
-				if (item is ProjectDataSet.FortiGateRow)
+				if (item is ProjectDataSet.GaldaviaGateRow)
 				{
 					this.cmdEdit.Visible = true;
 					newRegionCmd.Enabled = true;
@@ -831,7 +831,7 @@ namespace ZenlaDor
 					if (item is ProjectDataSet.LiveRogueRow)
 					{
 						ProjectDataSet.LiveRogueRow rogue = (ProjectDataSet.LiveRogueRow)item;
-						ProjectDataSet.FortiGateRow fg = rogue.FortiGateRow;
+						ProjectDataSet.GaldaviaGateRow fg = rogue.GaldaviaGateRow;
 						LiveServiceClient c = LiveServiceHelper.GetClient(fg);
 						c.RemoveTarget(rogue);
 					}
@@ -876,11 +876,11 @@ namespace ZenlaDor
 
 					virtualTree.UpdateRows();
 				}
-				else if (dr is ProjectDataSet.FortiGateRow)
+				else if (dr is ProjectDataSet.GaldaviaGateRow)
 				{
 					EditFortiGate d = new EditFortiGate();
 					d.project = project;
-					d.fortigate = (ProjectDataSet.FortiGateRow)dr;
+					d.fortigate = (ProjectDataSet.GaldaviaGateRow)dr;
 					DialogResult ds = d.ShowDialog();
 					if (ds == DialogResult.OK)
 						DataRefresher.Broadcaster.NotifyProjectModified();
@@ -923,7 +923,7 @@ namespace ZenlaDor
 		{
 			DataRow d = (DataRow)virtualTree.SelectedRow.Item;
 			ProjectDataSet.LiveRogueRow rogue = (ProjectDataSet.LiveRogueRow)d;
-			ProjectDataSet.FortiGateRow fg = rogue.FortiGateRow;
+			ProjectDataSet.GaldaviaGateRow fg = rogue.GaldaviaGateRow;
 			LiveServiceClient c = LiveServiceHelper.GetClient(fg);
 			c.LocateContinous(rogue);
 		}
@@ -946,7 +946,7 @@ namespace ZenlaDor
 				if (dataRow is ProjectDataSet.LiveRogueRow)
 				{
 					ProjectDataSet.LiveRogueRow rogue = (ProjectDataSet.LiveRogueRow)dataRow;
-					ProjectDataSet.FortiGateRow fg = rogue.FortiGateRow;
+					ProjectDataSet.GaldaviaGateRow fg = rogue.GaldaviaGateRow;
 					if (fg.Connected)
 					{
 						// Rogue icon by state when its FortiGate is connected: located and
@@ -969,13 +969,13 @@ namespace ZenlaDor
 						e.RowData.Image = ZenlaDor.Properties.Resources.disconnect;
 					}
 				}
-				else if (dataRow is ProjectDataSet.FortiGateRow)
+				else if (dataRow is ProjectDataSet.GaldaviaGateRow)
 				{
-					ProjectDataSet.FortiGateRow fg = (ProjectDataSet.FortiGateRow)dataRow;
+					ProjectDataSet.GaldaviaGateRow fg = (ProjectDataSet.GaldaviaGateRow)dataRow;
 					if (fg.Connected)
-						e.RowData.Image = e.RowData.ExpandedImage = ZenlaDor.Properties.Resources.FortiGate_connected;
+						e.RowData.Image = e.RowData.ExpandedImage = ZenlaDor.Properties.Resources.GaldaviaGate_connected;
 					else
-						e.RowData.Image = e.RowData.ExpandedImage = ZenlaDor.Properties.Resources.FortiGate_disconnected;
+						e.RowData.Image = e.RowData.ExpandedImage = ZenlaDor.Properties.Resources.GaldaviaGate_disconnected;
 				}
 			}
 		}
@@ -1372,7 +1372,7 @@ namespace ZenlaDor
 			dataViewCellBinding3.Column = this.colMain;
 			this.viewBindingFortiGate.CellBindings.Add(dataViewCellBinding3);
 			this.viewBindingFortiGate.Name = "viewBindingFortiGate";
-			this.viewBindingFortiGate.Table = "FortiGate";
+			this.viewBindingFortiGate.Table = "GaldaviaGate";
 			// 
 			// viewBindingFloor
 			// 
@@ -1449,14 +1449,14 @@ namespace ZenlaDor
 			dataViewCellBinding14.Column = this.colMain;
 			this.viewBindingZonePoint.CellBindings.Add(dataViewCellBinding14);
 			this.viewBindingZonePoint.Name = "viewBindingZonePoint";
-			this.viewBindingZonePoint.Table = "ZonePoint";
+			this.viewBindingZonePoint.Table = "AutoPlanZone";
 			// 
 			// viewBindingHeatmap
 			// 
 			dataViewCellBinding15.Column = this.colMain;
 			this.viewBindingHeatmap.CellBindings.Add(dataViewCellBinding15);
 			this.viewBindingHeatmap.Name = "viewBindingHeatmap";
-			this.viewBindingHeatmap.Table = "Heatmap";
+			this.viewBindingHeatmap.Table = "Realtime";
 			// 
 			// rowBindingProject
 			// 
@@ -1501,12 +1501,12 @@ namespace ZenlaDor
 			dataRowCellBinding4.Field = "name";
 			dataRowCellBinding4.LookupField = null;
 			this.rowBindingFortiGate.CellBindings.Add(dataRowCellBinding4);
-			this.rowBindingFortiGate.ChildRelation = "FK_FortiGate_RTAccessPoint";
+			this.rowBindingFortiGate.ChildRelation = "FK_GaldaviaGate_RTAccessPoint";
 			this.rowBindingFortiGate.Height = 24;
 			this.rowBindingFortiGate.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingFortiGate.Image")));
 			this.rowBindingFortiGate.Name = "rowBindingFortiGate";
-			this.rowBindingFortiGate.ParentRelation = "FK_Region_FortiGate";
-			this.rowBindingFortiGate.Table = "FortiGate";
+			this.rowBindingFortiGate.ParentRelation = "FK_Region_GaldaviaGate";
+			this.rowBindingFortiGate.Table = "GaldaviaGate";
 			// 
 			// rowBindingFloor
 			// 
@@ -1531,7 +1531,7 @@ namespace ZenlaDor
 			this.rowBindingWall.Height = 24;
 			this.rowBindingWall.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingWall.Image")));
 			this.rowBindingWall.Name = "rowBindingWall";
-			this.rowBindingWall.ParentRelation = "Floor_Wall";
+			this.rowBindingWall.ParentRelation = "FK_Floor_Wall";
 			this.rowBindingWall.Table = "Wall";
 			// 
 			// rowBindingWallData
@@ -1584,7 +1584,7 @@ namespace ZenlaDor
 			this.rowBindingZonePoint.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingZonePoint.Image")));
 			this.rowBindingZonePoint.Name = "rowBindingZonePoint";
 			this.rowBindingZonePoint.ParentRelation = "FK_Planner_ZonePoint";
-			this.rowBindingZonePoint.Table = "ZonePoint";
+			this.rowBindingZonePoint.Table = "AutoPlanZone";
 			// 
 			// rowBindingSurvey
 			// 
@@ -1649,7 +1649,7 @@ namespace ZenlaDor
 			this.rowBindingHeatmap.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingHeatmap.Image")));
 			this.rowBindingHeatmap.Name = "rowBindingHeatmap";
 			this.rowBindingHeatmap.ParentRelation = "FK_Floor_Heatmap";
-			this.rowBindingHeatmap.Table = "Heatmap";
+			this.rowBindingHeatmap.Table = "Realtime";
 			// 
 			// rowBindingRTAccessPoint
 			// 

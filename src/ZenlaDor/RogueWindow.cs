@@ -177,7 +177,7 @@ namespace ZenlaDor
         {
             Clear();
             EnableLoading(true);
-            foreach (ProjectDataSet.FortiGateRow row in pdsProject.FortiGate)
+            foreach (ProjectDataSet.GaldaviaGateRow row in pdsProject.GaldaviaGate)
             {
                 rogue_ap rogueResults = null;
                 try
@@ -415,7 +415,7 @@ namespace ZenlaDor
 
         private void flushBtn_Click(object sender, EventArgs e)
         {
-            foreach (ProjectDataSet.FortiGateRow row in pdsProject.FortiGate)
+            foreach (ProjectDataSet.GaldaviaGateRow row in pdsProject.GaldaviaGate)
             {
                 LiveServiceClient client = LiveServiceHelper.GetClient(row);
 

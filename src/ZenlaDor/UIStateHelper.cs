@@ -80,7 +80,7 @@ namespace ZenlaDor
             foreach (RibbonToggleButton btn in _label_button_list)
             {
                 bool val = true;
-                IEnumerable<PDS.ProjectConfigRow> rows = Runtime.Project.ProjectConfig
+                IEnumerable<ProjectDataSet.ProjectConfigRow> rows = Runtime.Project.ProjectConfig
                     .Where(entry => entry.name == btn.Name + "_Pressed");
                 if (rows.Count() != 0)
                 {

@@ -14,7 +14,7 @@ namespace ZenlaDor
         {
             DataRow dr = (DataRow)virtualTree.SelectedRow.Item;
             ProjectDataSet.LiveRogueRow lr = (ProjectDataSet.LiveRogueRow)dr;
-            ProjectDataSet.FortiGateRow fg = lr.FortiGateRow;
+            ProjectDataSet.GaldaviaGateRow fg = lr.GaldaviaGateRow;
             LiveServiceClient client = LiveServiceHelper.GetClient(fg);
             client.LocateContinous(lr);
 

@@ -654,7 +654,7 @@ namespace ZenlaDor
             if (result == DialogResult.Yes && dr is ProjectDataSet.RTAccessPointRow)
             {
                 ProjectDataSet.RTAccessPointRow rtAP = (ProjectDataSet.RTAccessPointRow)dr;
-                LiveServiceClient client = LiveServiceHelper.GetClient(rtAP.FortiGateRow);
+                LiveServiceClient client = LiveServiceHelper.GetClient(rtAP.GaldaviaGateRow);
                 rtAP.realtime_id = -1;
                 client.RemoveAP(rtAP);
 
@@ -668,7 +668,7 @@ namespace ZenlaDor
                 if (dr is ProjectDataSet.LiveRogueRow)
                 {
                     ProjectDataSet.LiveRogueRow lr = (ProjectDataSet.LiveRogueRow)dr;
-                    ProjectDataSet.FortiGateRow fg = lr.FortiGateRow;
+                    ProjectDataSet.GaldaviaGateRow fg = lr.GaldaviaGateRow;
                     LiveServiceClient client = LiveServiceHelper.GetClient(fg);
                     client.RemoveTarget(lr);
                 }

@@ -321,7 +321,7 @@ namespace ZenlaDor
             dataViewCellBinding11.Column = this.colMain;
             this.viewBindingFortiGate.CellBindings.Add(dataViewCellBinding11);
             this.viewBindingFortiGate.Name = "viewBindingFortiGate";
-            this.viewBindingFortiGate.Table = "FortiGate";
+            this.viewBindingFortiGate.Table = "GaldaviaGate";
             // 
             // viewBindingBuilding
             // 
@@ -363,7 +363,7 @@ namespace ZenlaDor
             dataViewCellBinding17.Column = this.colMain;
             this.viewBindingHeatmap.CellBindings.Add(dataViewCellBinding17);
             this.viewBindingHeatmap.Name = "viewBindingHeatmap";
-            this.viewBindingHeatmap.Table = "Heatmap";
+            this.viewBindingHeatmap.Table = "Realtime";
             // 
             // viewBindingRTAccessPoint
             // 
@@ -415,7 +415,7 @@ namespace ZenlaDor
             dataRowCellBinding4.Field = "name";
             dataRowCellBinding4.LookupField = null;
             this.rowBindingFloor.CellBindings.Add(dataRowCellBinding4);
-            this.rowBindingFloor.ChildRelation = "Floor_Wall";
+            this.rowBindingFloor.ChildRelation = "FK_Floor_Wall";
             this.rowBindingFloor.Height = 24;
             this.rowBindingFloor.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingFloor.Image")));
             this.rowBindingFloor.Name = "rowBindingFloor";
@@ -432,7 +432,7 @@ namespace ZenlaDor
             this.rowBindingWall.Height = 24;
             this.rowBindingWall.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingWall.Image")));
             this.rowBindingWall.Name = "rowBindingWall";
-            this.rowBindingWall.ParentRelation = "Floor_Wall";
+            this.rowBindingWall.ParentRelation = "FK_Floor_Wall";
             this.rowBindingWall.Table = "Wall";
             // 
             // rowBindingWallData
@@ -550,7 +550,7 @@ namespace ZenlaDor
             this.rowBindingHeatmap.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingHeatmap.Image")));
             this.rowBindingHeatmap.Name = "rowBindingHeatmap";
             this.rowBindingHeatmap.ParentRelation = "FK_Floor_Heatmap";
-            this.rowBindingHeatmap.Table = "Heatmap";
+            this.rowBindingHeatmap.Table = "Realtime";
             // 
             // rowBindingRTAccessPoint
             // 
@@ -595,10 +595,10 @@ namespace ZenlaDor
             dataRowCellBinding18.Field = "fortigate_id";
             dataRowCellBinding18.LookupField = null;
             this.rowBindingFortiGate.CellBindings.Add(dataRowCellBinding18);
-            this.rowBindingFortiGate.ChildRelation = "FK_FortiGate_RTAccessPoint";
+            this.rowBindingFortiGate.ChildRelation = "FK_GaldaviaGate_RTAccessPoint";
             this.rowBindingFortiGate.Name = "rowBindingFortiGate";
-            this.rowBindingFortiGate.ParentRelation = "FK_Region_FortiGate";
-            this.rowBindingFortiGate.Table = "FortiGate";
+            this.rowBindingFortiGate.ParentRelation = "FK_Region_GaldaviaGate";
+            this.rowBindingFortiGate.Table = "GaldaviaGate";
             // 
             // viewBindingLiveRogue
             // 
@@ -616,7 +616,7 @@ namespace ZenlaDor
             this.rowBindingLiveRogue.ChildRelation = null;
             this.rowBindingLiveRogue.Height = 24;
             this.rowBindingLiveRogue.Name = "rowBindingLiveRogue";
-            this.rowBindingLiveRogue.ParentRelation = "FK_Realtime_LiveRogue";
+            this.rowBindingLiveRogue.ParentRelation = "FK_Realtime_LiveRogueX1";
             this.rowBindingLiveRogue.Table = "LiveRogue";
             // 
             // viewBindingAlertZone
