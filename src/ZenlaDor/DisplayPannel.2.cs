@@ -35,17 +35,17 @@ namespace ZenlaDor
             ProjectDataSet.RTAccessPointDataTable rtaps = CallSiteHost.Project.RTAccessPoint;
             ProjectDataSet.RealtimeDataTable rts = CallSiteHost.Project.Realtime;
             var joins = from rtap in rtaps
-                              join rt in rts on rtap.realtime_id equals rt.id
+                              join rt in rts on rtap.realtime_id equals rt.realtime_id
                               select new { Base = rtap, RealTime = rt };
 
             ProjectDataSet.FloorDataTable floors = CallSiteHost.Project.Floor;
             var rtaps_2 = from @join in joins
-                          join floor in floors on @join.RealTime.floor_id equals floor.id
+                          join floor in floors on @join.RealTime.floor_id equals floor.floor_id
                           select new { Join = @join, Floor = floor };
 
-            // Only access points on floors with a map (map_id != -1) are listed.
+            // Only access points on floors with a map image are listed.
             var rtaps_3 = from rtap in rtaps_2
-                          where rtap.Floor.map_id != -1
+                          where !rtap.Floor.IsNull("image")
                           select rtap.Join.Base;
 
             // The hidden-channel list is reset whenever the group is rebuilt, so hides from an

@@ -25,7 +25,7 @@ namespace ZenlaDor
             {
                 var _query = from f in project.Floor
                              join s in project.Survey
-                             on f.floor_plan_id equals s.floor_plan_id
+                             on f.floor_id equals s.floor_id
                              join p in project.SurveyPath
                              on s.survey_id equals p.survey_id
                              join sp in project.SurveyPoint
@@ -44,7 +44,7 @@ namespace ZenlaDor
                                  sd.rssi,
                                  s.estimate_radius,
                                  sd.channel,
-                                 sd.bssid,
+                                 sd.mac,
                                  sd.wifi_standard,
                              };
 
@@ -55,7 +55,7 @@ namespace ZenlaDor
 
                 if (myMac != "All")
                 {
-                    _query = _query.Where(ent => ent.bssid == myMac);
+                    _query = _query.Where(ent => ent.mac == myMac);
                 }
                 
                 // Keyed by survey_point_id, so each survey point contributes at most one sample.

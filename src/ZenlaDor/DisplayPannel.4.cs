@@ -25,10 +25,10 @@ namespace ZenlaDor
 			if (displayingSsid != "(None)")
 			{
 				var surveySortData = (from floor in project.Floor
-									  join survey1 in project.Survey on floor.id equals survey1.floor_id
-									  join surveyPath in project.SurveyPath on survey1.id equals surveyPath.survey_id
-									  join surveyPoint in project.SurveyPoint on surveyPath.id equals surveyPoint.survey_path_id
-									  join data in project.SurveyData on surveyPoint.id equals data.survey_point_id
+									  join survey1 in project.Survey on floor.floor_id equals survey1.floor_id
+									  join surveyPath in project.SurveyPath on survey1.survey_id equals surveyPath.survey_id
+									  join surveyPoint in project.SurveyPoint on surveyPath.survey_path_id equals surveyPoint.survey_path_id
+									  join data in project.SurveyData on surveyPoint.survey_point_id equals data.survey_point_id
 									  where !surveyPath.omit && !surveyPoint.mark
 									  group data by data.channel into channel
 									  orderby channel.Key
@@ -55,10 +55,10 @@ namespace ZenlaDor
 					if ( skip ) continue;
 
 					var surveyData = from floor in project.Floor
-									 join survey1 in project.Survey on floor.id equals survey1.floor_id
-									 join surveyPath in project.SurveyPath on survey1.id equals surveyPath.survey_id
-									 join surveyPoint in project.SurveyPoint on surveyPath.id equals surveyPoint.survey_path_id
-									 join data in project.SurveyData on surveyPoint.id equals data.survey_point_id
+									 join survey1 in project.Survey on floor.floor_id equals survey1.floor_id
+									 join surveyPath in project.SurveyPath on survey1.survey_id equals surveyPath.survey_id
+									 join surveyPoint in project.SurveyPoint on surveyPath.survey_path_id equals surveyPoint.survey_path_id
+									 join data in project.SurveyData on surveyPoint.survey_point_id equals data.survey_point_id
 									 where data.channel == channel.Key && !surveyPath.omit && !surveyPoint.mark
 									 select new
 									 {

@@ -444,10 +444,10 @@ namespace ZenlaDor
 
             var apList = from accessPoint in CallSiteHost.Project.AccessPoint
                          join plannerRow in CallSiteHost.Project.Planner
-                         on accessPoint.device_id equals plannerRow.device_id
+                         on accessPoint.planner_id equals plannerRow.planner_id
                          join floorRow in CallSiteHost.Project.Floor
-                         on accessPoint.floor_id equals floorRow.row_id
-                         where floorRow.IsActive
+                         on plannerRow.floor_id equals floorRow.floor_id
+                         where floorRow.active
                          select accessPoint;
 
             // Rebuilding the checkboxes resets the hidden list, so every channel starts out

@@ -144,12 +144,12 @@ namespace ZenlaDor
                 // is missing are dropped by the joins.
                 var results =
                         from floor in projectData.Floor
-                        join survey in projectData.Survey on floor.FloorID equals survey.FloorID
-                        join survey_path in projectData.SurveyPath on survey.SurveyID equals survey_path.SurveyID
-                        join survey_point in projectData.SurveyPoint on survey_path.SurveyPathID equals survey_point.SurveyPathID
-                        join survey_data in projectData.SurveyData on survey_point.SurveyPointID equals survey_data.SurveyPointID
+                        join survey in projectData.Survey on floor.floor_id equals survey.floor_id
+                        join survey_path in projectData.SurveyPath on survey.survey_id equals survey_path.survey_id
+                        join survey_point in projectData.SurveyPoint on survey_path.survey_path_id equals survey_point.survey_path_id
+                        join survey_data in projectData.SurveyData on survey_point.survey_point_id equals survey_data.survey_point_id
                         where survey.SurveyType == (int)SurveyType.LIVE
-                        select new { ssid = survey_data.SSID, channel = survey_data.Channel, mac = survey_data.BSSID };
+                        select new { ssid = survey_data.ssid, channel = survey_data.channel, mac = survey_data.mac };
 
                 var SSIDs = new List<string>();
                 var channels = new List<int>();
@@ -192,15 +192,15 @@ namespace ZenlaDor
 
             var results =
                     from floor in projectData.Floor
-                    join survey in projectData.Survey on floor.FloorID equals survey.FloorID
-                    join survey_path in projectData.SurveyPath on survey.SurveyID equals survey_path.SurveyID
-                    join survey_point in projectData.SurveyPoint on survey_path.SurveyPathID equals survey_point.SurveyPathID
-                    join survey_data in projectData.SurveyData on survey_point.SurveyPointID equals survey_data.SurveyPointID
+                    join survey in projectData.Survey on floor.floor_id equals survey.floor_id
+                    join survey_path in projectData.SurveyPath on survey.survey_id equals survey_path.survey_id
+                    join survey_point in projectData.SurveyPoint on survey_path.survey_path_id equals survey_point.survey_path_id
+                    join survey_data in projectData.SurveyData on survey_point.survey_point_id equals survey_data.survey_point_id
                     where survey.SurveyType == (int)SurveyType.LIVE &&
                    (
-                            (survey_data.SSID == ssid)
+                            (survey_data.ssid == ssid)
                     )
-                    select new { channel = survey_data.Channel, mac = survey_data.BSSID };
+                    select new { channel = survey_data.channel, mac = survey_data.mac };
 
             // A frequency of 2400 keeps channels 1 to 14, and any other frequency keeps channels
             // above 14.

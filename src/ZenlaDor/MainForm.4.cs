@@ -26,10 +26,10 @@ namespace ZenlaDor
                 // The query is deferred, so the joins run once for Count() and again for the
                 // foreach below.
                 var tmp = from row_floor in projectData.Floor
-                          join row_survey in projectData.Survey on row_floor.floor equals row_survey.floor
-                          join row_surveypath in projectData.SurveyPath on row_survey.surveyid equals row_surveypath.surveyid
-                          join row_surveypoint in projectData.SurveyPoint on row_surveypath.surveypathid equals row_surveypoint.surveypathid
-                          join row_surveydata in projectData.SurveyData on row_surveypoint.surveypointid equals row_surveydata.surveypointid
+                          join row_survey in projectData.Survey on row_floor.floor_id equals row_survey.floor_id
+                          join row_surveypath in projectData.SurveyPath on row_survey.survey_id equals row_surveypath.survey_id
+                          join row_surveypoint in projectData.SurveyPoint on row_surveypath.survey_path_id equals row_surveypoint.survey_path_id
+                          join row_surveydata in projectData.SurveyData on row_surveypoint.survey_point_id equals row_surveydata.survey_point_id
                           where row_surveydata.ssid == ssidFilter
                           group row_surveydata by row_surveydata.channel into g
                           orderby g.Key
