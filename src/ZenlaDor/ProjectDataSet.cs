@@ -340,7 +340,7 @@ namespace ZenlaDor {
                 base.Columns.Add(this.columnpair_count);
                 this.columnstandard_deviation = new DataColumn("standard_deviation", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnstandard_deviation);
-                this.columnage = new DataColumn("age", typeof(int), null, MappingType.Element);
+                this.columnage = new DataColumn("age", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnage);
                 this.columnrealtime_id.DefaultValue = ((int)(-1));
                 this.columnpos_x.DefaultValue = ((int)(0));
@@ -352,7 +352,7 @@ namespace ZenlaDor {
                 this.columnmetric.DefaultValue = ((double)(0));
                 this.columnpair_count.DefaultValue = ((int)(0));
                 this.columnstandard_deviation.DefaultValue = ((double)(0));
-                this.columnage.DefaultValue = ((int)(0));
+                this.columnage.DefaultValue = ((double)(0));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -2780,7 +2780,7 @@ namespace ZenlaDor {
             public double metric { get => ((double)(this[this.tableLiveRogue.metricColumn])); set => this[this.tableLiveRogue.metricColumn] = value; }
             public int pair_count { get => ((int)(this[this.tableLiveRogue.pair_countColumn])); set => this[this.tableLiveRogue.pair_countColumn] = value; }
             public double standard_deviation { get => ((double)(this[this.tableLiveRogue.standard_deviationColumn])); set => this[this.tableLiveRogue.standard_deviationColumn] = value; }
-            public int age { get => ((int)(this[this.tableLiveRogue.ageColumn])); set => this[this.tableLiveRogue.ageColumn] = value; }
+            public double age { get => ((double)(this[this.tableLiveRogue.ageColumn])); set => this[this.tableLiveRogue.ageColumn] = value; }
             public GaldaviaGateRow GaldaviaGateRow {
                 get => ((GaldaviaGateRow)(this.GetParentRow(this.Table.ParentRelations["FK_GaldaviaGate_LiveRogueX1"])));
                 set => this.SetParentRow(value, this.Table.ParentRelations["FK_GaldaviaGate_LiveRogueX1"]);

@@ -1,17 +1,13 @@
 using System;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace ZenlaDor {
 
-    [Serializable]
-    [System.Xml.Serialization.XmlRoot("TODS")]
     public partial class ToolObjDataSet : DataSet {
 
         private ScaleLineDataTable tableScaleLine;
         private MeasureLineDataTable tableMeasureLine;
         private RubberBandDataTable tableRubberBand;
-        private SchemaSerializationMode _schemaSerializationMode = SchemaSerializationMode.IncludeSchema;
 
         public ToolObjDataSet() {
             this.BeginInit();
@@ -22,20 +18,6 @@ namespace ZenlaDor {
             this.EndInit();
         }
 
-        protected ToolObjDataSet(SerializationInfo info, StreamingContext context) : base(info, context, false) {
-            if (this.IsBinarySerialized(info, context)) {
-                this.InitVars(false);
-            } else {
-                this.InitClass();
-                DataSet ds = new DataSet();
-                ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader((string)info.GetValue("XmlSchema", typeof(string)))));
-                this.Merge(ds, false, MissingSchemaAction.Add);
-                this.GetSerializationData(info, context);
-            }
-            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
-            base.Tables.CollectionChanged += schemaChangedHandler;
-            base.Relations.CollectionChanged += schemaChangedHandler;
-        }
 
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
@@ -48,29 +30,6 @@ namespace ZenlaDor {
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public RubberBandDataTable RubberBand => this.tableRubberBand;
-
-        public override SchemaSerializationMode SchemaSerializationMode {
-            get { return this._schemaSerializationMode; }
-            set { this._schemaSerializationMode = value; }
-        }
-
-        public override DataSet Clone() {
-            ToolObjDataSet cln = (ToolObjDataSet)base.Clone();
-            cln.InitVars();
-            cln.SchemaSerializationMode = this.SchemaSerializationMode;
-            return cln;
-        }
-
-        protected override bool ShouldSerializeTables() => false;
-
-        protected override bool ShouldSerializeRelations() => false;
-
-        protected override System.Xml.Schema.XmlSchema GetSchemaSerializable() {
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            this.WriteXmlSchema(new System.Xml.XmlTextWriter(stream, null));
-            stream.Position = 0;
-            return System.Xml.Schema.XmlSchema.Read(new System.Xml.XmlTextReader(stream), null);
-        }
 
         internal void InitVars(bool initTable) {
             this.tableScaleLine = ((ScaleLineDataTable)(base.Tables["ScaleLine"]));
@@ -106,7 +65,6 @@ namespace ZenlaDor {
         }
 
 
-        [Serializable]
         public partial class ScaleLineDataTable : TypedTableBase<ScaleLineRow> {
 
             private DataColumn columnpos_x1;
@@ -122,9 +80,6 @@ namespace ZenlaDor {
                 this.EndInit();
             }
 
-            protected ScaleLineDataTable(SerializationInfo info, StreamingContext context) : base(info, context) {
-                this.InitVars();
-            }
 
             public DataColumn pos_x1Column => this.columnpos_x1;
 
@@ -154,11 +109,6 @@ namespace ZenlaDor {
                 this.Rows.Remove(row);
             }
 
-            public override DataTable Clone() {
-                ScaleLineDataTable cln = ((ScaleLineDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
 
             protected override DataTable CreateInstance() {
                 return new ScaleLineDataTable();
@@ -199,7 +149,6 @@ namespace ZenlaDor {
             }
         }
 
-        [Serializable]
         public partial class MeasureLineDataTable : TypedTableBase<MeasureLineRow> {
 
             private DataColumn columnpos_x1;
@@ -215,9 +164,6 @@ namespace ZenlaDor {
                 this.EndInit();
             }
 
-            protected MeasureLineDataTable(SerializationInfo info, StreamingContext context) : base(info, context) {
-                this.InitVars();
-            }
 
             public DataColumn pos_x1Column => this.columnpos_x1;
 
@@ -247,11 +193,6 @@ namespace ZenlaDor {
                 this.Rows.Remove(row);
             }
 
-            public override DataTable Clone() {
-                MeasureLineDataTable cln = ((MeasureLineDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
 
             protected override DataTable CreateInstance() {
                 return new MeasureLineDataTable();
@@ -292,7 +233,6 @@ namespace ZenlaDor {
             }
         }
 
-        [Serializable]
         public partial class RubberBandDataTable : TypedTableBase<RubberBandRow> {
 
             private DataColumn columnpos_x1;
@@ -308,9 +248,6 @@ namespace ZenlaDor {
                 this.EndInit();
             }
 
-            protected RubberBandDataTable(SerializationInfo info, StreamingContext context) : base(info, context) {
-                this.InitVars();
-            }
 
             public DataColumn pos_x1Column => this.columnpos_x1;
 
@@ -340,11 +277,6 @@ namespace ZenlaDor {
                 this.Rows.Remove(row);
             }
 
-            public override DataTable Clone() {
-                RubberBandDataTable cln = ((RubberBandDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
 
             protected override DataTable CreateInstance() {
                 return new RubberBandDataTable();
