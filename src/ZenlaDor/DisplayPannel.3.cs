@@ -33,9 +33,8 @@ namespace ZenlaDor
                              join sd in project.SurveyData
                              on sp.survey_point_id equals sd.survey_point_id
                              where sd.ssid == mySsid
-                             && sp.status == null 
-                             && Convert.ToInt32(sd.is_ignored) != 1 
-                             && sd.rssi_type == Globals.WIFI_DRIVER_USE_RSSI
+                             && !sp.omit
+                             && !sd.omit
                              select new
                              {
                                  sp.survey_point_id,
@@ -45,7 +44,6 @@ namespace ZenlaDor
                                  s.estimate_radius,
                                  sd.channel,
                                  sd.mac,
-                                 sd.wifi_standard,
                              };
 
                 if (myChannel != "All")

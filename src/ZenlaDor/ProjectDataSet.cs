@@ -716,6 +716,8 @@ namespace ZenlaDor {
             private DataColumn columnfloor_id;
             private DataColumn columnname;
             private DataColumn columnenable;
+            private DataColumn columnestimate_radius;
+            private DataColumn columnSurveyType;
 
             public SurveyDataTable() {
                 this.TableName = "Survey";
@@ -735,6 +737,10 @@ namespace ZenlaDor {
             public DataColumn nameColumn => this.columnname;
 
             public DataColumn enableColumn => this.columnenable;
+
+            public DataColumn estimate_radiusColumn => this.columnestimate_radius;
+
+            public DataColumn SurveyTypeColumn => this.columnSurveyType;
 
             [System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -769,6 +775,8 @@ namespace ZenlaDor {
                 this.columnfloor_id = base.Columns["floor_id"];
                 this.columnname = base.Columns["name"];
                 this.columnenable = base.Columns["enable"];
+                this.columnestimate_radius = base.Columns["estimate_radius"];
+                this.columnSurveyType = base.Columns["SurveyType"];
             }
 
             private void InitClass() {
@@ -780,6 +788,10 @@ namespace ZenlaDor {
                 base.Columns.Add(this.columnname);
                 this.columnenable = new DataColumn("enable", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnenable);
+                this.columnestimate_radius = new DataColumn("estimate_radius", typeof(double), null, MappingType.Element);
+                base.Columns.Add(this.columnestimate_radius);
+                this.columnSurveyType = new DataColumn("SurveyType", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnSurveyType);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnsurvey_id}, true));
                 this.columnsurvey_id.AutoIncrement = true;
@@ -787,6 +799,8 @@ namespace ZenlaDor {
                 this.columnsurvey_id.AllowDBNull = false;
                 this.columnsurvey_id.Unique = true;
                 this.columnenable.DefaultValue = ((bool)(false));
+                this.columnestimate_radius.DefaultValue = ((double)(20));
+                this.columnSurveyType.DefaultValue = ((int)(0));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -2878,6 +2892,8 @@ namespace ZenlaDor {
             public int floor_id { get => ((int)(this[this.tableSurvey.floor_idColumn])); set => this[this.tableSurvey.floor_idColumn] = value; }
             public string name { get => ((string)(this[this.tableSurvey.nameColumn])); set => this[this.tableSurvey.nameColumn] = value; }
             public bool enable { get => ((bool)(this[this.tableSurvey.enableColumn])); set => this[this.tableSurvey.enableColumn] = value; }
+            public double estimate_radius { get => ((double)(this[this.tableSurvey.estimate_radiusColumn])); set => this[this.tableSurvey.estimate_radiusColumn] = value; }
+            public int SurveyType { get => ((int)(this[this.tableSurvey.SurveyTypeColumn])); set => this[this.tableSurvey.SurveyTypeColumn] = value; }
             public FloorRow FloorRow {
                 get => ((FloorRow)(this.GetParentRow(this.Table.ParentRelations["FK_FloorTable_SurveyTable"])));
                 set => this.SetParentRow(value, this.Table.ParentRelations["FK_FloorTable_SurveyTable"]);
