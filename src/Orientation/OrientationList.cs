@@ -1,6 +1,6 @@
 using ListConverters;
 
-namespace Orientation
+namespace OrientationNames
 {
     class OrientationList : SelectableListBase
     {

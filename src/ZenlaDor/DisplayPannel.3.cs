@@ -25,7 +25,7 @@ namespace ZenlaDor
             {
                 var _query = from f in project.Floor
                              join s in project.Survey
-                             on f.floor_plan_id equals s.floor_plan_id
+                             on f.floor_id equals s.floor_id
                              join p in project.SurveyPath
                              on s.survey_id equals p.survey_id
                              join sp in project.SurveyPoint
@@ -33,9 +33,8 @@ namespace ZenlaDor
                              join sd in project.SurveyData
                              on sp.survey_point_id equals sd.survey_point_id
                              where sd.ssid == mySsid
-                             && sp.status == null 
-                             && Convert.ToInt32(sd.is_ignored) != 1 
-                             && sd.rssi_type == Globals.WIFI_DRIVER_USE_RSSI
+                             && !sp.omit
+                             && !sd.omit
                              select new
                              {
                                  sp.survey_point_id,
@@ -44,8 +43,7 @@ namespace ZenlaDor
                                  sd.rssi,
                                  s.estimate_radius,
                                  sd.channel,
-                                 sd.bssid,
-                                 sd.wifi_standard,
+                                 sd.mac,
                              };
 
                 if (myChannel != "All")
@@ -55,7 +53,7 @@ namespace ZenlaDor
 
                 if (myMac != "All")
                 {
-                    _query = _query.Where(ent => ent.bssid == myMac);
+                    _query = _query.Where(ent => ent.mac == myMac);
                 }
                 
                 // Keyed by survey_point_id, so each survey point contributes at most one sample.

@@ -199,6 +199,7 @@ namespace ZenlaDor {
         }
 
 
+        [Serializable]
         public partial class LiveRogueDataTable : TypedTableBase<LiveRogueRow> {
 
             private DataColumn columnfortigate_id;
@@ -339,7 +340,7 @@ namespace ZenlaDor {
                 base.Columns.Add(this.columnpair_count);
                 this.columnstandard_deviation = new DataColumn("standard_deviation", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnstandard_deviation);
-                this.columnage = new DataColumn("age", typeof(int), null, MappingType.Element);
+                this.columnage = new DataColumn("age", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnage);
                 this.columnrealtime_id.DefaultValue = ((int)(-1));
                 this.columnpos_x.DefaultValue = ((int)(0));
@@ -351,7 +352,7 @@ namespace ZenlaDor {
                 this.columnmetric.DefaultValue = ((double)(0));
                 this.columnpair_count.DefaultValue = ((int)(0));
                 this.columnstandard_deviation.DefaultValue = ((double)(0));
-                this.columnage.DefaultValue = ((int)(0));
+                this.columnage.DefaultValue = ((double)(0));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -363,6 +364,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class FloorDataTable : TypedTableBase<FloorRow> {
 
             private DataColumn columnfloor_id;
@@ -464,6 +466,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AccessPointDataTable : TypedTableBase<AccessPointRow> {
 
             private DataColumn columnplanner_id;
@@ -624,6 +627,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class WallDataTable : TypedTableBase<WallRow> {
 
             private DataColumn columnwall_id;
@@ -705,12 +709,15 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyDataTable : TypedTableBase<SurveyRow> {
 
             private DataColumn columnsurvey_id;
             private DataColumn columnfloor_id;
             private DataColumn columnname;
             private DataColumn columnenable;
+            private DataColumn columnestimate_radius;
+            private DataColumn columnSurveyType;
 
             public SurveyDataTable() {
                 this.TableName = "Survey";
@@ -730,6 +737,10 @@ namespace ZenlaDor {
             public DataColumn nameColumn => this.columnname;
 
             public DataColumn enableColumn => this.columnenable;
+
+            public DataColumn estimate_radiusColumn => this.columnestimate_radius;
+
+            public DataColumn SurveyTypeColumn => this.columnSurveyType;
 
             [System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -764,6 +775,8 @@ namespace ZenlaDor {
                 this.columnfloor_id = base.Columns["floor_id"];
                 this.columnname = base.Columns["name"];
                 this.columnenable = base.Columns["enable"];
+                this.columnestimate_radius = base.Columns["estimate_radius"];
+                this.columnSurveyType = base.Columns["SurveyType"];
             }
 
             private void InitClass() {
@@ -775,6 +788,10 @@ namespace ZenlaDor {
                 base.Columns.Add(this.columnname);
                 this.columnenable = new DataColumn("enable", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnenable);
+                this.columnestimate_radius = new DataColumn("estimate_radius", typeof(double), null, MappingType.Element);
+                base.Columns.Add(this.columnestimate_radius);
+                this.columnSurveyType = new DataColumn("SurveyType", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnSurveyType);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnsurvey_id}, true));
                 this.columnsurvey_id.AutoIncrement = true;
@@ -782,6 +799,8 @@ namespace ZenlaDor {
                 this.columnsurvey_id.AllowDBNull = false;
                 this.columnsurvey_id.Unique = true;
                 this.columnenable.DefaultValue = ((bool)(false));
+                this.columnestimate_radius.DefaultValue = ((double)(20));
+                this.columnSurveyType.DefaultValue = ((int)(0));
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -793,6 +812,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class BuildingDataTable : TypedTableBase<BuildingRow> {
 
             private DataColumn columnbuilding_id;
@@ -904,6 +924,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class PlannerDataTable : TypedTableBase<PlannerRow> {
 
             private DataColumn columnplanner_id;
@@ -985,6 +1006,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class WallDataDataTable : TypedTableBase<WallDataRow> {
 
             private DataColumn columnwall_id;
@@ -1089,6 +1111,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AutoPlanZoneDataTable : TypedTableBase<AutoPlanZoneRow> {
 
             private DataColumn columnplanner_id;
@@ -1178,6 +1201,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyDataDataTable : TypedTableBase<SurveyDataRow> {
 
             private DataColumn columnsurvey_point_id;
@@ -1295,6 +1319,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RegionDataTable : TypedTableBase<RegionRow> {
 
             private DataColumn columnregion_id;
@@ -1370,6 +1395,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyPathDataTable : TypedTableBase<SurveyPathRow> {
 
             private DataColumn columnsurvey_path_id;
@@ -1478,6 +1504,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class SurveyPointDataTable : TypedTableBase<SurveyPointRow> {
 
             private DataColumn columnsurvey_point_id;
@@ -1609,6 +1636,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RealtimeDataTable : TypedTableBase<RealtimeRow> {
 
             private DataColumn columnrealtime_id;
@@ -1690,6 +1718,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RTAccessPointDataTable : TypedTableBase<RTAccessPointRow> {
 
             private DataColumn columnwtp_id;
@@ -1950,6 +1979,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class ProjectConfigDataTable : TypedTableBase<ProjectConfigRow> {
 
             private DataColumn columnname;
@@ -2030,6 +2060,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class ProjectDataTable : TypedTableBase<ProjectRow> {
 
             private DataColumn columnname;
@@ -2093,6 +2124,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class GaldaviaGateDataTable : TypedTableBase<GaldaviaGateRow> {
 
             private DataColumn columnfortigate_id;
@@ -2212,6 +2244,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class AlertZoneDataTable : TypedTableBase<AlertZoneRow> {
 
             private DataColumn columnrealtime_id;
@@ -2294,6 +2327,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RogueLocationDataTable : TypedTableBase<RogueLocationRow> {
 
             private DataColumn columntime;
@@ -2388,6 +2422,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class CameraDataTable : TypedTableBase<CameraRow> {
 
             private DataColumn columnplanner_id;
@@ -2540,6 +2575,7 @@ namespace ZenlaDor {
             }
         }
 
+        [Serializable]
         public partial class RTAPClientDataTable : TypedTableBase<RTAPClientRow> {
 
             private DataColumn columnwtp_id;
@@ -2758,7 +2794,7 @@ namespace ZenlaDor {
             public double metric { get => ((double)(this[this.tableLiveRogue.metricColumn])); set => this[this.tableLiveRogue.metricColumn] = value; }
             public int pair_count { get => ((int)(this[this.tableLiveRogue.pair_countColumn])); set => this[this.tableLiveRogue.pair_countColumn] = value; }
             public double standard_deviation { get => ((double)(this[this.tableLiveRogue.standard_deviationColumn])); set => this[this.tableLiveRogue.standard_deviationColumn] = value; }
-            public int age { get => ((int)(this[this.tableLiveRogue.ageColumn])); set => this[this.tableLiveRogue.ageColumn] = value; }
+            public double age { get => ((double)(this[this.tableLiveRogue.ageColumn])); set => this[this.tableLiveRogue.ageColumn] = value; }
             public GaldaviaGateRow GaldaviaGateRow {
                 get => ((GaldaviaGateRow)(this.GetParentRow(this.Table.ParentRelations["FK_GaldaviaGate_LiveRogueX1"])));
                 set => this.SetParentRow(value, this.Table.ParentRelations["FK_GaldaviaGate_LiveRogueX1"]);
@@ -2856,6 +2892,8 @@ namespace ZenlaDor {
             public int floor_id { get => ((int)(this[this.tableSurvey.floor_idColumn])); set => this[this.tableSurvey.floor_idColumn] = value; }
             public string name { get => ((string)(this[this.tableSurvey.nameColumn])); set => this[this.tableSurvey.nameColumn] = value; }
             public bool enable { get => ((bool)(this[this.tableSurvey.enableColumn])); set => this[this.tableSurvey.enableColumn] = value; }
+            public double estimate_radius { get => ((double)(this[this.tableSurvey.estimate_radiusColumn])); set => this[this.tableSurvey.estimate_radiusColumn] = value; }
+            public int SurveyType { get => ((int)(this[this.tableSurvey.SurveyTypeColumn])); set => this[this.tableSurvey.SurveyTypeColumn] = value; }
             public FloorRow FloorRow {
                 get => ((FloorRow)(this.GetParentRow(this.Table.ParentRelations["FK_FloorTable_SurveyTable"])));
                 set => this.SetParentRow(value, this.Table.ParentRelations["FK_FloorTable_SurveyTable"]);
