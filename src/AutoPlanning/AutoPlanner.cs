@@ -656,6 +656,10 @@ namespace AutoPlanning
 
             public int Channel;
 
+            public int point_x => X;
+            public int point_y => Y;
+            public int channel => Channel;
+
             public PlanPoint(int x, int y, int weight, bool primary)
             {
                 X = x;
