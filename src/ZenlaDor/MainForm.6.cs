@@ -17,6 +17,9 @@ using ZenlaDor.Dialogs;
 using Dynamic.CallSites;
 using App.Logging;
 using App.Support;
+using System.Collections;
+using RestSharp;
+using ZenlaDor.locaction_api;
 
 
 namespace ZenlaDor
@@ -378,7 +381,7 @@ namespace ZenlaDor
         /// </summary>
         private void PopulateApGallery(object sender, EventArgs e)
         {
-            string str = e9AERpTala.Text;
+            string str = labelApType.Text;
 
             ViewGallery.Items.Clear();
 
@@ -388,7 +391,7 @@ namespace ZenlaDor
                     continue;
                 Bitmap pic = LoadScaledThumbnail(row.picture);
                 RibbonGalleryItem item = new RibbonGalleryItem(row.name, pic);
-                // Prefix match against the text of e9AERpTala, case-sensitive. When the filter is
+                // Prefix match against the text of labelApType, case-sensitive. When the filter is
                 // exactly the base series name, the three sub-series prefixes checked below are
                 // hidden, so only the base series shows.
                 if (row.name.StartsWith(str))
@@ -408,6 +411,24 @@ namespace ZenlaDor
 
         #region Constructor
 
+        private static readonly ILog log = LogConfigurator.CreateLogger(typeof(MainForm));
+        public static string key = "ZenlaDor gate credentials";
+        private ProjectDataSet projectData;
+        private PropagationConfiguraitonForm PropConfigDlg;
+        private System.ComponentModel.BackgroundWorker pollWorker;
+        private System.ComponentModel.IContainer components;
+        private bool hasUnsavedChanges;
+        private string filePath;
+        private bool FileSave;
+        private ExtBitmap.BlurType blurType;
+
+        private delegate void AccessPointsHandler(ArrayList wtp_list, ProjectDataSet.GaldaviaGateRow fg);
+        private delegate void RogueLocationsHandler(List<RogueLocation> list, ProjectDataSet.GaldaviaGateRow fg);
+        private delegate void SurveyImportHandler(IRestResponse<List<ZenlaDor.rest_system_api.wlap>> response);
+        private delegate void SetControlsEnabledHandler(bool enabled);
+        private delegate void SetBusyHandler(bool force_refresh);
+        private delegate void SetItemEnabledHandler(bool enabled);
+
         public MainForm(string filename)
         {
             AppInitializer.Initialize();
@@ -421,6 +442,7 @@ namespace ZenlaDor
             FileSave = false;
 
             projectData = CallSiteHost.Project;
+            PropConfigDlg = new PropagationConfiguraitonForm();
 
             InitializeComponent();
 
