@@ -132,7 +132,7 @@ namespace ZenlaDor
     /// The floor raster the rays walk: a cell per pixel, null for open space, else the wall's
     /// material, its loss and its normals.
     /// </summary>
-    public partial class TopologyMatrix
+    public class TopologyMatrix
     {
         public const int Size = 2048;
 
@@ -162,8 +162,7 @@ namespace ZenlaDor
                 double normal = Math.Atan2(w.pos_y2 - w.pos_y1, w.pos_x2 - w.pos_x1) + Math.PI / 2;
                 if (normal < 0) normal += Math.PI;
                 if (normal >= Math.PI) normal -= Math.PI;
-                float attenuation = 0;
-                MaterialAttenuation(w.material_id, ref attenuation);
+                float attenuation = (float)Materials.MaterialCache.GetMaterial(w.material_id).Attenuation;
                 var cell = new Cell { material = w.material_id, normal_angle = normal, inverse_normal_angle = normal + Math.PI, attenuation_unit = attenuation };
                 // Bresenham, each point stamped with its right and lower neighbour so no diagonal
                 // ray step slips between two wall pixels.
@@ -186,7 +185,5 @@ namespace ZenlaDor
         {
             if (in_bounds(x, y)) matrix[x, y] = cell;
         }
-
-        static partial void MaterialAttenuation(int material, ref float attenuation);
     }
 }

@@ -33,7 +33,7 @@ namespace ZenlaDor.Tests
             var wd = (ProjectDataSet.WallDataRow)p.WallData.NewRow();
             wd.wall_id = wall.wall_id;
             wd.name = "Wall 1";
-            wd.material_id = 7;
+            wd.material_id = 4;
             wd.pos_x1 = 100; wd.pos_y1 = 200; wd.pos_x2 = 300; wd.pos_y2 = 200;
             p.WallData.AddWallDataRow(wd);
             var planner = p.Planner.NewPlannerRow();
@@ -46,7 +46,7 @@ namespace ZenlaDor.Tests
             zone.AddLocation(50, 1);
             zone.AddLocation(50, 50);
             p.AutoPlanZone.AddAutoPlanZoneRow(zone);
-            p.ProjectConfig.AddProjectConfigRow("attenuationOverrides", new Dictionary<int, double> { { 7, 12.5 } });
+            p.ProjectConfig.AddProjectConfigRow("attenuationOverrides", new Dictionary<int, double> { { 4, 12.5 } });
             p.ProjectConfig.AddProjectConfigRow("DisplayUnits", DisplayUnits.Metric);
             return floor;
         }
@@ -72,7 +72,7 @@ namespace ZenlaDor.Tests
             var floor = loaded.Floor.Single();
             Assert.Equal("Region", floor.BuildingRow.RegionRow.name);
             var wall = floor.GetWallRows().Single().GetWallDataRows().Single();
-            Assert.Equal(7, wall.material_id);
+            Assert.Equal(4, wall.material_id);
             Assert.Equal(300, wall.pos_x2);
             var ap = floor.GetPlannerRows().Single().GetAccessPointRows().Single();
             Assert.Equal("AP 1", ap.name);
@@ -83,7 +83,7 @@ namespace ZenlaDor.Tests
             Assert.Equal(new Point(50, 50), ((ArrayList)zone.points)[2]);
             Assert.Same(floor, zone.PlannerRow.FloorRow);
             var att = loaded.ProjectConfig.Single(c => c.name == "attenuationOverrides");
-            Assert.Equal(12.5, ((Dictionary<int, double>)att.value)[7]);
+            Assert.Equal(12.5, ((Dictionary<int, double>)att.value)[4]);
             Assert.Equal(DisplayUnits.Metric, loaded.ProjectConfig.Single(c => c.name == "DisplayUnits").value);
             loaded.Region.Single().Delete();
             Assert.Empty(loaded.AccessPoint);
@@ -97,8 +97,9 @@ namespace ZenlaDor.Tests
             var topology = new TopologyMatrix();
             topology.BuildTopology(data.GetWallData(), (float)data.dimension_ppm);
 
-            Assert.Equal(7, topology.matrix[200, 200].material);
-            Assert.Equal(7, topology.matrix[100, 200].material);
+            Assert.Equal(4, topology.matrix[200, 200].material);
+            Assert.Equal(12f, topology.matrix[200, 200].attenuation_unit);
+            Assert.Equal(4, topology.matrix[100, 200].material);
             Assert.Null(topology.matrix[200, 205]);
             Assert.Null(topology.matrix[90, 200]);
             Assert.Equal(10f, topology.ppm);
