@@ -133,19 +133,19 @@ namespace ZenlaDor
                 CallSiteHost.NotifyDirtyChanged(true);
                 SignalLevelCombo.Text = form.signal_level.ToString();
                 var target = projectData.Floor.Join(projectData.Planner,
-                    fp => fp.id,
+                    fp => fp.floor_id,
                     pzp => pzp.floor_id,
                     (fpp, pzpp) => new { fpp, pzpp })
-                    .Where(t => t.fpp.id == displayPanel.SelectedFloorID && t.pzpp.area_type == 0)
+                    .Where(t => t.fpp.floor_id == displayPanel.SelectedFloorID)
                     .Select(t => t.pzpp);
 
                 var ap_ids = projectData.Floor.Join(projectData.Planner,
-                    fp => fp.id,
+                    fp => fp.floor_id,
                     pzp => pzp.floor_id,
                     (fpp, pzpp) => new { fpp, pzpp })
                     .Join(projectData.AccessPoint,
-                    it => it.pzpp.id,
-                    ap => ap.zone_id,
+                    it => it.pzpp.planner_id,
+                    ap => ap.planner_id,
                     (it, itap) => new { it, itap })
                     .Where( r => r.itap.direction == 0)
                     .Select(r => r.itap)
