@@ -71,13 +71,13 @@ namespace ZenlaDor
                 // come ascending, then 15–31 ascending. For example {6, 1, 20, 6} gives 1, 6, 20.
                 // Channel 0 is never listed.
                 var list2_4 = (from i in rtaps_3
-                               where i.chn != 0 && i.chn <= 14
-                               orderby i.chn
-                               select i.chn).Union(
+                               where i.radio1_channel != 0 && i.radio1_channel <= 14
+                               orderby i.radio1_channel
+                               select i.radio1_channel).Union(
                                from j in rtaps_3
-                               where j.chn > 14 && j.chn < 32
-                               orderby j.chn
-                               select j.chn).Distinct();
+                               where j.radio1_channel > 14 && j.radio1_channel < 32
+                               orderby j.radio1_channel
+                               select j.radio1_channel).Distinct();
                 if (list2_4.Count() > 0)
                 {
                     foreach (int i in list2_4)
@@ -98,13 +98,13 @@ namespace ZenlaDor
             {
                 // Same ordering for the 5 GHz band: channels up to 42, then channels above 42.
                 var list5 = (from i in rtaps_3
-                             where i.chn != 0 && i.chn <= 42
-                             orderby i.chn
-                             select i.chn).Union(
+                             where i.radio2_channel != 0 && i.radio2_channel <= 42
+                             orderby i.radio2_channel
+                             select i.radio2_channel).Union(
                              from j in rtaps_3
-                             where j.chn > 42
-                             orderby j.chn
-                             select j.chn).Distinct();
+                             where j.radio2_channel > 42
+                             orderby j.radio2_channel
+                             select j.radio2_channel).Distinct();
                 if (list5.Count() > 0)
                 {
                     foreach (int i in list5)

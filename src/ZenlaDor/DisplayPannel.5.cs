@@ -475,14 +475,14 @@ namespace ZenlaDor
             else if (AppInfo.DisplaySettings.GetDisplayMode() == "Channel Coverage" && AppInfo.DisplaySettings.GetFrequency() == 2400)
             {
                 IEnumerable<int> channelsList1 = from accessPoint in apList
-                                                where accessPoint.enabled_radio1 && accessPoint.radio1_prop_on
-                                                 orderby accessPoint.radio1_channel_width ascending
-                                                 select accessPoint.radio1_channel_number;
+                                                where accessPoint.radio1_tx_power != -1 && accessPoint.radio1_channel != 0
+                                                 orderby accessPoint.radio1_channel ascending
+                                                 select accessPoint.radio1_channel;
 
                 IEnumerable<int> channelsList2 = from accessPoint in apList
-                                                 where accessPoint.enabled_radio2 && accessPoint.radio2_prop_on
-                                                 orderby accessPoint.radio2_channel_width ascending
-                                                 select accessPoint.radio2_channel_number;
+                                                 where accessPoint.radio2_tx_power != -1 && accessPoint.radio2_channel != 0
+                                                 orderby accessPoint.radio2_channel ascending
+                                                 select accessPoint.radio2_channel;
 
                 // remove duplicated entries
                 var channels = (channelsList1.Union(channelsList2)).Distinct();
@@ -509,14 +509,14 @@ namespace ZenlaDor
             else if (AppInfo.DisplaySettings.GetDisplayMode() == "Channel Coverage" && AppInfo.DisplaySettings.GetFrequency() == 5500)
             {
                 IEnumerable<int> channelsList1 = from accessPoint in apList
-                                                where accessPoint.enabled_radio1 && accessPoint.radio1_prop_on
-                                                 orderby accessPoint.radio1_channel_width ascending
-                                                 select accessPoint.radio1_channel_number;
+                                                where accessPoint.radio1_tx_power != -1 && accessPoint.radio1_channel != 0
+                                                 orderby accessPoint.radio1_channel ascending
+                                                 select accessPoint.radio1_channel;
 
                 IEnumerable<int> channelsList2 = from accessPoint in apList
-                                                 where accessPoint.enabled_radio2 && accessPoint.radio2_prop_on
-                                                 orderby accessPoint.radio2_channel_width ascending
-                                                 select accessPoint.radio2_channel_number;
+                                                 where accessPoint.radio2_tx_power != -1 && accessPoint.radio2_channel != 0
+                                                 orderby accessPoint.radio2_channel ascending
+                                                 select accessPoint.radio2_channel;
 
                 // remove duplicated entries
                 var channels = (channelsList1.Union(channelsList2)).Distinct();

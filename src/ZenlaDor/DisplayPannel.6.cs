@@ -1,5 +1,4 @@
 using System;
-using TODS = ZenlaDor.ToolObjDataSet;
 using System.Data;
 using System.Drawing;
 using System.Linq;

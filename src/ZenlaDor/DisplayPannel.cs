@@ -1,5 +1,4 @@
 using System;
-using TODS = ZenlaDor.ToolObjDataSet;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

@@ -170,7 +170,7 @@ namespace ZenlaDor
             // Inner joins drop data whose point, path, survey or floor is absent. The filter keeps
             // only rows dated after the first 100 days of year 1, which removes rows left at
             // DateTime.MinValue.
-            var val = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.data.updatetime > DateTime.MinValue.AddDays(100));
+            var val = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.p.pt.time > DateTime.MinValue.AddDays(100));
             // Positions are divided by the floor's dimension_ppm. For example, pos_x 500 with ppm
             // 25 gives 20.
             var result = val.Select(c=> new {
@@ -250,7 +250,7 @@ namespace ZenlaDor
             var surveyData = projectData.SurveyData;
             // Same join chain and date filter as the coverage map, so both views count the same
             // rows.
-            var surveyComputed = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.data.updatetime > DateTime.MinValue.AddDays(100));
+            var surveyComputed = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.p.pt.time > DateTime.MinValue.AddDays(100));
             var result = surveyComputed.Select(c=> new {
                 surveyName=c.p.a.sr.name,
                 floorName=c.p.a.fl.name, 

@@ -69,7 +69,7 @@ namespace ZenlaDor
                 var autopanner_zone = projectData.AutoPlanZone
                     .Where(r =>
                     {
-                        return r.planner_id == testPool.First().id;
+                        return r.planner_id == testPool.First().planner_id;
                     });
                 if (autopanner_zone.Count() == 0)
                 {

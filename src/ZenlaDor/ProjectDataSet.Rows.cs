@@ -70,6 +70,16 @@ namespace ZenlaDor
 
     public partial class ProjectDataSet
     {
+        /// <summary>
+        /// The region a row belongs to, found through its parent rows; null when it has none.
+        /// </summary>
+        public RegionRow GetRegion(System.Data.DataRow row)
+        {
+            while (row != null && !(row is RegionRow))
+                row = row.Table.ParentRelations.Cast<System.Data.DataRelation>().Select(r => row.GetParentRow(r)).FirstOrDefault(p => p != null);
+            return (RegionRow)row;
+        }
+
         public partial class FloorRow
         {
             public FloorData GetDataObject() => new FloorData(this);

@@ -2941,6 +2941,10 @@ namespace ZenlaDor {
             }
 
             public AccessPointRow[] GetAccessPointRows() => ((AccessPointRow[])(base.GetChildRows(this.Table.ChildRelations["FK_PlannerTable_AccessPointTable"])));
+
+            public AutoPlanZoneRow[] GetAutoPlanZoneRows() => ((AutoPlanZoneRow[])(base.GetChildRows(this.Table.ChildRelations["FK_Planner_ZonePoint"])));
+
+            public CameraRow[] GetCameraRows() => ((CameraRow[])(base.GetChildRows(this.Table.ChildRelations["FK_Planner_Camera"])));
         }
 
         public partial class WallDataRow : DrawableDataRow {

@@ -74,6 +74,7 @@ namespace ZenlaDor.Tests
             var wall = floor.GetWallRows().Single().GetWallDataRows().Single();
             Assert.Equal(4, wall.material_id);
             Assert.Equal(300, wall.pos_x2);
+            Assert.Same(floor.BuildingRow.RegionRow, loaded.GetRegion(wall));
             var ap = floor.GetPlannerRows().Single().GetAccessPointRows().Single();
             Assert.Equal("AP 1", ap.name);
             Assert.Equal(36, ap.radio2_channel);
