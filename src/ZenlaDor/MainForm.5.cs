@@ -174,12 +174,12 @@ namespace ZenlaDor
             // Positions are divided by the floor's dimension_ppm. For example, pos_x 500 with ppm
             // 25 gives 20.
             var result = val.Select(c=> new {
-                pos_x=c.pt.pos_x/c.p.a.fl.dimension_ppm,
-                pos_y=c.pt.pos_y/c.p.a.fl.dimension_ppm, 
+                pos_x=c.p.pt.pos_x/c.p.a.a.fl.dimension_ppm,
+                pos_y=c.p.pt.pos_y/c.p.a.a.fl.dimension_ppm, 
                 rssi=c.data.rssi, 
                 channel=c.data.channel, 
-                survey_point_id=c.pt.survey_point_id, 
-                dimension_ppm=c.p.a.fl.dimension_ppm
+                survey_point_id=c.p.pt.survey_point_id, 
+                dimension_ppm=c.p.a.a.fl.dimension_ppm
             });
             var surveyPointDic = new Dictionary<int, SurveySample>();
             foreach( var sample in result ) {
@@ -252,10 +252,10 @@ namespace ZenlaDor
             // rows.
             var surveyComputed = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.p.pt.time > DateTime.MinValue.AddDays(100));
             var result = surveyComputed.Select(c=> new {
-                surveyName=c.p.a.sr.name,
-                floorName=c.p.a.fl.name, 
-                surveyPathName=c.p.path.name, 
-                surveyPointName=c.pt.name, 
+                surveyName=c.p.a.a.sr.name,
+                floorName=c.p.a.a.fl.name, 
+                surveyPathName=c.p.a.path.name, 
+                surveyPointName=c.p.pt.name, 
                 rssi=c.data.rssi, 
                 channel=c.data.channel
             });
