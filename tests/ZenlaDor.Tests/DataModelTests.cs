@@ -26,6 +26,7 @@ namespace ZenlaDor.Tests
             floor.name = "Ground";
             floor.active = true;
             floor.dimension_ppm = 10;
+            floor.image = new Bitmap(640, 480);
             p.Floor.AddFloorRow(floor);
             var wall = p.Wall.NewWallRow();
             wall.floor_id = floor.floor_id;
@@ -71,6 +72,7 @@ namespace ZenlaDor.Tests
 
             var floor = loaded.Floor.Single();
             Assert.Equal("Region", floor.BuildingRow.RegionRow.name);
+            Assert.Equal(640, floor.GetDataObject().width);
             var wall = floor.GetWallRows().Single().GetWallDataRows().Single();
             Assert.Equal(4, wall.material_id);
             Assert.Equal(300, wall.pos_x2);
@@ -86,6 +88,9 @@ namespace ZenlaDor.Tests
             var att = loaded.ProjectConfig.Single(c => c.name == "attenuationOverrides");
             Assert.Equal(12.5, ((Dictionary<int, double>)att.value)[4]);
             Assert.Equal(DisplayUnits.Metric, loaded.ProjectConfig.Single(c => c.name == "DisplayUnits").value);
+            var added = loaded.Floor.NewFloorRow();
+            loaded.Floor.AddFloorRow(added);
+            Assert.NotEqual(floor.floor_id, added.floor_id);
             loaded.Region.Single().Delete();
             Assert.Empty(loaded.AccessPoint);
         }
@@ -93,6 +98,7 @@ namespace ZenlaDor.Tests
         [Fact]
         public void TopologyHasWallMaterialAlongTheWallAndFreeSpaceBeside()
         {
+            Dynamic.CallSites.CallSiteHost.EnsureAppDataLoaded();
             var floor = SmallProject(new ProjectDataSet());
             var data = floor.GetDataObject();
             var topology = new TopologyMatrix();
