@@ -1592,7 +1592,7 @@ namespace ZenlaDor
 			dataRowCellBinding11.Field = "name";
 			dataRowCellBinding11.LookupField = null;
 			this.rowBindingSurvey.CellBindings.Add(dataRowCellBinding11);
-			this.rowBindingSurvey.ChildRelation = "FK_SurveyTable_SurveyDataTable";
+			this.rowBindingSurvey.ChildRelation = "FK_Survey_SurveyPath";
 			this.rowBindingSurvey.Height = 24;
 			this.rowBindingSurvey.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingSurvey.Image")));
 			this.rowBindingSurvey.Name = "rowBindingSurvey";
@@ -1609,7 +1609,7 @@ namespace ZenlaDor
 			this.rowBindingSurveyPoint.Height = 24;
 			this.rowBindingSurveyPoint.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingSurveyPoint.Image")));
 			this.rowBindingSurveyPoint.Name = "rowBindingSurveyPoint";
-			this.rowBindingSurveyPoint.ParentRelation = "FK_SurveyTable_SurveyDataTable";
+			this.rowBindingSurveyPoint.ParentRelation = "FK_SurveyPath_SurveyPoint";
 			this.rowBindingSurveyPoint.Table = "SurveyPoint";
 			// 
 			// rowBindingSurveyData
@@ -1641,7 +1641,7 @@ namespace ZenlaDor
 			// rowBindingHeatmap
 			// 
 			dataRowCellBinding15.Column = this.colMain;
-			dataRowCellBinding15.Field = "heatmap_id";
+			dataRowCellBinding15.Field = "realtime_id";
 			dataRowCellBinding15.LookupField = null;
 			this.rowBindingHeatmap.CellBindings.Add(dataRowCellBinding15);
 			this.rowBindingHeatmap.ChildRelation = "FK_Heatmap_RTAccessPoint";

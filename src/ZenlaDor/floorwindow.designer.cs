@@ -493,7 +493,7 @@ namespace ZenlaDor
             dataRowCellBinding10.Field = "name";
             dataRowCellBinding10.LookupField = null;
             this.rowBindingSurvey.CellBindings.Add(dataRowCellBinding10);
-            this.rowBindingSurvey.ChildRelation = "FK_SurveyTable_SurveyDataTable";
+            this.rowBindingSurvey.ChildRelation = "FK_Survey_SurveyPath";
             this.rowBindingSurvey.Height = 24;
             this.rowBindingSurvey.Image = ((System.Drawing.Image)(resources.GetObject("rowBindingSurvey.Image")));
             this.rowBindingSurvey.Name = "rowBindingSurvey";
