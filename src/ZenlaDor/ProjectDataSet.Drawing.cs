@@ -234,8 +234,13 @@ namespace ZenlaDor
             string s = "";
             if (show_name) s += row.name + "\r\n";
             if (show_time) s += row.time + "\r\n";
-            if (show_radius) s += "Samples: " + row.GetSurveyDataRows().Length + "\r\n";
             DrawableRTAccessPoint.DrawLabel(g, s, row.pos_x + 8, row.pos_y - 8);
+            var survey = row.SurveyPathRowByFK_SurveyPath_SurveyPoint?.SurveyRow;
+            if (!show_radius || survey == null) return;
+            // The survey's estimate radius is in metres; the floor's scale turns it into pixels.
+            float rad = (float)(survey.estimate_radius * survey.FloorRow.dimension_ppm);
+            using (var p = new Pen(Color.OrangeRed) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
+                g.DrawEllipse(p, row.pos_x - rad, row.pos_y - rad, 2 * rad, 2 * rad);
         }
     }
 
