@@ -18,7 +18,6 @@ namespace ZenlaDor
         {
             public override DrawableObject GetDrawableObject() => new DrawableCamera(this);
             public override DrawableObject GetDrawableObject(FloorData floor) => new DrawableCamera(this, floor);
-            public void Move(int x, int y, DisplayPannel panel) => Move(x, y);
         }
 
         public partial class FloorRow
@@ -29,13 +28,6 @@ namespace ZenlaDor
         public partial class WallDataRow
         {
             public override DrawableObject GetDrawableObject() => new DrawableWall(this);
-
-            // idx 0 drags the whole wall, 1 its start, 2 its end.
-            public void Move(int idx, int ox, int oy, int x, int y, DisplayPannel panel)
-            {
-                if (idx != 2) { pos_x1 = idx == 0 ? pos_x1 + x - ox : x; pos_y1 = idx == 0 ? pos_y1 + y - oy : y; }
-                if (idx != 1) { pos_x2 = idx == 0 ? pos_x2 + x - ox : x; pos_y2 = idx == 0 ? pos_y2 + y - oy : y; }
-            }
         }
 
         public partial class AutoPlanZoneRow
@@ -242,8 +234,13 @@ namespace ZenlaDor
             string s = "";
             if (show_name) s += row.name + "\r\n";
             if (show_time) s += row.time + "\r\n";
-            if (show_radius) s += "Samples: " + row.GetSurveyDataRows().Length + "\r\n";
             DrawableRTAccessPoint.DrawLabel(g, s, row.pos_x + 8, row.pos_y - 8);
+            var survey = row.SurveyPathRowByFK_SurveyPath_SurveyPoint?.SurveyRow;
+            if (!show_radius || survey == null) return;
+            // The survey's estimate radius is in metres; the floor's scale turns it into pixels.
+            float rad = (float)(survey.estimate_radius * survey.FloorRow.dimension_ppm);
+            using (var p = new Pen(Color.OrangeRed) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
+                g.DrawEllipse(p, row.pos_x - rad, row.pos_y - rad, 2 * rad, 2 * rad);
         }
     }
 
