@@ -103,8 +103,8 @@ namespace ZenlaDor
                     peanutConfidence = peanutConfidence > confidenceThreshold ? 1 : peanutConfidence;
 
                     // A gap factor of 1 keeps the floor of MinimumSignal - 10, and 0 keeps the
-                    // averaged signal. The sbyte cast truncates toward zero.
-                    matrix.rssi[x, y] = (sbyte)(((Lerp(CoverageCalculator.MinimumSignal - 10, weightedTotal, 1 - peanutConfidence)) / quanta) * quanta);
+                    // averaged signal, truncated toward zero and rounded to the contour step.
+                    matrix.rssi[x, y] = (sbyte)((int)Lerp(CoverageCalculator.MinimumSignal - 10, weightedTotal, 1 - peanutConfidence) / quanta * quanta);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace ZenlaDor
                         peanutConfidence = Math.Max(0, peanutConfidence);
                         peanutConfidence = peanutConfidence > confidenceThreshold ? 1 : peanutConfidence;
 
-                        mx.rssi[x, y] = (sbyte)(((Lerp(CoverageCalculator.MinimumSignal - 10, weightedTotal, 1 - peanutConfidence)) / quanta) * quanta);
+                        mx.rssi[x, y] = (sbyte)((int)Lerp(CoverageCalculator.MinimumSignal - 10, weightedTotal, 1 - peanutConfidence) / quanta * quanta);
                     }
                 }
 
