@@ -153,6 +153,7 @@ namespace ZenlaDor
 	  String s = ProfileListBox.Text;
 	  int selectedIndex = ProfileListBox.SelectedIndex;
 
+	  autoplan_applicationsTableAdapter.Delete(s);
 	  fillAPProfileGrid();
 	  // If the list now ends at the old index, select the new last row. For example, with 4 rows
 	  // left, index 4 becomes 3.
@@ -196,6 +197,7 @@ namespace ZenlaDor
 	    s = "H";
 
 	  double a = OverlapBar.Value/10.0;
+	  autoplan_applicationsTableAdapter.Update(double.Parse(rxSensitivityBox.Text), double.Parse(txPowerBox.Text), a, s, ProfileListBox.Text);
 
 	  // Refilling resets the selection to 0, so save and restore it.
 	  int SelectedIndex = ProfileListBox.SelectedIndex;
@@ -380,8 +382,8 @@ namespace ZenlaDor
             // 
             // ProfileListBox
             // 
-            this.ProfileListBox.DataSource = this.aPPDS;
-            this.ProfileListBox.DisplayMember = "autoplan_applications.name";
+            this.ProfileListBox.DataSource = this.aPPDS.autoplan_applications;
+            this.ProfileListBox.DisplayMember = "name";
             this.ProfileListBox.FormattingEnabled = true;
             this.ProfileListBox.Location = new Point(12, 16);
             this.ProfileListBox.Name = "ProfileListBox";

@@ -159,7 +159,8 @@ namespace ZenlaDor
             matrix = new Cell[Size, Size];
             foreach (var w in walls)
             {
-                double normal = Math.Atan2(w.pos_y2 - w.pos_y1, w.pos_x2 - w.pos_x1) + Math.PI / 2;
+                // Angles as the rays take them: 0 along +y, π/2 along +x.
+                double normal = Math.Atan2(w.pos_x2 - w.pos_x1, w.pos_y2 - w.pos_y1) + Math.PI / 2;
                 if (normal < 0) normal += Math.PI;
                 if (normal >= Math.PI) normal -= Math.PI;
                 float attenuation = (float)Materials.MaterialCache.GetMaterial(w.material_id).Attenuation;
