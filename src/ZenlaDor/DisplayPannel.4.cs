@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Dynamic.CallSites;
+using TODS = ZenlaDor.ToolObjDataSet;
 
 namespace ZenlaDor
 {

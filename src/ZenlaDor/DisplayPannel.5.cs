@@ -78,6 +78,7 @@ namespace ZenlaDor
                     }
                 }
                 DataRefresher.Broadcaster.Refresh();
+                ProjectStateHelper.Checkpoint();
             }
             else
             {
@@ -89,6 +90,7 @@ namespace ZenlaDor
                     {
                         x.material_id = e.CallerLink.Index;
                         DataRefresher.Broadcaster.Refresh();
+                        ProjectStateHelper.Checkpoint();
                     }
                 }
             }
@@ -233,9 +235,9 @@ namespace ZenlaDor
                 DataRefresher.Broadcaster.Refresh();
 
                 // Camera coverage is recomputed after wall removal only in camera mode, or in
-                // topology mode with FloorPlan_Setting 1.
+                // floor plan mode with FloorPlan_Setting 1.
                 if (this.Mode == ModeType.CAMERA || 
-                   (this.Mode == ModeType.TOOPLOGY && ZenlaDor.Properties.Settings.Default.FloorPlan_Setting == 1))
+                   (this.Mode == ModeType.FLOORPLAN && ZenlaDor.Properties.Settings.Default.FloorPlan_Setting == 1))
                 {
                     this.RedoCameraCoverage();
                     zoomBox.Invalidate();

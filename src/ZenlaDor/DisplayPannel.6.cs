@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ZenlaDor.Helper;
 using log4net;
 using Dynamic.CallSites;
+using TODS = ZenlaDor.ToolObjDataSet;
 
 namespace ZenlaDor {
     public partial class DisplayPannel : UserControl {

@@ -262,6 +262,8 @@ namespace ZenlaDor
                     isResizing = false;
                     cameraBS.ResetCurrentItem();
                 }
+                if (ActiveDrawable != null)
+                    ProjectStateHelper.Checkpoint();
             }
             else
             {
@@ -526,8 +528,8 @@ namespace ZenlaDor
             if (!pointerButton.Checked)
                 return;
 
-            DrawableDataRow item = zoomBox.GetTopObjectUnder(lastMousePosition.X, lastMousePosition.Y);
-            Point point = zoomBox.translate_cursor(lastMousePosition.X, lastMousePosition.Y);
+            DrawableDataRow item = zoomBox.GetTopObjectUnder(lastMouseLocation.X, lastMouseLocation.Y);
+            Point point = zoomBox.translate_cursor(lastMouseLocation.X, lastMouseLocation.Y);
             string tip = "";
 
             // Over empty canvas the tip comes from the coverage result of the current mode; over

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using log4net;
 using Apitron.PDF.Rasterizer;
 using Dynamic.CallSites;
+using TODS = ZenlaDor.ToolObjDataSet;
 using ZenlaDor.Helper;
 
 namespace ZenlaDor
@@ -102,7 +103,7 @@ namespace ZenlaDor
             warningLabel.Visible = enable;
             // IsScaleModeForced is assigned after this call, so the click handler still sees the
             // previous value while it runs.
-            toolbtnScale_Click(ScaleModeButton, null);
+            scaleButton_Click(ScaleModeButton, null);
 
             IsScaleModeForced = enable;
         }
@@ -511,7 +512,7 @@ namespace ZenlaDor
 
         private void OnCrossCursorRequested(object sender, EventArgs e)
         {
-            Cursor = Cursors.Cross;
+            SelectTool(areaCutButton);
             zoomBox_MouseLeave(sender, e);
         }
 

@@ -756,7 +756,7 @@ namespace ZenlaDor
             this.gridCommand.Name = "EditCamCmd";
             this.gridCommand.ShortcutText = "";
             this.gridCommand.Text = "Edit";
-            this.gridCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.EditCamClick);
+            this.gridCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.editCameraCmd_Click);
             // 
             // gridMenu
             // 

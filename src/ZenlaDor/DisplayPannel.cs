@@ -9,6 +9,8 @@ using C1.Win.C1Command;
 using log4net;
 using System.Drawing;
 using Dynamic.CallSites;
+using App.Logging;
+using TODS = ZenlaDor.ToolObjDataSet;
 
 namespace ZenlaDor
 {
@@ -36,7 +38,7 @@ namespace ZenlaDor
         private List<ResultMatrix> ResultMatrices;
         private int planCount;
         private int[,] heatmapGrid;
-        private static readonly ILog log;
+        private static readonly ILog log = LogConfigurator.CreateLogger(typeof(DisplayPannel));
 
         protected ProjectDataSet project;
         protected BindingSource floorBS;
@@ -100,87 +102,248 @@ namespace ZenlaDor
         bool IsScaleModeForced = false;
 
         private IContainer Components;
-        protected ToolStripContainer toolStripContainer1;
-        public ZoomBox zoomBox;
-        protected C1CommandHolder c1CommandHolder1;
-        protected C1CommandLink c1CommandLink1;
-        protected C1CommandLink c1CommandLink2;
-        protected C1ContextMenu wallContextMenu;
-        protected C1CommandLink c1CommandLink7;
-        protected C1Command deleteWallCmd;
-        protected C1CommandMenu wallMaterialMenu;
-        protected C1CommandLink c1CommandLink9;
-        protected C1CommandLink c1CommandLink6;
-        protected C1CommandMenu wallOrderMenu;
-        protected C1CommandLink c1CommandLink11;
-        protected C1Command wallBringForwardCmd;
-        protected C1CommandLink c1CommandLink8;
-        protected C1Command wallBringFrontCmd;
-        protected C1CommandLink c1CommandLink10;
-        protected C1Command wallSendBackwardCmd;
-        protected C1CommandLink c1CommandLink12;
-        protected C1Command wallSendToBackCmd;
-        protected C1ContextMenu zoneContextMenu;
-        protected C1CommandLink c1CommandLink14;
-        protected C1Command deleteZoneCmd;
-        protected Label warningLabel;
-        protected C1ContextMenu debugContextMenu;
-        protected ToolTip resultTip;
-        private BackgroundWorker floorWorker;
-        private BackgroundWorker wallWorker;
-        private C1ContextMenu wallMenu;
-        private C1Command deleteWallCommand;
-        private C1Command wallOrderCommand;
-        private BackgroundWorker zoneWorker;
-        private BackgroundWorker planWorker;
-        protected Label processingLabel;
-        private System.Windows.Forms.Timer hoverTimer;
-        private C1ContextMenu zoneMenu;
-        protected C1CommandLink c1CommandLink4;
-        private C1Command deleteZoneCommand;
-        private BackgroundWorker surveyWorker;
-        private BackgroundWorker pathWorker;
-        private C1ContextMenu pathMenu;
-        private C1CommandLink pathLink;
-        private C1Command pathCommand;
-        protected C1ContextMenu selectAllContextMenu;
-        protected C1CommandLink c1CommandLink3;
-        protected C1CommandLink c1CommandLink13;
-        private ToolStripTextBox channelTextBox;
-        private C1ContextMenu channelContextMenu;
-        protected C1Command channelCmd;
-        private C1CommandLink channelLink;
-        protected ToolStrip toolStrip;
-        public ToolStripButton pointerButton;
-        private ToolStripButton toolButtonA;
-        private ToolStripButton accessPointButton;
-        private ToolStripButton autoPlanZoneButton;
-        private ToolStripButton surveyPointButton;
-        private ToolStripButton toolButtonE;
-        private ToolStripButton alertZoneButton;
-        private ToolStripButton ScaleModeButton;
-        private ToolStripButton measureLineButton;
-        private ToolStripButton areaSelectButton;
-        private ToolStripButton toolButtonJ;
-        private ToolStripButton toolButtonK;
-        private ToolStripButton toolButtonL;
-        private ToolStripButton toolButtonM;
-        private ToolStripButton toolButtonN;
-        private ToolStripButton toolButtonO;
-        private ToolStripButton cameraButton;
-        private C1Command exportCommand;
-        private C1ContextMenu exportMenu;
-        protected C1CommandLink c1CommandLink16;
-        private C1ContextMenu gridMenu;
-        protected C1CommandLink c1CommandLink17;
-        private C1CommandLink gridLinkA;
-        private C1CommandLink gridLinkB;
-        private C1Command gridCommand;
-        private ToolStripSeparator separatorA;
-        private ToolStripSeparator separatorB;
-        private ToolStripSeparator separatorC;
-        private ToolStripButton areaCutButton;
         private MainForm mainForm;
+
+        public enum ModeType { FLOORPLAN, WIFIPLANNER, SITESURVEY, LIVE, CAMERA }
+
+        public delegate void BitmapHandler(Bitmap b);
+
+        public DisplayPannel()
+        {
+            InitializeComponent();
+            project = CallSiteHost.Project;
+            floorBS = CallSiteHost.FloorBindingSource;
+            wallBS = CallSiteHost.WallBindingSource;
+            walldataBS = CallSiteHost.WallDataBindingSource;
+            planBS = CallSiteHost.PlannerBindingSource;
+            plan_apBS = CallSiteHost.PlannerAccessPointBindingSource;
+            plan_zoneBS = CallSiteHost.PlannerZonePointBindingSource;
+            surveyBS = CallSiteHost.SurveyBindingSource;
+            surveyPathBS = CallSiteHost.SurveyPathBindingSource;
+            surveyPointBS = CallSiteHost.SurveyPointBindingSource;
+            cameraBS = CallSiteHost.PlannerCameraBindingSource;
+            liveBS = CallSiteHost.HeatmapBindingSource;
+            liveAPBS = CallSiteHost.HeatmapAccessPointBindingSource;
+            temp_tods = new TODS();
+            temp_view = new DataView(temp_tods.RubberBand);
+
+            SelectedWalls = new List<ProjectDataSet.WallDataRow>();
+            SelectedAccessPoints = new List<ProjectDataSet.AccessPointRow>();
+            SelectedCameras = new List<ProjectDataSet.CameraRow>();
+            hiddenChannelNames = new List<string>();
+            columnNames = new List<string>();
+            ResultMatrices = new List<ResultMatrix>();
+            liveMatrices = new List<ResultMatrix>();
+            SurveyQueue = new BlockingQueue<DataRow>();
+            PendingRows = new BlockingQueue<DataRow>();
+            liveAccessPointQueue = new BlockingQueue<ProjectDataSet.RTAccessPointRow>();
+            UpdateSurveyEvent = new AutoResetEvent(false);
+            surveyContinueSignal = new AutoResetEvent(false);
+            ResultSignal = new AutoResetEvent(false);
+            liveWorkSignal = new AutoResetEvent(false);
+
+            // Bottom to top. apLayer holds the cameras and clientLayer the planner APs (MainForm's
+            // FloorPlan_Setting toggles swap them).
+            floorplan_image_layer = new DataViewLayer("Floor Plan", floorBS);
+            CoverageLayer = new ResultLayer("Coverage");
+            grid_layer = new GridLayer("Grid");
+            wall_layer = new DataViewLayer("Walls", walldataBS);
+            planner_zone_layer = new DataViewLayer("Zones", plan_zoneBS);
+            apLayer = new DataViewLayer("Cameras", cameraBS);
+            clientLayer = new DataViewLayer("Access Points", plan_apBS);
+            survey_path_layer = new DataViewLayer("Survey Paths", surveyPathBS);
+            survey_point_layer = new DataViewLayer("Survey Points", surveyPointBS);
+            live_ap_layer = new DataViewLayer("Live APs", liveAPBS);
+            temp_layer = new DataViewLayer("Tools", temp_view);
+            foreach (DisplayLayer l in new DisplayLayer[] { floorplan_image_layer, CoverageLayer, grid_layer, wall_layer, planner_zone_layer,
+                new DataViewLayer("Alert Zones", CallSiteHost.RealtimeAlertZoneBindingSource), apLayer, clientLayer, survey_path_layer,
+                survey_point_layer, live_ap_layer, new DataViewLayer("Rogues", CallSiteHost.RealtimeRogueBindingSource), temp_layer })
+                zoomBox.AddLayer(l);
+            snapButton_Click(toolButtonL, EventArgs.Empty);
+
+            plan_apBS.ListChanged += OnAccessPointListChanged;
+            temp_view.ListChanged += OnRubberBandListChanged;
+            floorBS.ListChanged += floorBS_CurrentChanged;
+            surveyBS.ListChanged += OnSurveyListChanged;
+            liveAPBS.ListChanged += OnLiveListChanged;
+            zoomBox.MouseLeave += zoomBox_MouseLeave;
+            BuildMaterialsList();
+
+            ProjectStateHelper.CheckpointChanged += () => { toolButtonN.Enabled = ProjectStateHelper.HasUndo; toolButtonO.Enabled = ProjectStateHelper.HasRedo; };
+            CallSiteHost.ModeChangedHandlers.Add(loaded => { if (loaded) { ProjectStateHelper.Reset(); ProjectStateHelper.Checkpoint(); } });
+            CallSiteHost.DirtyChangedHandlers.Add(dirty => { if (!dirty) ProjectStateHelper.Checkpoint(); });
+
+            floorWorker.RunWorkerAsync();
+            wallWorker.RunWorkerAsync();
+            zoneWorker.RunWorkerAsync();
+            planWorker.RunWorkerAsync();
+            surveyWorker.RunWorkerAsync();
+            pathWorker.RunWorkerAsync();
+        }
+
+        public ModeType Mode
+        {
+            get { return CurrentMode; }
+            set
+            {
+                CurrentMode = value;
+                SetToolStripVisibility(false);
+                SelectTool(pointerButton);
+                CoverageLayer.Enable = value != ModeType.LIVE || showLiveAPPropagationButton.Checked;
+                Repaint(false);
+            }
+        }
+
+        public float Zoom
+        {
+            get { return zoomBox.Zoom; }
+            set { zoomBox.Zoom = value; AppInfo.DisplaySettings.Zoom = value; }
+        }
+
+        public void Zoom2Fit()
+        {
+            FloorData floor = CallSiteHost.GetCurrentFloorData();
+            if (floor != null && floor.width > 0 && floor.height > 0)
+                Zoom = Math.Min((float)zoomBox.ClientSize.Width / floor.width, (float)zoomBox.ClientSize.Height / floor.height);
+        }
+
+        public int SelectedFloorID
+        {
+            get { ProjectDataSet.FloorRow floor = CallSiteHost.GetCurrentFloorRow(); return floor == null ? -1 : floor.floor_id; }
+        }
+
+        private bool IsSelectedFloor(ProjectDataSet.FloorRow floor)
+        {
+            return floor.floor_id == SelectedFloorID;
+        }
+
+        /// <summary>
+        /// Drops the cached camera fields of view on this floor; the next paint recomputes them.
+        /// </summary>
+        public void RedoCameraCoverage()
+        {
+            foreach (DataRowView v in cameraBS)
+                ((ProjectDataSet.CameraRow)v.Row).APWallRegion = null;
+            zoomBox.Invalidate();
+        }
+
+        public void BuildDebugMenu()
+        {
+            debugContextMenu.CommandLinks.Clear();
+            BuildLayerList();
+        }
+
+        private void layer_Click(object sender, ClickEventArgs e)
+        {
+            for (int i = 0; i < zoomBox.TotalLayers(); i++)
+                if (zoomBox.GetLayer(i).Name == ((C1Command)sender).Text)
+                    zoomBox.GetLayer(i).Enable = !zoomBox.GetLayer(i).Enable;
+            zoomBox.Invalidate();
+        }
+
+        private void zoomBox_MouseLeave(object sender, EventArgs e)
+        {
+            hoverTimer.Stop();
+            resultTip.Active = false;
+        }
+
+        /// <summary>
+        /// The drawing tools are exclusive: checking one unchecks the others.
+        /// </summary>
+        private void SelectTool(ToolStripButton tool)
+        {
+            foreach (ToolStripButton b in new[] { pointerButton, toolButtonA, accessPointButton, cameraButton, autoPlanZoneButton, surveyPointButton,
+                ScaleModeButton, alertZoneButton, measureLineButton, areaSelectButton, areaCutButton })
+                b.Checked = b == tool;
+            Cursor = tool == pointerButton ? Cursors.Default : Cursors.Cross;
+        }
+
+        /// <summary>
+        /// A click that unchecks a tool goes back to the pointer.
+        /// </summary>
+        private void ToggleTool(ToolStripButton tool)
+        {
+            SelectTool(tool.Checked || !tool.CheckOnClick ? tool : pointerButton);
+        }
+
+        private void pointerButton_Click(object sender, EventArgs e) { SelectTool(pointerButton); }
+        private void wallButton_Click(object sender, EventArgs e) { ToggleTool(toolButtonA); }
+        private void apButton_Click(object sender, EventArgs e) { ToggleTool(accessPointButton); }
+        private void btCamera_Click(object sender, EventArgs e) { ToggleTool(cameraButton); }
+        private void zoneButton_Click(object sender, EventArgs e) { ToggleTool(autoPlanZoneButton); }
+        private void alertZoneButton_Click(object sender, EventArgs e) { ToggleTool(alertZoneButton); }
+        private void measureButton_Click(object sender, EventArgs e) { ToggleTool(measureLineButton); }
+        private void selectButton_Click(object sender, EventArgs e) { ToggleTool(areaSelectButton); }
+
+        private void surveyButton_Click(object sender, EventArgs e)
+        {
+            if (surveyPointButton.Checked) return;
+            SelectTool(surveyPointButton);
+            SetToolStripVisibility(true);
+        }
+
+        /// <summary>
+        /// ForceScaleMode calls this with no event args: forcing checks the scale tool, releasing
+        /// goes back to the pointer.
+        /// </summary>
+        private void scaleButton_Click(object sender, EventArgs e)
+        {
+            if (e == null)
+            {
+                ScaleModeButton.Enabled = true;
+                ScaleModeButton.Checked = !IsScaleModeForced;
+            }
+            ToggleTool(ScaleModeButton);
+        }
+
+        private void gridButton_Click(object sender, EventArgs e)
+        {
+            grid_layer.Enable = toolButtonJ.Checked;
+            zoomBox.Invalidate();
+        }
+
+        private void showLiveAPPropagationButton_Click(object sender, EventArgs e)
+        {
+            CoverageLayer.Enable = CurrentMode != ModeType.LIVE || showLiveAPPropagationButton.Checked;
+            Repaint(false);
+        }
+
+        private void snapButton_Click(object sender, EventArgs e)
+        {
+            zoomBox.Snap = toolButtonL.Checked ? grid_layer.GridSize() : 0;
+        }
+
+        private void cursorButton_Click(object sender, EventArgs e)
+        {
+            zoomBox.show_cursor = toolButtonM.Checked;
+            zoomBox.Invalidate();
+        }
+
+        private void undoButton_Click(object sender, EventArgs e)
+        {
+            ClearSelection();
+            ProjectStateHelper.Undo();
+            Repaint(false);
+        }
+
+        private void redoButton_Click(object sender, EventArgs e)
+        {
+            ClearSelection();
+            ProjectStateHelper.Redo();
+            Repaint(false);
+        }
+
+        /// <summary>
+        /// Undo and redo replace every row, so references to the old rows are dropped.
+        /// </summary>
+        private void ClearSelection()
+        {
+            ActiveDrawable = hoveredItem = null;
+            SelectedWalls.Clear();
+            SelectedAccessPoints.Clear();
+            SelectedCameras.Clear();
+            HasSelection = IsBandSelecting = isDrawingZone = false;
+        }
 
         private void OnDeleteCameraClicked(object sender, ClickEventArgs e)
         {

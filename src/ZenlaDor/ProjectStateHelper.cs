@@ -1,6 +1,8 @@
 using System.Data;
 
 using System.Collections;
+using Dynamic.CallSites;
+using PDS = ZenlaDor.ProjectDataSet;
 
 namespace ZenlaDor
 {
@@ -12,7 +14,7 @@ namespace ZenlaDor
 	{
 		const int max_undo = 10;
 
-		static readonly log4net.ILog logger = LogHelper.GetLogger(typeof(ProjectStateHelper));
+		static readonly log4net.ILog logger = App.Logging.LogConfigurator.CreateLogger(typeof(ProjectStateHelper));
 
 		static public event DoingUndoRedoHandler DoingUndoRedo = null;
 		public delegate void DoingUndoRedoHandler();
@@ -27,7 +29,7 @@ namespace ZenlaDor
 
 		static ProjectStateHelper()
 		{
-			project = Runtime.Project;
+			project = CallSiteHost.Project;
 			logger.Debug("ProjectStateHelper loaded");
 		}
 
@@ -35,14 +37,12 @@ namespace ZenlaDor
 
 		public static void Reset()
 		{
-			Runtime.SelectObject(null);
+			CallSiteHost.SetCurrentRow(null);
 			buffer = new ArrayList();
 			redo_pos = 0;
 			HasUndo = false;
 			HasRedo = false;
-			// Both events are raised without a null check, so a subscriber must exist before any
-			// of these methods run.
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 		}
 
 		public static void Checkpoint()
@@ -65,13 +65,13 @@ namespace ZenlaDor
 				HasUndo = true;
 			HasRedo = false;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 		}
 
 		public static void Undo()
 		{
-			DoingUndoRedo();
-			Runtime.SelectObject(null);
+			DoingUndoRedo?.Invoke();
+			CallSiteHost.SetCurrentRow(null);
 			
 			// The caller must check HasUndo first, because at redo_pos 0 this index goes negative.
 			// The project is cleared and merged in place so that existing references to it stay
@@ -83,15 +83,15 @@ namespace ZenlaDor
 				HasUndo = false;
 			HasRedo = true;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 
 			logger.Debug("Back to previous checkpoint");
 		}
 
 		public static void Redo()
 		{
-			DoingUndoRedo();
-			Runtime.SelectObject(null);
+			DoingUndoRedo?.Invoke();
+			CallSiteHost.SetCurrentRow(null);
 
 			// The caller must check HasRedo first, otherwise the index passes the end of the list.
 			var dataset_to_merge = (PDS)buffer[++redo_pos];
@@ -102,7 +102,7 @@ namespace ZenlaDor
 				HasRedo = false;
 			HasUndo = true;
 
-			CheckpointChanged();
+			CheckpointChanged?.Invoke();
 
 			logger.Debug("Turn to next checkpoint");
 		}
