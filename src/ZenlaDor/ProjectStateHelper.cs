@@ -2,7 +2,6 @@ using System.Data;
 
 using System.Collections;
 using Dynamic.CallSites;
-using PDS = ZenlaDor.ProjectDataSet;
 
 namespace ZenlaDor
 {
@@ -14,7 +13,7 @@ namespace ZenlaDor
 	{
 		const int max_undo = 10;
 
-		static readonly log4net.ILog logger = App.Logging.LogConfigurator.CreateLogger(typeof(ProjectStateHelper));
+		static readonly log4net.ILog logger = LogHelper.GetLogger(typeof(ProjectStateHelper));
 
 		static public event DoingUndoRedoHandler DoingUndoRedo = null;
 		public delegate void DoingUndoRedoHandler();
@@ -23,7 +22,7 @@ namespace ZenlaDor
 		public delegate void CheckpointChangedHandler();
 
 		static int redo_pos = 0;
-		static PDS project;
+		static ProjectDataSet project;
 		public static bool HasUndo = false;
 		public static bool HasRedo = false;
 
@@ -76,7 +75,7 @@ namespace ZenlaDor
 			// The caller must check HasUndo first, because at redo_pos 0 this index goes negative.
 			// The project is cleared and merged in place so that existing references to it stay
 			// valid.
-			var dataset_to_merge = (PDS)buffer[--redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[--redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 			if (redo_pos == 0)
@@ -94,7 +93,7 @@ namespace ZenlaDor
 			CallSiteHost.SetCurrentRow(null);
 
 			// The caller must check HasRedo first, otherwise the index passes the end of the list.
-			var dataset_to_merge = (PDS)buffer[++redo_pos];
+			var dataset_to_merge = (ProjectDataSet)buffer[++redo_pos];
 			project.Clear();
 			project.Merge(dataset_to_merge);
 
