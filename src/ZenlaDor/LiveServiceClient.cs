@@ -88,7 +88,7 @@ namespace ZenlaDor
 
         public bool IsFinish
         {
-            get { return _startTime != 0; }
+            get { return _startTime == 0; }
         }
 
         public bool IsDead
@@ -151,7 +151,7 @@ namespace ZenlaDor
         public void RestoreParameters()
         {
             if (!Properties.Settings.Default.live_set_ap_location) return;
-            string parameter_request = "json {{\"action\":[\"restore\"]}}";
+            string parameter_request = "json {\"action\":[\"restore\"]}";
             string parameter_key = "RestoreParameters";
             LiveServiceHelper.LoopbackProcess(parameter_request, parameter_key);
             string parameter_response;
@@ -210,7 +210,7 @@ namespace ZenlaDor
         public void SyncUISettings()
         {
             if (!Properties.Settings.Default.live_set_ap_location) return;
-            string parameter_request = "json {{\"action\":[\"apcnt\"]}}";
+            string parameter_request = "json {\"action\":[\"apcnt\"]}";
             string parameter_key = "SyncUISettings";
             LiveServiceHelper.LoopbackProcess(parameter_request, parameter_key);
             string parameter_response;
@@ -247,7 +247,7 @@ namespace ZenlaDor
             {
                 if (apCount != apCntAlarmDB.Count() || LiveServiceHelper.NeedToResetProject)
                 {
-                    parameter_request = "json {{\"action\":[\"reset\"]}}";
+                    parameter_request = "json {\"action\":[\"reset\"]}";
                     LiveServiceHelper.LoopbackProcess(parameter_request, "");
                     RestoreParameters();
                 }
@@ -339,7 +339,7 @@ namespace ZenlaDor
 
         public void FlushRouges()
         {
-            string flush_request = "json {{\"action\":[\"flushrogues\"]}}";
+            string flush_request = "json {\"action\":[\"flushrogues\"]}";
             LiveServiceHelper.LoopbackProcess(flush_request, "");
         }
 
@@ -460,7 +460,7 @@ namespace ZenlaDor
             log.Debug(String.Format("Use SigMap={0}, Border width={1}", region_tag, sm_mapborder));
         }
 
-        public async Task<ArrayList> GetAPStatus()
+        public async Task<ArrayList> GetAPJoinState()
         {
             if (!Connected && !Authenticate())
                 return null;
@@ -610,6 +610,19 @@ namespace ZenlaDor
             return lc;
         }
 
+
+        public async Task<Dictionary<string, List<ClientResult.Client>>> GetClientsByAP()
+        {
+            var lc = await GetAPClientList();
+            return lc?.GroupBy(c => c.wtp_id).ToDictionary(g => g.Key, g => g.ToList());
+        }
+
+        public async Task Logout()
+        {
+            if (!Connected) return;
+            await client.ExecuteTaskAsync(new RestRequest("logout") { Method = Method.POST });
+            this.fg.Connected = false;
+        }
 
         public List<RogueLocation> GetTargetLocations(ProjectDataSet project)
         {

@@ -135,9 +135,20 @@ namespace ZenlaDor
       }
       // Type holds the level's text, which Filter matches against 'DEBUG', 'INFO' and so on. Date
       // and Time both take the same timestamp, and each grid column formats it its own way.
-      table.Rows.Add(new object[] { loggingEvent.Level.ToString(), logIcon, loggingEvent.TimeStamp, loggingEvent.TimeStamp, loggingEvent.MessageObject.ToString() });
+      AddRow(new object[] { loggingEvent.Level.ToString(), logIcon, loggingEvent.TimeStamp, loggingEvent.TimeStamp, loggingEvent.MessageObject.ToString() });
       UpdateUI();
       Scroll();
+    }
+
+    private delegate void AddRowHandler(object[] values);
+
+    // The table feeds the grid, so once the grid is shown rows are added on the UI thread.
+    private void AddRow(object[] values)
+    {
+      if (this.InvokeRequired)
+        this.Invoke(new AddRowHandler(AddRow), new object[] { values });
+      else
+        table.Rows.Add(values);
     }
 
     public void Close()
@@ -488,6 +499,7 @@ namespace ZenlaDor
       this.logGrid.ExtendRightColumn = true;
       this.logGrid.Images.Add(((System.Drawing.Image)(resources.GetObject("logGrid.Images"))));
       this.logGrid.Location = new System.Drawing.Point(0, 0);
+      this.c1CommandHolder1.SetC1ContextMenu(this.logGrid, this.c1ContextMenu1);
       this.logGrid.MultiSelect = C1.Win.C1TrueDBGrid.MultiSelectEnum.None;
       this.logGrid.Name = "logGrid";
       this.logGrid.PreviewInfo.Location = new System.Drawing.Point(0, 0);

@@ -325,7 +325,7 @@ namespace ZenlaDor
                         // Rogues are matched to reported locations by MAC. A rogue with no
                         // reported location is marked as not located and its position and radius
                         // are reset.
-                        IEnumerable<RogueLocation> em = from r in list where r.mac == w.mac_address select r;
+                        IEnumerable<RogueLocation> em = from r in list where r.mac == w.bssid select r;
                     if (em.Count() == 0)
                     {
                         w.is_located = false;

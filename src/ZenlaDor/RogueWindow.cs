@@ -41,6 +41,8 @@ namespace ZenlaDor
         private C1.Win.C1Command.C1CommandLink c1CommandLink1;
         private C1.Win.C1Command.C1CommandLink c1CommandLink2;
         private C1.Win.C1Command.C1Command rogueDetailsCommand;
+        private C1.Win.C1Command.C1Command trackCommand;
+        private C1.Win.C1Command.C1Command deleteCommand;
         private System.Windows.Forms.ToolStripButton flushBtn;
         private System.Windows.Forms.ToolStripLabel loadingLabel;
 
@@ -238,7 +240,7 @@ namespace ZenlaDor
         }
         private delegate void MergeTableHandler(DataTable x);
 
-        private void UpdateLocation(List<RogueLocation> locationHistory)
+        public void UpdateLocation(List<RogueLocation> locationHistory)
         {
             if(this.InvokeRequired)
             {
@@ -441,6 +443,8 @@ namespace ZenlaDor
             this.c1ContextMenu1 = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink5 = new C1.Win.C1Command.C1CommandLink();
             this.rogueDetailsCommand = new C1.Win.C1Command.C1Command();
+            this.trackCommand = new C1.Win.C1Command.C1Command();
+            this.deleteCommand = new C1.Win.C1Command.C1Command();
             this.c1CommandLink4 = new C1.Win.C1Command.C1CommandLink();
             this.cmdClearAll = new C1.Win.C1Command.C1Command();
             this.theGrid = new C1.Win.C1TrueDBGrid.C1TrueDBGrid();
@@ -466,13 +470,17 @@ namespace ZenlaDor
             this.c1CommandHolder1.Commands.Add(this.c1ContextMenu1);
             this.c1CommandHolder1.Commands.Add(this.cmdClearAll);
             this.c1CommandHolder1.Commands.Add(this.rogueDetailsCommand);
+            this.c1CommandHolder1.Commands.Add(this.trackCommand);
+            this.c1CommandHolder1.Commands.Add(this.deleteCommand);
             this.c1CommandHolder1.Owner = this;
             // 
             // c1ContextMenu1
             // 
             this.c1ContextMenu1.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.c1CommandLink5,
-            this.c1CommandLink4});
+            this.c1CommandLink4,
+            this.c1CommandLink1,
+            this.c1CommandLink2});
             this.c1ContextMenu1.Name = "c1ContextMenu1";
             this.c1ContextMenu1.ShortcutText = "";
             // 
@@ -615,11 +623,19 @@ namespace ZenlaDor
             // 
             // c1CommandLink1
             // 
+            this.c1CommandLink1.Command = this.trackCommand;
             this.c1CommandLink1.SortOrder = 5;
             // 
             // c1CommandLink2
             // 
+            this.c1CommandLink2.Command = this.deleteCommand;
             this.c1CommandLink2.SortOrder = 5;
+            this.trackCommand.Name = "trackCommand";
+            this.trackCommand.Text = "Track Selected";
+            this.trackCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.c1CommandLink5_Click);
+            this.deleteCommand.Name = "deleteCommand";
+            this.deleteCommand.Text = "Delete Selected";
+            this.deleteCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.c1CommandLink4_Click);
             // 
             // RogueWindow
             // 
