@@ -84,9 +84,9 @@ namespace ZenlaDor.rest_wifi_api
             public int channel { get; set; }
             public int signal { get; set; }
             public int signal_bar { get; set; }
-            public double wtp_bandwidth_Tx { get; set; }
-            public double wtp_bandwidth_Rx { get; set; }
-            public double wtp_bandwidth_TRx { get; set; }
+            public int wtp_bandwidth_Tx { get; set; }
+            public int wtp_bandwidth_Rx { get; set; }
+            public int wtp_bandwidth_TRx { get; set; }
         }
     }
 
@@ -129,7 +129,7 @@ namespace ZenlaDor.locaction_api
         public double x { get; set; }
         public double y { get; set; }
         public double stddev { get; set; }
-        public double age { get; set; }
+        public int age { get; set; }
         public double metric { get; set; }
         public int pc { get; set; }
     }

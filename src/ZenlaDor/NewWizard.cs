@@ -166,6 +166,24 @@ namespace ZenlaDor
             f.dimension_ppm = 0;
             f.active = false;
             project.Floor.AddFloorRow(f);
+
+            ProjectDataSet.WallRow wall = project.Wall.NewWallRow();
+            wall.FloorRow = f;
+            wall.name = "Walls";
+            project.Wall.AddWallRow(wall);
+            ProjectDataSet.PlannerRow planner = project.Planner.NewPlannerRow();
+            planner.FloorRow = f;
+            planner.name = "Planner";
+            project.Planner.AddPlannerRow(planner);
+            ProjectDataSet.SurveyRow survey = project.Survey.NewSurveyRow();
+            survey.FloorRow = f;
+            survey.name = "Survey";
+            survey.enable = true;
+            project.Survey.AddSurveyRow(survey);
+            ProjectDataSet.RealtimeRow live = project.Realtime.NewRealtimeRow();
+            live.FloorRow = f;
+            live.name = "Live";
+            project.Realtime.AddRealtimeRow(live);
         }
     }
 }

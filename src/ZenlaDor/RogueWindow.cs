@@ -343,7 +343,7 @@ namespace ZenlaDor
             // starting values.
             foreach (int index in theGrid.SelectedRows)
             {
-                DataRow rogue_ap = dataTable.Rows[index];
+                DataRow rogue_ap = ((DataRowView)theGrid[index]).Row;
                 var result = pdsProject.LiveRogue.Where(rogue => rogue.bssid == (string)rogue_ap["mac"]);
                 if (result.Count() == 0)
                 {
@@ -359,21 +359,16 @@ namespace ZenlaDor
             }
         }
 
-        /// <summary>
-        /// Rows were accepted when merged, so Delete only marks each one as deleted and leaves it
-        /// in the collection. Indexes taken before the loop therefore stay valid until
-        /// AcceptChanges removes the marked rows together.
-        /// </summary>
         private void c1CommandLink4_Click(object sender, ClickEventArgs e)
         {
             // make a copy of selected rows because SelectedRows will be changed while deleting items.
             C1.Win.C1TrueDBGrid.SelectedRowCollection selectedRows = theGrid.SelectedRows;
             System.Collections.ArrayList indexList = new System.Collections.ArrayList(selectedRows.Count);
             foreach (int index in selectedRows)
-                indexList.Add(index);
+                indexList.Add(((DataRowView)theGrid[index]).Row);
             // remove selected rows.
-            foreach (int index in indexList)
-                dataTable.Rows[index].Delete();
+            foreach (DataRow row in indexList)
+                row.Delete();
 
             // AcceptChanges after removing indexed rows
             dataTable.AcceptChanges();
