@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -23,6 +22,7 @@ using RestSharp;
 using AutoUpdaterDotNET;
 using System.Diagnostics;
 using Dynamic.CallSites;
+using Propagation;
 
 namespace ZenlaDor
 {
