@@ -9,10 +9,8 @@ using System.Linq;
 using System.Data;
 
 using log4net;
-using Apitron.PDF.Rasterizer;
 using C1.Win.C1Command;
 
-using GaldaviaPlanner;
 using ZenlaDor.Dialogs;
 using C1.Win.C1Ribbon;
 using Dynamic.CallSites;

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using Apitron.PDF.Rasterizer;
 using Dynamic.CallSites;
 using TODS = ZenlaDor.ToolObjDataSet;
 using ZenlaDor.Helper;
