@@ -474,7 +474,56 @@ namespace Dynamic.CallSites
             RtapClientBindingSource.DataSource = HeatmapAccessPointBindingSource;
             ((ISupportInitialize) RtapClientBindingSource).EndInit();
 
+            // Mono may already have lost a DataMember or Filter it could not apply, so both are named again.
+            Action[] follow =
+            {
+                FollowParent(WallBindingSource, FloorBindingSource, "FK_Floor_Wall"),
+                FollowParent(WallDataBindingSource, WallBindingSource, "FK_Wall_WallData"),
+                FollowParent(PlannerBindingSource, FloorBindingSource, "FK_FloorTable_PlannerTable"),
+                FollowParent(PlannerAccessPointBindingSource, PlannerBindingSource, "FK_PlannerTable_AccessPointTable"),
+                FollowParent(PlannerCameraBindingSource, PlannerBindingSource, "FK_Planner_Camera"),
+                FollowParent(PlannerZonePointBindingSource, PlannerBindingSource, "FK_Planner_ZonePoint"),
+                FollowParent(SurveyBindingSource, FloorBindingSource, "FK_FloorTable_SurveyTable", "enable = 'True'"),
+                FollowParent(SurveyPathBindingSource, SurveyBindingSource, "FK_Survey_SurveyPath", "omit = 'False'"),
+                FollowParent(SurveyPointBindingSource, SurveyPathBindingSource, "Survey2_Point", "omit = 'False'"),
+                FollowParent(HeatmapBindingSource, FloorBindingSource, "FK_Floor_Heatmap"),
+                FollowParent(HeatmapAccessPointBindingSource, HeatmapBindingSource, "FK_Heatmap_RTAccessPoint"),
+                FollowParent(RealtimeRogueBindingSource, HeatmapBindingSource, "FK_Realtime_LiveRogueX1"),
+                FollowParent(RealtimeAlertZoneBindingSource, HeatmapBindingSource, "Realtime_AlertZone"),
+                FollowParent(RtapClientBindingSource, HeatmapAccessPointBindingSource, "RTAPClient_RTAccessPoint")
+            };
+            foreach (Action sync in follow)
+                sync();
+
             logger.Debug("Runtime data loaded");
+        }
+
+        /// <summary>
+        /// Mono's BindingSource does not follow a relation DataMember under a parent source, so the
+        /// source is unbound and then given a view of the child rows of the parent's current row
+        /// (with its own filter), made again whenever the parent's current row changes.
+        /// </summary>
+        private static Action FollowParent(BindingSource child, BindingSource parent, string relationName, string filter = null)
+        {
+            DataRelation relation = project.Relations[relationName];
+            child.DataSource = null;
+            child.Filter = null;
+            child.DataMember = "";
+            DataRow shown = null;
+            bool bound = false;
+            Action sync = () =>
+            {
+                DataRow row = parent.Count > 0 ? ((DataRowView)parent.Current).Row : null;
+                if (bound && row == shown) return;
+                bound = true;
+                shown = row;
+                string where = row == null ? "1 = 0" : relation.ChildColumns[0].ColumnName + " = " + row[relation.ParentColumns[0]];
+                if (filter != null) where += " AND (" + filter + ")";
+                child.DataSource = new DataView(relation.ChildTable, where, null, DataViewRowState.CurrentRows);
+            };
+            parent.CurrentChanged += (s, e) => sync();
+            parent.ListChanged += (s, e) => sync();
+            return sync;
         }
 
         public static APPDS.deviceRow FindDeviceById(int deviceID)
