@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Infralution.Controls.VirtualTree
 {
-    public enum ColumnAutoSizePolicy { Manual, AutoIncrease }
+    public enum ColumnAutoSizePolicy { AutoIncrease }
     public enum LineStyle { None, Both }
 
     public delegate void GetChildrenHandler(object sender, GetChildrenEventArgs e);
@@ -231,7 +231,6 @@ namespace Infralution.Controls.VirtualTree
         {
             HideSelection = false;
             ShowNodeToolTips = true;
-            ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
             SelectedRows = new SelectedRowList(this);
         }
 
@@ -301,6 +300,7 @@ namespace Infralution.Controls.VirtualTree
         {
             if (initializing) return;
             object selected = SelectedRow?.Item;
+            ItemHeight = Math.Max(ItemHeight, RowBindings.Select(b => b.Height).DefaultIfEmpty().Max());
             quiet = true;
             BeginUpdate();
             try
@@ -356,6 +356,7 @@ namespace Infralution.Controls.VirtualTree
             if (rd.Image != null)
             {
                 int i;
+                if (ImageList == null) ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
                 if (!imageIndex.TryGetValue(rd.Image, out i)) { ImageList.Images.Add(rd.Image); imageIndex[rd.Image] = i = ImageList.Images.Count - 1; }
                 n.ImageIndex = n.SelectedImageIndex = i;
             }

@@ -1,3 +1,5 @@
+using ZenlaDor;
+
 namespace AutoPlanning
 {
     using System;
@@ -653,6 +655,10 @@ namespace AutoPlanning
             private bool isPrimary;
 
             public int Channel;
+
+            public int point_x => X;
+            public int point_y => Y;
+            public int channel => Channel;
 
             public PlanPoint(int x, int y, int weight, bool primary)
             {

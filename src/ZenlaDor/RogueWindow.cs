@@ -179,7 +179,7 @@ namespace ZenlaDor
         {
             Clear();
             EnableLoading(true);
-            foreach (ProjectDataSet.FortiGateRow row in pdsProject.FortiGate)
+            foreach (ProjectDataSet.GaldaviaGateRow row in pdsProject.GaldaviaGate)
             {
                 rogue_ap rogueResults = null;
                 try
@@ -412,7 +412,7 @@ namespace ZenlaDor
 
         private void flushBtn_Click(object sender, EventArgs e)
         {
-            foreach (ProjectDataSet.FortiGateRow row in pdsProject.FortiGate)
+            foreach (ProjectDataSet.GaldaviaGateRow row in pdsProject.GaldaviaGate)
             {
                 LiveServiceClient client = LiveServiceHelper.GetClient(row);
 
