@@ -593,7 +593,7 @@ namespace ZenlaDor
                 row1.name = row.name + " Clone";
          
                 // Corner points are added one at a time, so the clone has its own point list.
-                foreach (Point p in row.points)
+                foreach (Point p in (ArrayList)row.points)
                 {
                     row1.AddLocation(p.X, p.Y);
                 }
