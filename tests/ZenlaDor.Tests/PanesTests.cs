@@ -1,56 +1,46 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
-using Dynamic.CallSites;
-using Infralution.Controls.VirtualTree;
 using Xunit;
 
 namespace ZenlaDor.Tests
 {
-    public class PanesTests
+    public partial class PanesTests
     {
         [Fact]
-        public void ProjectTreeShowsRegionBuildingFloorsAndSelectingAFloorMakesItActiveAndCurrent()
+        public void NewFloorTakesItsNameAndPlanImageAndGetsItsDrawingGroups()
         {
-            ProjectDataSet p = CallSiteHost.Project;
-            p.Clear();
+            var p = new ProjectDataSet();
             var region = p.Region.NewRegionRow();
-            region.name = "West";
             p.Region.AddRegionRow(region);
             var building = p.Building.NewBuildingRow();
             building.RegionRow = region;
-            building.name = "Depot";
             p.Building.AddBuildingRow(building);
-            var floors = new[] { "Ground", "Upper" }.Select(name =>
+            string png = Path.Combine(Path.GetTempPath(), "panes-plan.png");
+            using (Bitmap plan = new Bitmap(40, 30))
+                plan.Save(png, ImageFormat.Png);
+
+            using (NewWizard wizard = new NewWizard(NewWizard.DialogType.FLOOR) { project = p, selected_row = building })
             {
-                var f = p.Floor.NewFloorRow();
-                f.BuildingRow = building;
-                f.name = name;
-                f.active = name == "Ground";
-                p.Floor.AddFloorRow(f);
-                return f;
-            }).ToList();
-
-            using (Form form = new Form())
-            {
-                ProjectWindow pane = new ProjectWindow { Dock = DockStyle.Fill };
-                form.Controls.Add(pane);
-                form.Show();
-                VirtualTree tree = pane.Controls.OfType<VirtualTree>().Single();
-                pane.ExpandAll();
-
-                Row regionRow = tree.RootRow.ChildRowByIndex(0);
-                Row buildingRow = regionRow.ChildRowByIndex(0);
-                Row upper = buildingRow.ChildRowByIndex(1);
-                Assert.Equal(new[] { "West", "Depot", "Ground", "Upper" },
-                    new[] { regionRow, buildingRow, buildingRow.ChildRowByIndex(0), upper }.Select(r => r.AccessibleName));
-
-                tree.SelectedRow = upper;
-
-                Assert.False(floors[0].active);
-                Assert.True(floors[1].active);
-                Assert.Same(floors[1], CallSiteHost.GetCurrentRow());
+                wizard.Show();
+                wizard.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().Single().Text = "Level 2";
+                // What the "Floor plan..." button does once a file is chosen.
+                typeof(NewWizard).GetMethod("LoadFloorImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { png });
+                ((Button)wizard.AcceptButton).PerformClick();
+                Assert.Equal(DialogResult.OK, wizard.DialogResult);
             }
-            p.Clear();
+
+            var floor = p.Floor.Single();
+            Assert.Same(building, floor.BuildingRow);
+            Assert.Equal("Level 2", floor.name);
+            Assert.Equal(new Size(40, 30), ((Bitmap)floor.image).Size);
+            Assert.Single(floor.GetWallRows());
+            Assert.Single(floor.GetPlannerRows());
+            Assert.True(floor.GetSurveyRows().Single().enable);
+            Assert.Single(floor.GetRealtimeRows());
         }
     }
 }
