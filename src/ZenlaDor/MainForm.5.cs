@@ -171,11 +171,9 @@ namespace ZenlaDor
             // only rows dated after the first 100 days of year 1, which removes rows left at
             // DateTime.MinValue.
             var val = surveyPointOnPath.Join( surveyData, (a)=>a.pt.survey_point_id, (data)=>data.survey_point_id, (p,data)=>new {p,data}).Where(c=> c.p.pt.time > DateTime.MinValue.AddDays(100));
-            // Positions are divided by the floor's dimension_ppm. For example, pos_x 500 with ppm
-            // 25 gives 20.
             var result = val.Select(c=> new {
-                pos_x=c.p.pt.pos_x/c.p.a.a.fl.dimension_ppm,
-                pos_y=c.p.pt.pos_y/c.p.a.a.fl.dimension_ppm, 
+                pos_x=c.p.pt.pos_x,
+                pos_y=c.p.pt.pos_y, 
                 rssi=c.data.rssi, 
                 channel=c.data.channel, 
                 survey_point_id=c.p.pt.survey_point_id, 

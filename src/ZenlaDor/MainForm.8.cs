@@ -518,6 +518,28 @@ namespace ZenlaDor
 				SaveProject(dlg.FileName);
 		}
 
+		private void newProjectMenuButton_Click(object sender, EventArgs e)
+		{
+			if (CheckNSaveProject() == DialogResult.Cancel)
+				return;
+			CloseProject();
+			var project = projectData.Project.NewProjectRow();
+			project.name = "New Project";
+			projectData.Project.AddProjectRow(project);
+			var d = new NewWizard(NewWizard.DialogType.REGION) { project = projectData };
+			if (d.ShowDialog(this) != DialogResult.OK)
+			{
+				CloseProject();
+				return;
+			}
+			this.Text = AppInfo.DisplaySettings.Title + ", Project: " + project.name;
+			DataRefresher.Broadcaster.ClearAll();
+			DataRefresher.Broadcaster.RaiseAll();
+			UpdateSurveyDropdowns();
+			CallSiteHost.NotifyModeChanged(true);
+			log.Info("New project created");
+		}
+
 		private void openProjectMenuButton_Click(object sender, EventArgs e)
 		{
 			if (CheckNSaveProject() == DialogResult.Cancel)
