@@ -16,5 +16,4 @@ test: build
 	  | awk '{print "tests: " $$1-$$2-$$3-$$4 " passed, " $$2+$$3 " failed, " $$4 " skipped"}'
 
 run: build
-	@if [ -f $(APP) ]; then cd $(dir $(APP)) && mono ZenlaDor.exe $(ARGS); \
-	else echo "The program has no start yet (Program.cs is not in the build)."; fi
+	mono $(APP) $(ARGS)

@@ -103,7 +103,7 @@ namespace C1.Win.C1Ribbon
         protected virtual void Changed()
         {
             foreach (var v in Views) Show(v);
-            (Parent as RibbonComboBox)?.Changed();
+            if (Parent is RibbonComboBox || Parent is RibbonListItem) ((RibbonItem)Parent).Changed();
         }
 
         protected virtual ToolStripItem CreateView() => new ToolStripButton();
