@@ -142,8 +142,9 @@ namespace ZenlaDor
             ResultSignal = new AutoResetEvent(false);
             liveWorkSignal = new AutoResetEvent(false);
 
-            // Bottom to top. apLayer holds the cameras and clientLayer the planner APs (MainForm's
-            // FloorPlan_Setting toggles swap them).
+            // Bottom to top; the floor plan is drawn over the heat map at its display opacity.
+            // apLayer holds the cameras and clientLayer the planner APs (MainForm's FloorPlan_Setting
+            // toggles swap them).
             floorplan_image_layer = new DataViewLayer("Floor Plan", floorBS);
             CoverageLayer = new ResultLayer("Coverage");
             grid_layer = new GridLayer("Grid");
@@ -155,7 +156,7 @@ namespace ZenlaDor
             survey_point_layer = new DataViewLayer("Survey Points", surveyPointBS);
             live_ap_layer = new DataViewLayer("Live APs", liveAPBS);
             temp_layer = new DataViewLayer("Tools", temp_view);
-            foreach (DisplayLayer l in new DisplayLayer[] { floorplan_image_layer, CoverageLayer, grid_layer, wall_layer, planner_zone_layer,
+            foreach (DisplayLayer l in new DisplayLayer[] { CoverageLayer, floorplan_image_layer, grid_layer, wall_layer, planner_zone_layer,
                 new DataViewLayer("Alert Zones", CallSiteHost.RealtimeAlertZoneBindingSource), apLayer, clientLayer, survey_path_layer,
                 survey_point_layer, live_ap_layer, new DataViewLayer("Rogues", CallSiteHost.RealtimeRogueBindingSource), temp_layer })
                 zoomBox.AddLayer(l);
