@@ -309,6 +309,7 @@ namespace ZenlaDor
             this.cboxLiveheatmap.TabIndex = 15;
             this.cboxLiveheatmap.Text = "Live Services Realtime Heatmap";
             this.cboxLiveheatmap.UseVisualStyleBackColor = true;
+            this.cboxLiveheatmap.CheckedChanged += new System.EventHandler(this.onTabChecked);
             // 
             // wifiBox
             // 

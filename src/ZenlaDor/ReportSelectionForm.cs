@@ -110,9 +110,8 @@ namespace ZenlaDor
                 if (camCoverageBox.Checked)
                     camCoverageChecked = true;
             }
-            // Load always leaves an item selected, adding "None" when there is no survey data, so
-            // SelectedItem is non-null here. The form must have loaded before Generate is clicked.
-            ssids = SiteSurveySSIDBox.SelectedItem.ToString();
+            // The box is editable: Text holds the chosen or the typed SSID.
+            ssids = SiteSurveySSIDBox.Text;
             progBarReport.Value = 0;
             generateButton.Enabled = false;
             rfPlanGenerator.RunWorkerAsync();

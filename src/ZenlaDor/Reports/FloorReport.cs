@@ -16,7 +16,6 @@ namespace ZenlaDor.Reports
     {
         private ProjectDataSet project;
         private ProjectDataSet.FloorRow floor;
-        private GradientTypeEditorUI gradient;
         private C1.C1Report.C1Report deploymentPlacement, devicePlacementDetail, deviceInventory, propAnalysis, autoPlacementZones,
             summary, siteSurvey, liveHeatmap, cameraCoverage, camInventory, camPlacementDetail;
         private bool deployPlacement, devicePlacement, inventory, propagation, autoZones, survey, freq24, freq55,
@@ -28,7 +27,6 @@ namespace ZenlaDor.Reports
         {
             this.project = project;
             this.floor = floor;
-            this.gradient = gradient;
         }
 
         public void SetReportDesigns(C1.C1Report.C1Report deploymentPlacement, C1.C1Report.C1Report devicePlacementDetail, C1.C1Report.C1Report deviceInventory,
@@ -57,7 +55,7 @@ namespace ZenlaDor.Reports
             this.inventory = deviceInventory;
             this.propagation = propAnalysis;
             this.autoZones = autoZones;
-            this.survey = siteSurvey && (LicenseMgr.SiteSurveyEnabled || LicenseMgr.IsDebugMode);
+            this.survey = siteSurvey;
             this.freq24 = freq24;
             this.freq55 = freq55;
             this.ssid = ssid;
@@ -75,46 +73,51 @@ namespace ZenlaDor.Reports
             new cameraTableAdapter().Fill(catalogue.camera);
             var aps = floor.GetPlannerRows().SelectMany(p => p.GetAccessPointRows()).ToList();
             var cameras = floor.GetPlannerRows().SelectMany(p => p.GetCameraRows()).ToList();
+            var noCameras = new List<ProjectDataSet.CameraRow>();
             var report = new C1.C1Report.C1Report { ReportName = floor.BuildingRow.name + " / " + floor.name };
             var fields = report.Sections[C1.C1Report.SectionTypeEnum.Detail].Fields;
 
             if (deployPlacement)
-                Add(fields, deploymentPlacement, Table(new[] { "Plan" }, new object[] { PlanImage(aps, cameras, 0) }));
+            {
+                Add(fields, deploymentPlacement, "Deployment Placement", Table(new[] { "Name", "Model", "X (m)", "Y (m)" },
+                    aps.Select(a => new object[] { a.name, DeviceName(a.device_id), Metres(a.pos_x), Metres(a.pos_y) }).ToArray()));
+                deploymentPlacement.Fields["Plan"].Subreport.DataSource.Recordset = Table(new[] { "Plan" }, new object[] { PlanImage(aps, noCameras, 0) });
+            }
             if (devicePlacement)
-                Add(fields, devicePlacementDetail, Table(new[] { "Name", "Model", "X (m)", "Y (m)", "Radio 1 channel", "Radio 1 power", "Radio 2 channel", "Radio 2 power", "Pinned" },
+                Add(fields, devicePlacementDetail, "Device Placement Detail", Table(new[] { "Name", "Model", "X (m)", "Y (m)", "Radio 1 channel", "Radio 1 power", "Radio 2 channel", "Radio 2 power", "Pinned" },
                     aps.Select(a => new object[] { a.name, DeviceName(a.device_id), Metres(a.pos_x), Metres(a.pos_y), a.radio1_channel, a.radio1_tx_power, a.radio2_channel, a.radio2_tx_power, a.pinned }).ToArray()));
             if (inventory)
-                Add(fields, deviceInventory, Table(new[] { "Model", "Quantity" },
+                Add(fields, deviceInventory, "Device Inventory", Table(new[] { "Model", "Quantity" },
                     aps.GroupBy(a => DeviceName(a.device_id)).Select(g => new object[] { g.Key, g.Count() }).ToArray()));
-            if (propagation && freq24)
-                Add(fields, propAnalysis, Table(new[] { "Band", "Coverage" }, new object[] { "2.4 GHz", PlanImage(aps, cameras, 2400) }));
-            if (propagation && freq55)
-                Add(fields, propAnalysis, Table(new[] { "Band", "Coverage" }, new object[] { "5 GHz", PlanImage(aps, cameras, 5500) }));
+            if (propagation && (freq24 || freq55))
+                Add(fields, propAnalysis, "Propagation Analysis", Table(new[] { "Band", "Coverage" },
+                    new[] { freq24 ? 2400 : 0, freq55 ? 5500 : 0 }.Where(b => b != 0).Select(b => new object[] { b == 2400 ? "2.4 GHz" : "5 GHz", PlanImage(aps, noCameras, b) }).ToArray()));
             if (autoZones)
-                Add(fields, autoPlacementZones, Table(new[] { "Zone", "Type", "Points" },
+                Add(fields, autoPlacementZones, "Auto Placement Zones", Table(new[] { "Zone", "Type", "Points" },
                     floor.GetPlannerRows().SelectMany(p => p.GetAutoPlanZoneRows()).Select(z => new object[] { z.name, ((CoverageType)z.type).ToString(), z.num_points }).ToArray()));
             if (survey)
-                Add(fields, siteSurvey, Table(new[] { "Point", "X (m)", "Y (m)", "MAC", "Channel", "RSSI" },
+                Add(fields, siteSurvey, "Site Survey: " + ssid, Table(new[] { "Point", "X (m)", "Y (m)", "MAC", "Channel", "RSSI" },
                     floor.GetSurveyRows().SelectMany(s => s.GetSurveyPathRows()).SelectMany(p => p.GetSurveyPointRowsByFK_SurveyPath_SurveyPoint())
                         .SelectMany(pt => pt.GetSurveyDataRows().Where(d => d.ssid == ssid).Select(d => new object[] { pt.name, Metres(pt.pos_x), Metres(pt.pos_y), d.mac, d.channel, d.rssi })).ToArray()));
             if (liveHeatmapChecked)
-                Add(fields, liveHeatmap, Table(new[] { "AP", "Name", "X (m)", "Y (m)", "Clients" },
+                Add(fields, liveHeatmap, "Live Services Realtime Heatmap", Table(new[] { "AP", "Name", "X (m)", "Y (m)", "Clients" },
                     floor.GetRealtimeRows().SelectMany(r => r.GetRTAccessPointRows()).Select(a => new object[] { a.wtp_id, a.name, Metres(a.pos_x), Metres(a.pos_y), a.ClientsNo }).ToArray()));
             if (cameraReport && camCoverage)
-                Add(fields, cameraCoverage, Table(new[] { "Cameras" }, new object[] { PlanImage(new List<ProjectDataSet.AccessPointRow>(), cameras, 0) }));
+                Add(fields, cameraCoverage, "Camera Coverage", Table(new[] { "Cameras" }, new object[] { PlanImage(new List<ProjectDataSet.AccessPointRow>(), cameras, 0) }));
             if (cameraReport && camPlacement)
-                Add(fields, camPlacementDetail, Table(new[] { "Name", "Model", "X (m)", "Y (m)", "Height", "Tilt", "Orientation", "H angle", "V angle" },
+                Add(fields, camPlacementDetail, "Camera Placement Detail", Table(new[] { "Name", "Model", "X (m)", "Y (m)", "Height", "Tilt", "Orientation", "H angle", "V angle" },
                     cameras.Select(c => new object[] { c.name, CameraName(c.device_id), Metres(c.pos_x), Metres(c.pos_y), c.Install_height, c.Tilt_angle, c.orientation, c.view_angle_H, c.view_angle_V }).ToArray()));
             if (cameraReport && camInventoryChecked)
-                Add(fields, camInventory, Table(new[] { "Model", "Quantity" },
+                Add(fields, camInventory, "Camera Inventory", Table(new[] { "Model", "Quantity" },
                     cameras.GroupBy(c => CameraName(c.device_id)).Select(g => new object[] { g.Key, g.Count() }).ToArray()));
             return fields.Count == 0 ? null : report;
         }
 
-        private static void Add(C1.C1Report.FieldCollection fields, C1.C1Report.C1Report design, DataTable data)
+        private static void Add(C1.C1Report.FieldCollection fields, C1.C1Report.C1Report design, string title, DataTable data)
         {
+            design.ReportName = title;
             design.DataSource.Recordset = data;
-            fields.Add(design.ReportName, "SubReport", 0, 0, 0, 0).Subreport = design;
+            fields.Add(title, "SubReport", 0, 0, 0, 0).Subreport = design;
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)
@@ -158,7 +161,7 @@ namespace ZenlaDor.Reports
                     var matrices = aps.Select(a => calculator.ComputeCoverage(a.GetPropagablaObject(), topology, band, 0)).ToList();
                     var composite = new ResultMatrix(2048, 2048, true);
                     composite.ComposeAll(matrices, bmp.Width, bmp.Height);
-                    g.DrawImage(composite.GenerateImage(null, false, 0), 0, 0);
+                    g.DrawImage(composite.GenerateImage(null, true, 1), 0, 0);
                 }
                 foreach (var a in aps)
                 {
@@ -167,9 +170,8 @@ namespace ZenlaDor.Reports
                 }
                 foreach (var c in cameras)
                 {
-                    if (c.APWallRegion != null)
-                        using (var fov = new SolidBrush(Color.FromArgb(80, Color.Orange)))
-                            g.FillRegion(fov, c.APWallRegion);
+                    using (var fov = new SolidBrush(Color.FromArgb(80, Color.Orange)))
+                        g.FillRegion(fov, c.APWallRegion ?? new CoverageAnalysis.CoverageCalculator(c, floor.GetDataObject()).GetCoverageRegionAsync().Result);
                     g.FillRectangle(Brushes.DarkOrange, c.pos_x - 5, c.pos_y - 5, 10, 10);
                     g.DrawString(c.name, SystemFonts.DefaultFont, Brushes.Black, c.pos_x + 8, c.pos_y - 6);
                 }
