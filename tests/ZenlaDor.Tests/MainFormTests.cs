@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -22,7 +23,8 @@ namespace ZenlaDor.Tests
             CallSiteHost.EnsureAppDataLoaded();
             string file = Path.Combine(dir, "site.planner");
 
-            using (MainForm first = new MainForm(string.Empty))
+            MainForm first = new MainForm(string.Empty);
+            using (first)
             {
                 ProjectDataSet p = CallSiteHost.Project;
                 var project = p.Project.NewProjectRow();
@@ -48,9 +50,11 @@ namespace ZenlaDor.Tests
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
                 first.Close();
             }
+            Forget(first);
             CallSiteHost.Project.Clear();
 
-            using (MainForm form = new MainForm(new Uri(file).AbsoluteUri))
+            MainForm form = new MainForm(new Uri(file).AbsoluteUri);
+            using (form)
             {
                 form.Show();
                 Application.DoEvents();
@@ -62,7 +66,19 @@ namespace ZenlaDor.Tests
                 CallSiteHost.Project.AcceptChanges();
                 form.Close();
             }
+            Forget(form);
             CallSiteHost.Project.Clear();
+        }
+
+        /// <summary>Drops what a closed MainForm and its panes left registered with the shared project, as a new process would.</summary>
+        static void Forget(MainForm form)
+        {
+            foreach (FieldInfo f in typeof(CallSiteHost).GetFields(BindingFlags.Static | BindingFlags.Public))
+                if (f.GetValue(null) is System.Collections.IList list)
+                    foreach (Delegate d in list.OfType<Delegate>().Where(d => d.Target is Control c && c.IsDisposed).ToList())
+                        list.Remove(d);
+            CallSiteHost.Project.SurveyData.RowDeleted -= (DataRowChangeEventHandler)Delegate.CreateDelegate(typeof(DataRowChangeEventHandler), form, "OnSurveyDataRowDeleted");
+            DataRefresher.Broadcaster.StopRequested -= (Action)Delegate.CreateDelegate(typeof(Action), form, "StopLiveService");
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
