@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dynamic.CallSites;
+using C1.Win.C1Ribbon;
 using Infralution.Controls.VirtualTree;
 using ZenlaDor.APPDSTableAdapters;
 using Xunit;
@@ -14,8 +15,8 @@ namespace ZenlaDor.Tests
 {
     public class MainFormTests
     {
-        [Fact]
-        public void MainFormOpensASavedProjectAndShowsItsActiveFloorInTheFloorTree()
+        /// <summary>Saves, through MainForm's own SaveProject, a project of one building with floors Ground and Upper (Upper active).</summary>
+        static string SaveSite()
         {
             string dir = Path.Combine(Path.GetTempPath(), "mainform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -52,22 +53,58 @@ namespace ZenlaDor.Tests
             }
             Forget(first);
             CallSiteHost.Project.Clear();
+            return file;
+        }
 
-            MainForm form = new MainForm(new Uri(file).AbsoluteUri);
+        static void WithSite(Action<MainForm> check)
+        {
+            MainForm form = new MainForm(new Uri(SaveSite()).AbsoluteUri);
             using (form)
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.Equal("Site", ((ProjectDataSet.ProjectRow)CallSiteHost.Project.Project.Rows[0]).name);
-                VirtualTree tree = form.Controls.OfType<Control>().SelectMany(Descendants).OfType<FloorWindow>().Single()
-                    .Controls.OfType<Control>().SelectMany(Descendants).OfType<VirtualTree>().Single();
-                Assert.Equal(1, tree.RootRow.NumChildren);
-                Assert.Equal("Upper", tree.RootRow.ChildRowByIndex(0).AccessibleName);
+                check(form);
                 CallSiteHost.Project.AcceptChanges();
                 form.Close();
             }
             Forget(form);
             CallSiteHost.Project.Clear();
+        }
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        [Fact]
+        public void MainFormOpensASavedProjectAndShowsItsActiveFloorInTheFloorTree()
+        {
+            WithSite(form =>
+            {
+                Assert.Equal("Site", ((ProjectDataSet.ProjectRow)CallSiteHost.Project.Project.Rows[0]).name);
+                VirtualTree tree = form.Controls.OfType<Control>().SelectMany(Descendants).OfType<FloorWindow>().Single()
+                    .Controls.OfType<Control>().SelectMany(Descendants).OfType<VirtualTree>().Single();
+                Assert.Equal(1, tree.RootRow.NumChildren);
+                Assert.Equal("Upper", tree.RootRow.ChildRowByIndex(0).AccessibleName);
+            });
+        }
+
+        [Fact]
+        public void RibbonTabsSwitchTheCanvasModeAndTheFitButtonFitsTheFloor()
+        {
+            WithSite(form =>
+            {
+                DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
+                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.WIFIPLANNER, canvas.Mode);
+                Field<RibbonTab>(form, "HomeTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.FLOORPLAN, canvas.Mode);
+
+                form.zoomTrackBar.Value = 20;
+                Field<EventHandler>(form.zoomTrackBar, "Scroll")(form.zoomTrackBar, EventArgs.Empty);
+                Assert.Equal(5f, canvas.Zoom);
+                typeof(RibbonItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<RibbonButton>(form, "HelpButton"), new object[] { EventArgs.Empty });
+                Assert.True(canvas.Zoom < 5f);
+                Assert.Equal(Math.Max(25, (int)(canvas.Zoom * 100)) + "%", form.zoomTextLabel.Text);
+            });
         }
 
         /// <summary>Drops what a closed MainForm and its panes left registered with the shared project, as a new process would.</summary>
