@@ -156,6 +156,7 @@ namespace ZenlaDor
                             ap1.icon = ap.icon;
                             ap1.EndEdit();
                         }
+                        ProjectStateHelper.Checkpoint();
                     }
                 }
             }
@@ -164,7 +165,8 @@ namespace ZenlaDor
                 ap = (ProjectDataSet.AccessPointRow)ActiveDrawable;
                 EditAccessPointForm editform = new EditAccessPointForm(0);
                 editform.SetAccessPoint(ap, false);
-                editform.ShowDialog();
+                if (editform.ShowDialog() == DialogResult.OK)
+                    ProjectStateHelper.Checkpoint();
 
                 CallSiteHost.SetCurrentRow(ap);
             }

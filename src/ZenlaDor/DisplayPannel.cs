@@ -387,7 +387,8 @@ namespace ZenlaDor
                 dlg.SetCamera(camera, false);
                 // The dialog is modal, so the camera is made current only after the dialog has
                 // closed.
-                dlg.ShowDialog();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                    ProjectStateHelper.Checkpoint();
                 CallSiteHost.SetCurrentRow(camera);
             }
             // Views are refreshed even when ActiveDrawable is not a camera and no dialog was
