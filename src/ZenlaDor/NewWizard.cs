@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZenlaDor
@@ -164,7 +165,8 @@ namespace ZenlaDor
             f.name = fields["Floor name"].Text;
             f.image = floorImage;
             f.dimension_ppm = 0;
-            f.active = false;
+            // A new project's first floor becomes the one shown.
+            f.active = !project.Floor.Any(x => x.active);
             project.Floor.AddFloorRow(f);
 
             ProjectDataSet.WallRow wall = project.Wall.NewWallRow();
