@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -8,10 +11,12 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid;
 using Dynamic.CallSites;
 using Infralution.Controls.VirtualTree;
 using Xunit;
 using ZenlaDor.Properties;
+using ZenlaDor.rest_wifi_api;
 
 namespace ZenlaDor.Tests
 {
@@ -162,6 +167,46 @@ namespace ZenlaDor.Tests
             Assert.Equal("admin", StringCipher.Decrypt(gate.username, MainForm.key));
             Assert.Equal("secret", StringCipher.Decrypt(gate.password, MainForm.key));
         }
-    
+
+        [Fact]
+        public void TrackingTheSelectedRogueOfASortedListAddsThatRogueKeyedByItsMac()
+        {
+            ProjectDataSet p = CallSiteHost.Project;
+            p.Clear();
+            var region = p.Region.NewRegionRow();
+            p.Region.AddRegionRow(region);
+            var gate = p.GaldaviaGate.NewGaldaviaGateRow();
+            gate.RegionRow = region;
+            p.GaldaviaGate.AddGaldaviaGateRow(gate);
+            using (Form form = new Form())
+            {
+                RogueWindow pane = new RogueWindow { Dock = DockStyle.Fill };
+                form.Controls.Add(pane);
+                form.Show();
+                // A refresh's result, as the gate's rogue list is merged into the grid.
+                DataTable found = pane.ConvertToDataTable(new List<rogue_ap.Result>
+                {
+                    new rogue_ap.Result { mac = "00:11:22:33:44:55", ssid = "Guest", detected_by = new List<string>() },
+                    new rogue_ap.Result { mac = "66:77:88:99:aa:bb", ssid = "Cafe", detected_by = new List<string>() },
+                });
+                found.Columns.Add("Fortigate", typeof(string));
+                found.Columns.Add("Fortigate ID", typeof(int)).Expression = gate.fortigate_id.ToString();
+                typeof(RogueWindow).GetMethod("ReportStatisticsResult", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { found });
+
+                C1TrueDBGrid grid = pane.Controls.Find("theGrid", true).OfType<C1TrueDBGrid>().Single();
+                grid.Sort(((DataGridView)grid).Columns["mac"], ListSortDirection.Descending);
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                // The "Track Selected" command of the grid's context menu.
+                typeof(RogueWindow).GetMethod("c1CommandLink5_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { null, null });
+            }
+
+            var rogue = p.LiveRogue.Single();
+            Assert.Equal("66:77:88:99:aa:bb", rogue.bssid);
+            Assert.Equal("Cafe", rogue.ssid);
+            Assert.Same(gate, rogue.GaldaviaGateRow);
+            Assert.Equal(-1, rogue.realtime_id);
+            p.Clear();
+        }
     }
 }
