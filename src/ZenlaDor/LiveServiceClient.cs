@@ -620,7 +620,7 @@ namespace ZenlaDor
         public async Task Logout()
         {
             if (!Connected) return;
-            await client.ExecuteTaskAsync(new RestRequest("logout") { Method = Method.POST });
+            await client.ExecuteTaskAsync(new RestRequest("logout"));
             this.fg.Connected = false;
         }
 
