@@ -22,6 +22,7 @@ namespace ZenlaDor.Tests
         {
             CatalogueDb.FilePath = Path.Combine(dir, "catalogue.db");
             CallSiteHost.EnsureAppDataLoaded();
+            p.Clear();
         }
 
         public void Dispose()
@@ -131,6 +132,29 @@ namespace ZenlaDor.Tests
             zone.AddLocation(r.Right, r.Bottom);
             zone.AddLocation(r.Left, r.Bottom);
             p.AutoPlanZone.AddAutoPlanZoneRow(zone);
+        }
+
+        [Fact]
+        public void CameraViewStopsAtTheWallAndFollowsItsTilt()
+        {
+            TwoRooms();
+            var camera = p.Camera.NewCameraRow();
+            camera.planner_id = planner.planner_id;
+            camera.name = "Camera 1";
+            camera.pos_x = 300; camera.pos_y = 250;
+            camera.orientation = 90;
+            camera.view_angle_H = 90; camera.view_angle_V = 67;
+            camera.Install_height = 3; camera.Tilt_angle = 35;
+            p.Camera.AddCameraRow(camera);
+
+            var view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
+            Assert.True(view.IsVisible(350, 250));
+            Assert.False(view.IsVisible(450, 250));
+            Assert.False(view.IsVisible(250, 250));
+
+            camera.Tilt_angle = 80;
+            view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
+            Assert.False(view.IsVisible(350, 250));
         }
 
         [Fact]
