@@ -158,6 +158,25 @@ namespace ZenlaDor.Tests
         }
 
         [Fact]
+        public void PropagationSettingsDialogShowsAndSetsTheCalculatorSettings()
+        {
+            double exponent = Propagation.CoverageCalculator.PathLossExponent;
+            try
+            {
+                using (var form = new PropagationConfiguraitonForm())
+                {
+                    form.Show();
+                    Assert.Equal(exponent, (double)form.inPLCBox.Value);
+                    Assert.NotEmpty(form.GradientIDList);
+                    form.inPLCBox.Value = 40.0;
+                    ((Button)form.Controls.Find("okButton", true)[0]).PerformClick();
+                    Assert.Equal(40.0, Propagation.CoverageCalculator.PathLossExponent);
+                }
+            }
+            finally { Propagation.CoverageCalculator.PathLossExponent = exponent; }
+        }
+
+        [Fact]
         public void ChannelPlanGivesNeighboursDifferentChannels()
         {
             var planner = new AutoPlanner { Band = 2400 };
