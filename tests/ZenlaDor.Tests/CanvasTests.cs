@@ -17,6 +17,14 @@ namespace ZenlaDor.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
+        // Controls of other tests stay subscribed to the host's static notifications; only this
+        // test's canvas should hear them.
+        static void ClearHostHandlers()
+        {
+            foreach (FieldInfo f in typeof(CallSiteHost).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (f.Name.EndsWith("Handlers")) ((System.Collections.IList)f.GetValue(null)).Clear();
+        }
+
         static void Mouse(Control c, string what, int x, int y)
         {
             typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
@@ -53,6 +61,7 @@ namespace ZenlaDor.Tests
             planner.floor_id = floor.floor_id;
             p.Planner.AddPlannerRow(planner);
 
+            ClearHostHandlers();
             using (var form = new Form { Size = new Size(600, 400) })
             using (var canvas = new DisplayPannel { Dock = DockStyle.Fill })
             {
@@ -78,6 +87,8 @@ namespace ZenlaDor.Tests
                 Assert.Single(p.Floor);
                 Assert.True(tools.Items["redoButton"].Enabled);
             }
+            ClearHostHandlers();
+            p.Clear();
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
     }
