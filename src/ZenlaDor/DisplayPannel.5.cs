@@ -268,6 +268,8 @@ namespace ZenlaDor
         {
             // make it 'black' screen first to avoid mis-displayed
             CoverageLayer.Image = null;
+            // A full recompute takes the walls as they are now.
+            this.Topology = null;
 
             int SurveyPointCount;
             lock (this.plan_apBS)
