@@ -132,8 +132,10 @@ namespace C1.Win.C1Ribbon
         /// <summary>Fills a ToolStrip item list with new views of the given items, dropping the views it held.</summary>
         internal static void Fill(ToolStripItemCollection target, IEnumerable<RibbonItem> items)
         {
-            foreach (ToolStripItem v in target) (v.Tag as RibbonItem)?.Views.Remove(v);
+            var old = new List<ToolStripItem>();
+            foreach (ToolStripItem v in target) { (v.Tag as RibbonItem)?.Views.Remove(v); old.Add(v); }
             target.Clear();
+            old.ForEach(v => v.Dispose());
             Add(target, items);
         }
 
@@ -575,6 +577,12 @@ namespace C1.Win.C1Ribbon
         public RibbonToolTipSettings ToolTipSettings { get; } = new RibbonToolTipSettings();
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (var t in Tabs) t.Page.Dispose();
+            base.Dispose(disposing);
+        }
 
         internal void Build()
         {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dynamic.CallSites;
 using C1.Win.C1Ribbon;
@@ -25,7 +26,7 @@ namespace ZenlaDor.Tests
             string file = Path.Combine(dir, "site.planner");
 
             MainForm first = new MainForm(string.Empty);
-            using (first)
+            try
             {
                 ProjectDataSet p = CallSiteHost.Project;
                 var project = p.Project.NewProjectRow();
@@ -49,26 +50,21 @@ namespace ZenlaDor.Tests
                     p.Floor.AddFloorRow(f);
                 }
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
-                first.Close();
             }
-            Forget(first);
-            CallSiteHost.Project.Clear();
+            finally { Shut(first); }
             return file;
         }
 
         static void WithSite(Action<MainForm> check)
         {
             MainForm form = new MainForm(new Uri(SaveSite()).AbsoluteUri);
-            using (form)
+            try
             {
                 form.Show();
                 Application.DoEvents();
                 check(form);
-                CallSiteHost.Project.AcceptChanges();
-                form.Close();
             }
-            Forget(form);
-            CallSiteHost.Project.Clear();
+            finally { Shut(form); }
         }
 
         static T Field<T>(object o, string name) =>
@@ -107,15 +103,28 @@ namespace ZenlaDor.Tests
             });
         }
 
-        /// <summary>Drops what a closed MainForm and its panes left registered with the shared project, as a new process would.</summary>
-        static void Forget(MainForm form)
+        /// <summary>
+        /// Closes a MainForm and drops what it and its panes left registered with the shared project and the log, as a
+        /// new process would. The log appenders are detached off the UI thread while it answers the canvas workers' Invokes.
+        /// </summary>
+        static void Shut(MainForm form)
         {
+            var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root;
+            var detach = Task.Run(() =>
+            {
+                foreach (string appender in new[] { "statusListener", "logView" })
+                    root.RemoveAppender(Field<log4net.Appender.IAppender>(form, appender));
+            });
+            while (!detach.IsCompleted) Application.DoEvents();
+            CallSiteHost.Project.AcceptChanges();
+            form.Dispose();
             foreach (FieldInfo f in typeof(CallSiteHost).GetFields(BindingFlags.Static | BindingFlags.Public))
                 if (f.GetValue(null) is System.Collections.IList list)
                     foreach (Delegate d in list.OfType<Delegate>().Where(d => d.Target is Control c && c.IsDisposed).ToList())
                         list.Remove(d);
             CallSiteHost.Project.SurveyData.RowDeleted -= (DataRowChangeEventHandler)Delegate.CreateDelegate(typeof(DataRowChangeEventHandler), form, "OnSurveyDataRowDeleted");
             DataRefresher.Broadcaster.StopRequested -= (Action)Delegate.CreateDelegate(typeof(Action), form, "StopLiveService");
+            CallSiteHost.Project.Clear();
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
