@@ -565,9 +565,13 @@ namespace ZenlaDor
 			var dlg = new SaveFileDialog { Filter = "PNG image (*.png)|*.png", DefaultExt = "png" };
 			if (dlg.ShowDialog(this) != DialogResult.OK)
 				return;
-			using (var bmp = new Bitmap(displayPanel.Width, displayPanel.Height))
+			ZoomBox Find(Control c) => c as ZoomBox ?? c.Controls.Cast<Control>().Select(Find).FirstOrDefault(z => z != null);
+			ZoomBox canvas = Find(displayPanel);
+			using (var bmp = new Bitmap(canvas.Width, canvas.Height))
+			using (var g = Graphics.FromImage(bmp))
 			{
-				displayPanel.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+				g.Clear(canvas.BackColor);
+				InvokePaint(canvas, new PaintEventArgs(g, canvas.ClientRectangle));
 				bmp.Save(dlg.FileName, System.Drawing.Imaging.ImageFormat.Png);
 			}
 			log.Info("Floor view exported to " + dlg.FileName);
