@@ -230,7 +230,7 @@ namespace C1.Win.C1Command
                     if (tab.Parent != dock) dock.Controls.Add(tab);
                     tab.Height = (int?)te.Attribute("Height") ?? tab.Height;
                     foreach (var pe in te.Elements("Page"))
-                        if (pages.TryGetValue((string)pe.Attribute("Name"), out var p))
+                        if (pages.TryGetValue((string)pe.Attribute("Name"), out var p) && p.Parent != tab)
                         {
                             (p.Parent as TabControl)?.TabPages.Remove(p);
                             tab.TabPages.Add(p);

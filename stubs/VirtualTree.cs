@@ -254,7 +254,21 @@ namespace Infralution.Controls.VirtualTree
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; UpdateRows(); }
+            set
+            {
+                if (dataSource is IBindingList o) o.ListChanged -= OnListChanged;
+                dataSource = value;
+                if (value is IBindingList n) n.ListChanged += OnListChanged;
+                UpdateRows();
+            }
+        }
+
+        /// <summary>A list emptied or reloaded under the tree (Reset) is shown again.</summary>
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset) return;
+            if (InvokeRequired) BeginInvoke((Action)UpdateRows);
+            else UpdateRows();
         }
 
         public void BeginInit() { initializing = true; }
