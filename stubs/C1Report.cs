@@ -217,7 +217,7 @@ namespace C1.C1Report
                     next++;
                 }
             }
-            e.HasMorePages = next < blocks.Count;
+            e.HasMorePages = blocks.Skip(next).Any(b => !(b is ForcePageBreakEnum));
         }
 
         private static void DrawRow(Graphics g, string[] cells, Font font, Rectangle area, float y)

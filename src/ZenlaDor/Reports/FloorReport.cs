@@ -117,7 +117,9 @@ namespace ZenlaDor.Reports
         {
             design.ReportName = title;
             design.DataSource.Recordset = data;
-            fields.Add(title, "SubReport", 0, 0, 0, 0).Subreport = design;
+            var field = fields.Add(title, "SubReport", 0, 0, 0, 0);
+            field.Subreport = design;
+            field.ForcePageBreak = C1.C1Report.ForcePageBreakEnum.After;
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)

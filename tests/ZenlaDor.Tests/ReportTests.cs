@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZenlaDor.APPDSTableAdapters;
+using ZenlaDor.Reports;
+
+namespace ZenlaDor.Tests
+{
+    public class ReportTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N"));
+
+        public ReportTests()
+        {
+            CatalogueDb.FilePath = Path.Combine(dir, "catalogue.db");
+            Dynamic.CallSites.CallSiteHost.EnsureAppDataLoaded();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private static ProjectDataSet TwoFloors()
+        {
+            var p = new ProjectDataSet();
+            p.Project.AddProjectRow((ProjectDataSet.ProjectRow)p.Project.NewRow());
+            p.Project[0].name = "Office";
+            var region = p.Region.NewRegionRow();
+            region.name = "Region";
+            p.Region.AddRegionRow(region);
+            var building = p.Building.NewBuildingRow();
+            building.RegionRow = region;
+            building.name = "HQ";
+            p.Building.AddBuildingRow(building);
+            for (int f = 1; f <= 2; f++)
+            {
+                var floor = p.Floor.NewFloorRow();
+                floor.BuildingRow = building;
+                floor.name = "Floor " + f;
+                floor.dimension_ppm = 10;
+                floor.image = new Bitmap(400, 300);
+                p.Floor.AddFloorRow(floor);
+                var planner = p.Planner.NewPlannerRow();
+                planner.floor_id = floor.floor_id;
+                p.Planner.AddPlannerRow(planner);
+                for (int a = 1; a <= f; a++)
+                    p.AccessPoint.AddAccessPointRow(planner, "AP " + f + "." + a, 3, 50 * a, 100, false, 17, 20, 1, 90, 0, 6, 36);
+                var camera = p.Camera.NewCameraRow();
+                camera.planner_id = planner.planner_id;
+                camera.name = "Cam " + f;
+                camera.device_id = 0;
+                camera.pos_x = 200;
+                camera.pos_y = 150;
+                p.Camera.AddCameraRow(camera);
+            }
+            return p;
+        }
+
+        [Fact]
+        public void GenerateGivesEachFloorItsPlacementRowsAndPreviewsThem()
+        {
+            var form = new ReportSelectionForm { project = TwoFloors() };
+            ReportPreviewForm preview = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var shown = Application.OpenForms.OfType<ReportPreviewForm>().FirstOrDefault();
+                if (shown != null) { preview = shown; shown.Close(); }
+            };
+            timer.Start();
+            form.Show();
+            ((Button)form.Controls.Find("generateButton", true)[0]).PerformClick();
+            var clock = Stopwatch.StartNew();
+            while (form.DialogResult != DialogResult.OK && clock.Elapsed.TotalSeconds < 60)
+                Application.DoEvents();
+            timer.Stop();
+            form.Close();
+
+            Assert.Equal(6, preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<PictureBox>().Count());
+            var report = (C1.C1Report.C1Report)typeof(ReportSelectionForm).GetField("multiFloorReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            for (int f = 0; f < 2; f++)
+            {
+                var floor = report.Fields.Single(x => x.Name == "Fld" + f).Subreport;
+                Assert.Equal("HQ / Floor " + (f + 1), floor.ReportName);
+                var rows = (DataTable)floor.Fields.Single(x => x.Name == "Deployment Placement").Subreport.DataSource.Recordset;
+                Assert.Equal(Enumerable.Range(1, f + 1).Select(a => "AP " + (f + 1) + "." + a), rows.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+                Assert.Contains(floor.Fields, x => x.Name == "Camera Coverage");
+            }
+        }
+    }
+}
