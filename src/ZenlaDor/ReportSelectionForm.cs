@@ -328,7 +328,7 @@ namespace ZenlaDor
             DeviceInventoryBox.Checked = true;
             PropAnalysisBox.Checked = true;
             AutoZonesBox.Checked = true;
-            SiteSurveyBox.Checked = true;
+            SiteSurveyBox.Checked = SiteSurveyBox.Visible && SiteSurveyBox.Enabled;
             wifiBox.Checked = true;
             cboxLiveheatmap.Checked = true;
 

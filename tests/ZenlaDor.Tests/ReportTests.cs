@@ -63,10 +63,8 @@ namespace ZenlaDor.Tests
             return p;
         }
 
-        [Fact]
-        public void GenerateGivesEachFloorItsPlacementRowsAndPreviewsThem()
+        private static ReportPreviewForm Generate(ReportSelectionForm form, string selectAll)
         {
-            var form = new ReportSelectionForm { project = TwoFloors() };
             ReportPreviewForm preview = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -76,23 +74,58 @@ namespace ZenlaDor.Tests
             };
             timer.Start();
             form.Show();
+            if (selectAll != null)
+                ((Button)form.Controls.Find(selectAll, true)[0]).PerformClick();
             ((Button)form.Controls.Find("generateButton", true)[0]).PerformClick();
             var clock = Stopwatch.StartNew();
             while (form.DialogResult != DialogResult.OK && clock.Elapsed.TotalSeconds < 60)
                 Application.DoEvents();
             timer.Stop();
             form.Close();
+            return preview;
+        }
+
+        private static C1.C1Report.C1Report FloorReport(ReportSelectionForm form, int floor)
+        {
+            var report = (C1.C1Report.C1Report)typeof(ReportSelectionForm).GetField("multiFloorReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return report.Fields.Single(x => x.Name == "Fld" + floor).Subreport;
+        }
+
+        [Fact]
+        public void GenerateGivesEachFloorItsPlacementRowsAndPreviewsThem()
+        {
+            var form = new ReportSelectionForm { project = TwoFloors() };
+            var preview = Generate(form, null);
 
             Assert.Equal(6, preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<PictureBox>().Count());
-            var report = (C1.C1Report.C1Report)typeof(ReportSelectionForm).GetField("multiFloorReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             for (int f = 0; f < 2; f++)
             {
-                var floor = report.Fields.Single(x => x.Name == "Fld" + f).Subreport;
+                var floor = FloorReport(form, f);
                 Assert.Equal("HQ / Floor " + (f + 1), floor.ReportName);
                 var rows = (DataTable)floor.Fields.Single(x => x.Name == "Deployment Placement").Subreport.DataSource.Recordset;
                 Assert.Equal(Enumerable.Range(1, f + 1).Select(a => "AP " + (f + 1) + "." + a), rows.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
                 Assert.Contains(floor.Fields, x => x.Name == "Camera Coverage");
             }
+        }
+
+        [Fact]
+        public void FreeEditionLeavesSiteSurveyOutWhenAllWiFiSectionsAreSelected()
+        {
+            var project = TwoFloors();
+            var survey = (ProjectDataSet.SurveyRow)project.Survey.NewRow();
+            survey.floor_id = project.Floor[0].floor_id;
+            survey.name = "Walk";
+            project.Survey.AddSurveyRow(survey);
+            var path = project.SurveyPath.AddSurveyPathRow(survey, "Path", DateTime.Now, false);
+            var point = project.SurveyPoint.AddSurveyPointRow(path, "P1", DateTime.Now, 10, 10, false, path);
+            project.SurveyData.AddSurveyDataRow(point, "Office", 6, 2437, "00:11:22:33:44:55", -60, false);
+            ResultMatrix.Gradient = new PropagationConfiguraitonForm().gradientEditor;
+            var form = new ReportSelectionForm { project = project, gradient = ResultMatrix.Gradient };
+            Generate(form, "btnTest");
+
+            var floor = FloorReport(form, 0);
+            Assert.Contains(floor.Fields, x => x.Name == "Device Inventory");
+            Assert.DoesNotContain(floor.Fields, x => x.Name.StartsWith("Site Survey"));
         }
     }
 }

@@ -7,17 +7,18 @@ using System.Windows.Forms;
 namespace ZenlaDor.Reports
 {
     /// <summary>
-    /// Shows a generated report's pages one under another, with printing.
+    /// Shows a generated report's pages side by side at three quarters size, with printing.
     /// </summary>
     public class ReportPreviewForm : Form
     {
-        private readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
+        private readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.DimGray };
         private PrintDocument document;
 
         public ReportPreviewForm()
         {
             Text = "Report Preview";
-            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             var print = new ToolStripButton("Print...");
             print.Click += (s, e) =>
             {
@@ -48,7 +49,7 @@ namespace ZenlaDor.Reports
                     page = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
                     Raise("OnPrintPage", page);
                 }
-                pages.Controls.Add(new PictureBox { Image = sheet, Size = sheet.Size, Margin = new Padding(20) });
+                pages.Controls.Add(new PictureBox { Image = sheet, Size = new Size(638, 825), SizeMode = PictureBoxSizeMode.Zoom, Margin = new Padding(20) });
             } while (page.HasMorePages && !page.Cancel);
             Raise("OnEndPrint", new PrintEventArgs());
         }
