@@ -79,6 +79,7 @@ namespace ZenlaDor
                     }
                 }
                 DataRefresher.Broadcaster.Refresh();
+                ProjectStateHelper.Checkpoint();
             }
             else
             {
@@ -90,6 +91,7 @@ namespace ZenlaDor
                     {
                         x.material_id = e.CallerLink.Index;
                         DataRefresher.Broadcaster.Refresh();
+                        ProjectStateHelper.Checkpoint();
                     }
                 }
             }
@@ -154,6 +156,7 @@ namespace ZenlaDor
                             ap1.icon = ap.icon;
                             ap1.EndEdit();
                         }
+                        ProjectStateHelper.Checkpoint();
                     }
                 }
             }
@@ -162,7 +165,8 @@ namespace ZenlaDor
                 ap = (ProjectDataSet.AccessPointRow)ActiveDrawable;
                 EditAccessPointForm editform = new EditAccessPointForm(0);
                 editform.SetAccessPoint(ap, false);
-                editform.ShowDialog();
+                if (editform.ShowDialog() == DialogResult.OK)
+                    ProjectStateHelper.Checkpoint();
 
                 CallSiteHost.SetCurrentRow(ap);
             }
@@ -234,9 +238,9 @@ namespace ZenlaDor
                 DataRefresher.Broadcaster.Refresh();
 
                 // Camera coverage is recomputed after wall removal only in camera mode, or in
-                // topology mode with FloorPlan_Setting 1.
+                // floor plan mode with FloorPlan_Setting 1.
                 if (this.Mode == ModeType.CAMERA || 
-                   (this.Mode == ModeType.TOOPLOGY && ZenlaDor.Properties.Settings.Default.FloorPlan_Setting == 1))
+                   (this.Mode == ModeType.FLOORPLAN && ZenlaDor.Properties.Settings.Default.FloorPlan_Setting == 1))
                 {
                     this.RedoCameraCoverage();
                     zoomBox.Invalidate();

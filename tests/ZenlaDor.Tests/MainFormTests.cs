@@ -1,0 +1,124 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dynamic.CallSites;
+using C1.Win.C1Ribbon;
+using Infralution.Controls.VirtualTree;
+using ZenlaDor.APPDSTableAdapters;
+using Xunit;
+
+namespace ZenlaDor.Tests
+{
+    public class MainFormTests
+    {
+        /// <summary>Saves, through MainForm's own SaveProject, a project of one building with floors Ground and Upper (Upper active).</summary>
+        static string SaveSite()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mainform-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            CatalogueDb.FilePath = Path.Combine(dir, "catalogue.db");
+            CallSiteHost.EnsureAppDataLoaded();
+            string file = Path.Combine(dir, "site.planner");
+
+            MainForm first = new MainForm(string.Empty);
+            using (first)
+            {
+                ProjectDataSet p = CallSiteHost.Project;
+                var project = p.Project.NewProjectRow();
+                project.name = "Site";
+                p.Project.AddProjectRow(project);
+                var region = p.Region.NewRegionRow();
+                region.name = "West";
+                p.Region.AddRegionRow(region);
+                var building = p.Building.NewBuildingRow();
+                building.RegionRow = region;
+                building.name = "Depot";
+                p.Building.AddBuildingRow(building);
+                foreach (string name in new[] { "Ground", "Upper" })
+                {
+                    var f = p.Floor.NewFloorRow();
+                    f.BuildingRow = building;
+                    f.name = name;
+                    f.image = new Bitmap(400, 300);
+                    f.dimension_ppm = 10;
+                    f.active = name == "Upper";
+                    p.Floor.AddFloorRow(f);
+                }
+                typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
+                first.Close();
+            }
+            Forget(first);
+            CallSiteHost.Project.Clear();
+            return file;
+        }
+
+        static void WithSite(Action<MainForm> check)
+        {
+            MainForm form = new MainForm(new Uri(SaveSite()).AbsoluteUri);
+            using (form)
+            {
+                form.Show();
+                Application.DoEvents();
+                check(form);
+                CallSiteHost.Project.AcceptChanges();
+                form.Close();
+            }
+            Forget(form);
+            CallSiteHost.Project.Clear();
+        }
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        [Fact]
+        public void MainFormOpensASavedProjectAndShowsItsActiveFloorInTheFloorTree()
+        {
+            WithSite(form =>
+            {
+                Assert.Equal("Site", ((ProjectDataSet.ProjectRow)CallSiteHost.Project.Project.Rows[0]).name);
+                VirtualTree tree = form.Controls.OfType<Control>().SelectMany(Descendants).OfType<FloorWindow>().Single()
+                    .Controls.OfType<Control>().SelectMany(Descendants).OfType<VirtualTree>().Single();
+                Assert.Equal(1, tree.RootRow.NumChildren);
+                Assert.Equal("Upper", tree.RootRow.ChildRowByIndex(0).AccessibleName);
+            });
+        }
+
+        [Fact]
+        public void RibbonTabsSwitchTheCanvasModeAndTheFitButtonFitsTheFloor()
+        {
+            WithSite(form =>
+            {
+                DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
+                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.WIFIPLANNER, canvas.Mode);
+                Field<RibbonTab>(form, "HomeTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.FLOORPLAN, canvas.Mode);
+
+                form.zoomTrackBar.Value = 20;
+                Field<EventHandler>(form.zoomTrackBar, "Scroll")(form.zoomTrackBar, EventArgs.Empty);
+                Assert.Equal(5f, canvas.Zoom);
+                typeof(RibbonItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<RibbonButton>(form, "HelpButton"), new object[] { EventArgs.Empty });
+                Assert.True(canvas.Zoom < 5f);
+                Assert.Equal(Math.Max(25, (int)(canvas.Zoom * 100)) + "%", form.zoomTextLabel.Text);
+            });
+        }
+
+        /// <summary>Drops what a closed MainForm and its panes left registered with the shared project, as a new process would.</summary>
+        static void Forget(MainForm form)
+        {
+            foreach (FieldInfo f in typeof(CallSiteHost).GetFields(BindingFlags.Static | BindingFlags.Public))
+                if (f.GetValue(null) is System.Collections.IList list)
+                    foreach (Delegate d in list.OfType<Delegate>().Where(d => d.Target is Control c && c.IsDisposed).ToList())
+                        list.Remove(d);
+            CallSiteHost.Project.SurveyData.RowDeleted -= (DataRowChangeEventHandler)Delegate.CreateDelegate(typeof(DataRowChangeEventHandler), form, "OnSurveyDataRowDeleted");
+            DataRefresher.Broadcaster.StopRequested -= (Action)Delegate.CreateDelegate(typeof(Action), form, "StopLiveService");
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
+            new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Descendants));
+    }
+}
