@@ -616,7 +616,6 @@ namespace ZenlaDor {
                 this.columnicon.DefaultValue = ((int)(0));
                 this.columnradio1_channel.DefaultValue = ((int)(0));
                 this.columnradio2_channel.DefaultValue = ((int)(0));
-                this.columnname.DefaultValue = "";
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

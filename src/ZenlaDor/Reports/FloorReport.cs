@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using Inferno.Utilities;
 using Propagation;
@@ -147,7 +148,7 @@ namespace ZenlaDor.Reports
             return catalogue.camera.Where(c => c.device_id == id).Select(c => c.name).FirstOrDefault() ?? id.ToString();
         }
 
-        /// <summary>The floor plan with the band's coverage (0: none) and the devices marked.</summary>
+        /// <summary>The floor plan with the band's coverage (0: none), the devices marked and the cameras' fields of view.</summary>
         private Image PlanImage(List<ProjectDataSet.AccessPointRow> aps, List<ProjectDataSet.CameraRow> cameras, int band)
         {
             var plan = floor.image as Image;
@@ -173,7 +174,13 @@ namespace ZenlaDor.Reports
                 foreach (var c in cameras)
                 {
                     using (var fov = new SolidBrush(Color.FromArgb(80, Color.Orange)))
-                        g.FillRegion(fov, c.APWallRegion ?? new CoverageAnalysis.CoverageCalculator(c, floor.GetDataObject()).GetCoverageRegionAsync().Result);
+                    using (var wedge = new CoverageAnalysis.CoverageCalculator(c, floor.GetDataObject()).GetWedgePathAsync().Result)
+                    using (var turn = new Matrix())
+                    {
+                        turn.RotateAt(c.orientation, new PointF(c.pos_x, c.pos_y));
+                        wedge.Transform(turn);
+                        g.FillPath(fov, wedge);
+                    }
                     g.FillRectangle(Brushes.DarkOrange, c.pos_x - 5, c.pos_y - 5, 10, 10);
                     g.DrawString(c.name, SystemFonts.DefaultFont, Brushes.Black, c.pos_x + 8, c.pos_y - 6);
                 }

@@ -19,15 +19,15 @@ namespace ZenlaDor.Reports
             Text = "Report Preview";
             StartPosition = FormStartPosition.Manual;
             Bounds = Screen.PrimaryScreen.WorkingArea;
-            var print = new ToolStripButton("Print...");
-            print.Click += (s, e) =>
+            var strip = new ToolStrip();
+            strip.Items.Add("Print...", null, (s, e) =>
             {
                 using (var dialog = new PrintDialog { Document = document })
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                         document.Print();
-            };
+            });
             Controls.Add(pages);
-            Controls.Add(new ToolStrip(print));
+            Controls.Add(strip);
         }
 
         /// <summary>
