@@ -537,6 +537,7 @@ namespace ZenlaDor
 			DataRefresher.Broadcaster.RaiseAll();
 			UpdateSurveyDropdowns();
 			CallSiteHost.NotifyModeChanged(true);
+			projectView.ExpandAll();
 			log.Info("New project created");
 		}
 
