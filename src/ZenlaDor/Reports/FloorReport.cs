@@ -15,10 +15,9 @@ namespace ZenlaDor.Reports
     /// </summary>
     public class FloorReport
     {
-        private ProjectDataSet project;
         private ProjectDataSet.FloorRow floor;
         private C1.C1Report.C1Report deploymentPlacement, devicePlacementDetail, deviceInventory, propAnalysis, autoPlacementZones,
-            summary, siteSurvey, liveHeatmap, cameraCoverage, camInventory, camPlacementDetail;
+            siteSurvey, liveHeatmap, cameraCoverage, camInventory, camPlacementDetail;
         private bool deployPlacement, devicePlacement, inventory, propagation, autoZones, survey, freq24, freq55,
             cameraReport, camPlacement, camInventoryChecked, camCoverage, liveHeatmapChecked;
         private string ssid;
@@ -26,7 +25,6 @@ namespace ZenlaDor.Reports
 
         public void SetData(ProjectDataSet project, ProjectDataSet.FloorRow floor, GradientTypeEditorUI gradient)
         {
-            this.project = project;
             this.floor = floor;
         }
 
@@ -39,7 +37,6 @@ namespace ZenlaDor.Reports
             this.deviceInventory = deviceInventory;
             this.propAnalysis = propAnalysis;
             this.autoPlacementZones = autoPlacementZones;
-            this.summary = summary;
             this.siteSurvey = siteSurvey;
             this.liveHeatmap = liveHeatmap;
             this.cameraCoverage = cameraCoverage;
@@ -67,7 +64,7 @@ namespace ZenlaDor.Reports
             this.liveHeatmapChecked = liveHeatmap;
         }
 
-        /// <summary>The floor's report, or null when no ticked section has anything on this floor.</summary>
+        /// <summary>The floor's report, or null when no section is ticked.</summary>
         public C1.C1Report.C1Report Do_Report()
         {
             new deviceTableAdapter().Fill(catalogue.device);
