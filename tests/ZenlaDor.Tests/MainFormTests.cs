@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dynamic.CallSites;
+using C1.Win.C1Ribbon;
 using Infralution.Controls.VirtualTree;
 using ZenlaDor.APPDSTableAdapters;
 using Xunit;
@@ -13,8 +16,8 @@ namespace ZenlaDor.Tests
 {
     public class MainFormTests
     {
-        [Fact]
-        public void MainFormOpensASavedProjectAndShowsItsActiveFloorInTheFloorTree()
+        /// <summary>Saves, through MainForm's own SaveProject, a project of one building with floors Ground and Upper (Upper active).</summary>
+        static string SaveSite()
         {
             string dir = Path.Combine(Path.GetTempPath(), "mainform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -22,7 +25,8 @@ namespace ZenlaDor.Tests
             CallSiteHost.EnsureAppDataLoaded();
             string file = Path.Combine(dir, "site.planner");
 
-            using (MainForm first = new MainForm(string.Empty))
+            MainForm first = new MainForm(string.Empty);
+            try
             {
                 ProjectDataSet p = CallSiteHost.Project;
                 var project = p.Project.NewProjectRow();
@@ -46,22 +50,80 @@ namespace ZenlaDor.Tests
                     p.Floor.AddFloorRow(f);
                 }
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
-                first.Close();
             }
-            CallSiteHost.Project.Clear();
+            finally { Shut(first); }
+            return file;
+        }
 
-            using (MainForm form = new MainForm(new Uri(file).AbsoluteUri))
+        static void WithSite(Action<MainForm> check)
+        {
+            MainForm form = new MainForm(new Uri(SaveSite()).AbsoluteUri);
+            try
             {
                 form.Show();
                 Application.DoEvents();
+                check(form);
+            }
+            finally { Shut(form); }
+        }
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        [Fact]
+        public void MainFormOpensASavedProjectAndShowsItsActiveFloorInTheFloorTree()
+        {
+            WithSite(form =>
+            {
                 Assert.Equal("Site", ((ProjectDataSet.ProjectRow)CallSiteHost.Project.Project.Rows[0]).name);
                 VirtualTree tree = form.Controls.OfType<Control>().SelectMany(Descendants).OfType<FloorWindow>().Single()
                     .Controls.OfType<Control>().SelectMany(Descendants).OfType<VirtualTree>().Single();
                 Assert.Equal(1, tree.RootRow.NumChildren);
                 Assert.Equal("Upper", tree.RootRow.ChildRowByIndex(0).AccessibleName);
-                CallSiteHost.Project.AcceptChanges();
-                form.Close();
-            }
+            });
+        }
+
+        [Fact]
+        public void RibbonTabsSwitchTheCanvasModeAndTheFitButtonFitsTheFloor()
+        {
+            WithSite(form =>
+            {
+                DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
+                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.WIFIPLANNER, canvas.Mode);
+                Field<RibbonTab>(form, "HomeTab").Selected = true;
+                Assert.Equal(DisplayPannel.ModeType.FLOORPLAN, canvas.Mode);
+
+                form.zoomTrackBar.Value = 20;
+                Field<EventHandler>(form.zoomTrackBar, "Scroll")(form.zoomTrackBar, EventArgs.Empty);
+                Assert.Equal(5f, canvas.Zoom);
+                typeof(RibbonItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<RibbonButton>(form, "HelpButton"), new object[] { EventArgs.Empty });
+                Assert.True(canvas.Zoom < 5f);
+                Assert.Equal(Math.Max(25, (int)(canvas.Zoom * 100)) + "%", form.zoomTextLabel.Text);
+            });
+        }
+
+        /// <summary>
+        /// Closes a MainForm and drops what it and its panes left registered with the shared project and the log, as a
+        /// new process would. The log appenders are detached off the UI thread while it answers the canvas workers' Invokes.
+        /// </summary>
+        static void Shut(MainForm form)
+        {
+            var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root;
+            var detach = Task.Run(() =>
+            {
+                foreach (string appender in new[] { "statusListener", "logView" })
+                    root.RemoveAppender(Field<log4net.Appender.IAppender>(form, appender));
+            });
+            while (!detach.IsCompleted) Application.DoEvents();
+            CallSiteHost.Project.AcceptChanges();
+            form.Dispose();
+            foreach (FieldInfo f in typeof(CallSiteHost).GetFields(BindingFlags.Static | BindingFlags.Public))
+                if (f.GetValue(null) is System.Collections.IList list)
+                    foreach (Delegate d in list.OfType<Delegate>().Where(d => d.Target is Control c && c.IsDisposed).ToList())
+                        list.Remove(d);
+            CallSiteHost.Project.SurveyData.RowDeleted -= (DataRowChangeEventHandler)Delegate.CreateDelegate(typeof(DataRowChangeEventHandler), form, "OnSurveyDataRowDeleted");
+            DataRefresher.Broadcaster.StopRequested -= (Action)Delegate.CreateDelegate(typeof(Action), form, "StopLiveService");
             CallSiteHost.Project.Clear();
         }
 

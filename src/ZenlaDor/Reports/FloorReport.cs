@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using Inferno.Utilities;
 using Propagation;
@@ -14,10 +15,9 @@ namespace ZenlaDor.Reports
     /// </summary>
     public class FloorReport
     {
-        private ProjectDataSet project;
         private ProjectDataSet.FloorRow floor;
         private C1.C1Report.C1Report deploymentPlacement, devicePlacementDetail, deviceInventory, propAnalysis, autoPlacementZones,
-            summary, siteSurvey, liveHeatmap, cameraCoverage, camInventory, camPlacementDetail;
+            siteSurvey, liveHeatmap, cameraCoverage, camInventory, camPlacementDetail;
         private bool deployPlacement, devicePlacement, inventory, propagation, autoZones, survey, freq24, freq55,
             cameraReport, camPlacement, camInventoryChecked, camCoverage, liveHeatmapChecked;
         private string ssid;
@@ -25,7 +25,6 @@ namespace ZenlaDor.Reports
 
         public void SetData(ProjectDataSet project, ProjectDataSet.FloorRow floor, GradientTypeEditorUI gradient)
         {
-            this.project = project;
             this.floor = floor;
         }
 
@@ -38,7 +37,6 @@ namespace ZenlaDor.Reports
             this.deviceInventory = deviceInventory;
             this.propAnalysis = propAnalysis;
             this.autoPlacementZones = autoPlacementZones;
-            this.summary = summary;
             this.siteSurvey = siteSurvey;
             this.liveHeatmap = liveHeatmap;
             this.cameraCoverage = cameraCoverage;
@@ -66,7 +64,7 @@ namespace ZenlaDor.Reports
             this.liveHeatmapChecked = liveHeatmap;
         }
 
-        /// <summary>The floor's report, or null when no ticked section has anything on this floor.</summary>
+        /// <summary>The floor's report, or null when no section is ticked.</summary>
         public C1.C1Report.C1Report Do_Report()
         {
             new deviceTableAdapter().Fill(catalogue.device);
@@ -117,7 +115,9 @@ namespace ZenlaDor.Reports
         {
             design.ReportName = title;
             design.DataSource.Recordset = data;
-            fields.Add(title, "SubReport", 0, 0, 0, 0).Subreport = design;
+            var field = fields.Add(title, "SubReport", 0, 0, 0, 0);
+            field.Subreport = design;
+            field.ForcePageBreak = C1.C1Report.ForcePageBreakEnum.After;
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)
@@ -145,7 +145,7 @@ namespace ZenlaDor.Reports
             return catalogue.camera.Where(c => c.device_id == id).Select(c => c.name).FirstOrDefault() ?? id.ToString();
         }
 
-        /// <summary>The floor plan with the band's coverage (0: none) and the devices marked.</summary>
+        /// <summary>The floor plan with the band's coverage (0: none), the devices marked and the cameras' fields of view.</summary>
         private Image PlanImage(List<ProjectDataSet.AccessPointRow> aps, List<ProjectDataSet.CameraRow> cameras, int band)
         {
             var plan = floor.image as Image;
@@ -171,7 +171,13 @@ namespace ZenlaDor.Reports
                 foreach (var c in cameras)
                 {
                     using (var fov = new SolidBrush(Color.FromArgb(80, Color.Orange)))
-                        g.FillRegion(fov, c.APWallRegion ?? new CoverageAnalysis.CoverageCalculator(c, floor.GetDataObject()).GetCoverageRegionAsync().Result);
+                    using (var wedge = new CoverageAnalysis.CoverageCalculator(c, floor.GetDataObject()).GetWedgePathAsync().Result)
+                    using (var turn = new Matrix())
+                    {
+                        turn.RotateAt(c.orientation, new PointF(c.pos_x, c.pos_y));
+                        wedge.Transform(turn);
+                        g.FillPath(fov, wedge);
+                    }
                     g.FillRectangle(Brushes.DarkOrange, c.pos_x - 5, c.pos_y - 5, 10, 10);
                     g.DrawString(c.name, SystemFonts.DefaultFont, Brushes.Black, c.pos_x + 8, c.pos_y - 6);
                 }
