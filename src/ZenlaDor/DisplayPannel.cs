@@ -189,7 +189,7 @@ namespace ZenlaDor
             {
                 CurrentMode = value;
                 SetToolStripVisibility(false);
-                SelectTool(pointerButton);
+                SelectTool(IsScaleModeForced ? ScaleModeButton : pointerButton);
                 CoverageLayer.Enable = value != ModeType.LIVE || showLiveAPPropagationButton.Checked;
                 Repaint(false);
             }
