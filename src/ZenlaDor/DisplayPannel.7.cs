@@ -66,6 +66,7 @@ namespace ZenlaDor
                                 }
 
                                     DataRefresher.Broadcaster.Refresh();
+                                    ProjectStateHelper.Checkpoint();
                                     pointerButton_Click(this.pointerButton, null);
                                     this.measureLineButton.Enabled = true;
                                     this.areaSelectButton.Enabled = true;

@@ -324,18 +324,19 @@ namespace ZenlaDor
         {
             ClearSelection();
             ProjectStateHelper.Undo();
-            Repaint(false);
+            floorBS_CurrentChanged(floorBS, new ListChangedEventArgs(ListChangedType.ItemChanged, 0));
         }
 
         private void redoButton_Click(object sender, EventArgs e)
         {
             ClearSelection();
             ProjectStateHelper.Redo();
-            Repaint(false);
+            floorBS_CurrentChanged(floorBS, new ListChangedEventArgs(ListChangedType.ItemChanged, 0));
         }
 
         /// <summary>
-        /// Undo and redo replace every row, so references to the old rows are dropped.
+        /// Undo and redo replace every row, so references to the old rows are dropped (and the
+        /// floor is looked at again, as when it changes).
         /// </summary>
         private void ClearSelection()
         {
