@@ -11,7 +11,7 @@ build:
 	dotnet build tests/ZenlaDor.Tests/ZenlaDor.Tests.csproj -nologo -v q
 
 test: build
-	set -o pipefail; xvfb-run -a mono $(XUNIT) $(TESTDLL) -parallel none | tee test-output.txt
+	set -o pipefail; timeout 1500 xvfb-run -a mono $(XUNIT) $(TESTDLL) -parallel none | tee test-output.txt
 	@sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' test-output.txt \
 	  | awk '{print "tests: " $$1-$$2-$$3-$$4 " passed, " $$2+$$3 " failed, " $$4 " skipped"}'
 

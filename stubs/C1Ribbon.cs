@@ -122,6 +122,8 @@ namespace C1.Win.C1Ribbon
         {
             var v = CreateView();
             v.Tag = this;
+            // Mono's ToolStripControlHost finalizer disposes its control off the UI thread and throws.
+            if (v is ToolStripControlHost) GC.SuppressFinalize(v);
             if (v is ToolStripSplitButton s) s.ButtonClick += (o, e) => OnClick(e);
             else if (!(v is ToolStripDropDownItem)) v.Click += (o, e) => OnClick(e);
             Views.Add(v);
