@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AutoPlanning;
 using Dynamic.CallSites;
@@ -177,7 +178,23 @@ namespace ZenlaDor.Tests
         }
 
         [Fact]
-        public void ChannelPlanGivesNeighboursDifferentChannels()
+        public void ChannelPlanGivesNeighbouringAccessPointsDifferentChannels()
+        {
+            var form = new MainForm(string.Empty);
+            try
+            {
+                TwoRooms();
+                p.AccessPoint.AddAccessPointRow(planner, "AP 3", 3, 600, 400, false, 17, 20, 1, 0, 0, 1, 36);
+                var panel = (DisplayPannel)typeof(MainForm).GetField("displayPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                panel.SelectedAccessPoints.AddRange(p.AccessPoint);
+                typeof(MainForm).GetMethod("ApplyChannelPlan", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { 6, 11, 1 }, p.AccessPoint.Select(a => a.radio1_channel));
+            }
+            finally { MainFormTests.Shut(form); }
+        }
+
+        [Fact]
+        public void AutoPlannedPointsGetNeighbouringChannelsApart()
         {
             var planner = new AutoPlanner { Band = 2400 };
             planner.PlacedPoints.AddRange(new[] { new AutoPlanner.PlanPoint(100, 100, 1, true), new AutoPlanner.PlanPoint(300, 100, 1, true), new AutoPlanner.PlanPoint(200, 250, 1, true) });
