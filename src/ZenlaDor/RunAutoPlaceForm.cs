@@ -20,6 +20,7 @@ namespace ZenlaDor
         public int radio;
         public int target_frequency;
         public string application;
+        private double signalFloor;
 
         private readonly AutoPlanner planner = new AutoPlanner();
         private readonly BackgroundWorker worker = new BackgroundWorker();
@@ -52,8 +53,16 @@ namespace ZenlaDor
         {
             base.OnLoad(e);
             Text = "Auto Planner - " + application;
+            signalFloor = Propagation.CoverageCalculator.MinimumSignal;
             progressTimer.Start();
             worker.RunWorkerAsync();
+        }
+
+        /// <summary>The planner lowers the shared signal floor to the profile's level; a cancelled plan gives the old floor back.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (DialogResult != DialogResult.OK) Propagation.CoverageCalculator.MinimumSignal = signalFloor;
         }
 
         private void Plan()

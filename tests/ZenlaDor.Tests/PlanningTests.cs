@@ -123,6 +123,22 @@ namespace ZenlaDor.Tests
             }
         }
 
+        [Fact]
+        public void CancelledAutoPlanLeavesTheSignalFloor()
+        {
+            TwoRooms();
+            AddZone(CoverageType.Normal, new Rectangle(20, 20, 360, 460));
+            double floor = Propagation.CoverageCalculator.MinimumSignal;
+            using (var form = new RunAutoPlaceForm { overlap = 1.0, signal_level = floor + 10, project = p, target_ap = p.AccessPoint[0], radio = 1, target_frequency = 2400 })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { if (((Button)form.AcceptButton).Enabled) ((Button)form.CancelButton).PerformClick(); };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+            }
+            Assert.Equal(floor, Propagation.CoverageCalculator.MinimumSignal);
+        }
+
         private void AddZone(CoverageType type, Rectangle r)
         {
             var zone = (ProjectDataSet.AutoPlanZoneRow)p.AutoPlanZone.NewRow();
