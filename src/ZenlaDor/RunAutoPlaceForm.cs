@@ -20,7 +20,6 @@ namespace ZenlaDor
         public int radio;
         public int target_frequency;
         public string application;
-        private double signalFloor;
 
         private readonly AutoPlanner planner = new AutoPlanner();
         private readonly BackgroundWorker worker = new BackgroundWorker();
@@ -53,26 +52,24 @@ namespace ZenlaDor
         {
             base.OnLoad(e);
             Text = "Auto Planner - " + application;
-            signalFloor = Propagation.CoverageCalculator.MinimumSignal;
             progressTimer.Start();
             worker.RunWorkerAsync();
         }
 
-        /// <summary>The planner lowers the shared signal floor to the profile's level; a cancelled plan gives the old floor back.</summary>
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            base.OnFormClosed(e);
-            if (DialogResult != DialogResult.OK) Propagation.CoverageCalculator.MinimumSignal = signalFloor;
-        }
-
         private void Plan()
         {
-            planner.Initialize(project, target_ap, 100, overlap, signal_level, radio, target_frequency);
-            planner.BuildGrid();
-            planner.ApplyPinnedAccessPoints();
-            planner.ComputeCandidateCoverage();
-            planner.PlaceAll();
-            planner.AssignChannels();
+            // The planner lowers the shared signal floor to the profile's level; the heat map gets its floor back after.
+            double floor = Propagation.CoverageCalculator.MinimumSignal;
+            try
+            {
+                planner.Initialize(project, target_ap, 100, overlap, signal_level, radio, target_frequency);
+                planner.BuildGrid();
+                planner.ApplyPinnedAccessPoints();
+                planner.ComputeCandidateCoverage();
+                planner.PlaceAll();
+                planner.AssignChannels();
+            }
+            finally { Propagation.CoverageCalculator.MinimumSignal = floor; }
         }
 
         private void OnPlanned(object sender, RunWorkerCompletedEventArgs e)
