@@ -32,7 +32,7 @@ namespace ZenlaDor
                              on p.survey_path_id equals sp.survey_path_id
                              join sd in project.SurveyData
                              on sp.survey_point_id equals sd.survey_point_id
-                             where sd.ssid == mySsid
+                             where f.floor_id == myFloor.floor_id && sd.ssid == mySsid
                              && !sp.omit
                              && !sd.omit
                              select new

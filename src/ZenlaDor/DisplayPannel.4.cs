@@ -29,7 +29,7 @@ namespace ZenlaDor
 									  join surveyPath in project.SurveyPath on survey1.survey_id equals surveyPath.survey_id
 									  join surveyPoint in project.SurveyPoint on surveyPath.survey_path_id equals surveyPoint.survey_path_id
 									  join data in project.SurveyData on surveyPoint.survey_point_id equals data.survey_point_id
-									  where !surveyPath.omit && !surveyPoint.omit
+									  where floor.floor_id == floor_row.floor_id && !surveyPath.omit && !surveyPoint.omit
 									  group data by data.channel into channel
 									  orderby channel.Key
 									  select channel);
@@ -59,7 +59,7 @@ namespace ZenlaDor
 									 join surveyPath in project.SurveyPath on survey1.survey_id equals surveyPath.survey_id
 									 join surveyPoint in project.SurveyPoint on surveyPath.survey_path_id equals surveyPoint.survey_path_id
 									 join data in project.SurveyData on surveyPoint.survey_point_id equals data.survey_point_id
-									 where data.channel == channel.Key && !surveyPath.omit && !surveyPoint.omit
+									 where floor.floor_id == floor_row.floor_id && data.channel == channel.Key && !surveyPath.omit && !surveyPoint.omit
 									 select new
 									 {
 										 data.survey_point_id,
