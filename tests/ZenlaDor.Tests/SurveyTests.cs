@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dynamic.CallSites;
+using ZenlaDor.APPDSTableAdapters;
 using ZenlaDor.Properties;
 using Xunit;
 
@@ -12,7 +16,8 @@ namespace ZenlaDor.Tests
         [Fact]
         public void SamplingAveragesRepeatedReadingsOfOneAccessPoint()
         {
-            string file = Path.Combine(Path.GetTempPath(), "zenlador-scan-" + Guid.NewGuid() + ".txt");
+            // The adapter list is read once, so every test scans through one file name.
+            string file = Path.Combine(Path.GetTempPath(), "zenlador-scan.txt");
             File.WriteAllText(file, "lab,00:11:22:33:44:55,-50,2437\nguest,66:77:88:99:aa:bb,-80,5180\n\nlab,00:11:22:33:44:55,-70,2437\n");
             Environment.SetEnvironmentVariable("ZENLADOR_SCAN_FILE", file);
             Settings.Default.survey_adapter = Path.GetFileName(file);
@@ -57,6 +62,77 @@ namespace ZenlaDor.Tests
                 Assert.Equal(-60, engine.matrix.rssi[100, 100]);
             }
             finally { Settings.Default.display_contour = contour; }
+        }
+
+        [Fact]
+        public void SurveyToolRecordsOnTheCurrentFloorAndTheHeatMapUsesOnlyThatFloor()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "survey-" + Guid.NewGuid().ToString("N"));
+            CatalogueDb.FilePath = Path.Combine(dir, "catalogue.db");
+            CallSiteHost.EnsureAppDataLoaded();
+            string file = Path.Combine(Path.GetTempPath(), "zenlador-scan.txt");
+            File.WriteAllText(file, "lab,00:11:22:33:44:55,-50,2437\n");
+            Environment.SetEnvironmentVariable("ZENLADOR_SCAN_FILE", file);
+            Settings.Default.survey_adapter = Path.GetFileName(file);
+            Settings.Default.survey_wait_time = "1";
+            Settings.Default.survey_ssid = "lab";
+            ProjectDataSet p = CallSiteHost.Project;
+            p.Clear();
+            var region = p.Region.NewRegionRow();
+            p.Region.AddRegionRow(region);
+            var building = p.Building.NewBuildingRow();
+            building.RegionRow = region;
+            p.Building.AddBuildingRow(building);
+            var surveys = new[] { "Ground", "Upper" }.Select(name =>
+            {
+                var floor = p.Floor.NewFloorRow();
+                floor.BuildingRow = building;
+                floor.name = name;
+                floor.image = new System.Drawing.Bitmap(400, 300);
+                floor.dimension_ppm = 10;
+                floor.active = name == "Upper";
+                p.Floor.AddFloorRow(floor);
+                var survey = p.Survey.NewSurveyRow();
+                survey.FloorRow = floor;
+                survey.enable = true;
+                p.Survey.AddSurveyRow(survey);
+                return survey;
+            }).ToArray();
+            // A stronger reading on Ground, the floor not shown.
+            var path = p.SurveyPath.AddSurveyPathRow(surveys[0], "Path 1", DateTime.Now, false);
+            p.SurveyData.AddSurveyDataRow(p.SurveyPoint.AddSurveyPointRow(path, "Point 1", DateTime.Now, 300, 200, false, path), "lab", 6, 2437, "00:11:22:33:44:55", -30, false);
+            try
+            {
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var canvas = new DisplayPannel { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(canvas);
+                    form.Show();
+                    var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    ((ToolStrip)typeof(DisplayPannel).GetField("toolStrip", flags).GetValue(canvas)).Items["surveyButton"].PerformClick();
+                    var box = (Control)typeof(DisplayPannel).GetField("zoomBox", flags).GetValue(canvas);
+                    foreach (string what in new[] { "Down", "Up" })
+                        typeof(Control).GetMethod("OnMouse" + what, flags).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0) });
+                    var point = p.SurveyPoint.Single(sp => sp.pos_x == 100);
+                    Assert.Equal(surveys[1].survey_id, point.survey_id);
+                    Assert.Equal(-50, p.SurveyData.Single(d => d.survey_point_id == point.survey_point_id).rssi);
+
+                    canvas.SurveyQueue.Enqueue(CallSiteHost.GetCurrentFloorRow());
+                    var engine = typeof(DisplayPannel).GetField("surveyEngine", flags);
+                    for (DateTime until = DateTime.Now.AddSeconds(20); DateTime.Now < until && ((SurveyEngine)engine.GetValue(canvas))?.matrix.rssi[100, 100] != -50; )
+                        Application.DoEvents();
+                    sbyte[,] rssi = ((SurveyEngine)engine.GetValue(canvas)).matrix.rssi;
+                    Assert.Equal(-50, rssi[100, 100]);
+                    Assert.Equal(-50, rssi.Cast<sbyte>().Max());
+                }
+            }
+            finally
+            {
+                Settings.Default.Reset();
+                p.Clear();
+                File.Delete(file);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
     }
 }
