@@ -173,12 +173,11 @@ namespace ZenlaDor
 				
 					TimeSpan waited = DateTime.Now - start;
 
-					// Seconds is the whole-seconds component of the elapsed time; e.g. 3 of 5
-					// seconds reports 60 percent.
-					if (waited.Seconds > max_sec_to_scan)
+					// e.g. 3 of 5 seconds reports 60 percent.
+					if (waited.TotalSeconds > max_sec_to_scan)
 						done = true;
 
-					currProg = (int)(((float)waited.Seconds / (float)max_sec_to_scan) *100);
+					currProg = (int)(((float)waited.TotalSeconds / (float)max_sec_to_scan) *100);
                     
 				}while(done == false);						
 			}
