@@ -164,7 +164,8 @@ namespace ZenlaDor
                         if (liveMatrices.Count >= expectedMatrixCount)
                         {
                             liveComposite.ComposeAll(liveMatrices, floor.width, floor.height);
-                            final = liveComposite.GenerateImage(null, false, ResultMatrix.ImageType.RSSI);
+                            final = AppInfo.DisplaySettings.GetResultType() == "Channel Coverage" ? GenerateChannelFinalImage(liveMatrices)
+                                : liveComposite.GenerateImage(null, false, ResultMatrix.ImageType.RSSI);
                         }
                     }
                 }
@@ -205,7 +206,6 @@ namespace ZenlaDor
                     PropagableRTAccessPoint[] propAPs = CallSiteHost.GetCurrentFloorData().GetPropagableRTAccessPoint();
                     
                     liveMatrices = new List<ResultMatrix>();
-                    lock (liveMatrices)
                     {
                         // Each access point propagates in parallel. List<T> is not thread-safe, so
                         // every Add is done under a lock.

@@ -38,9 +38,10 @@ namespace ZenlaDor
 
         public void UpdateLiveAPClient(ArrayList wtp_list, ProjectDataSet.GaldaviaGateRow fg, Dictionary<string, List<ZenlaDor.rest_wifi_api.ClientResult.Client>> ClientsByAP)
         {
-            // Snapshot of every AP row in the table. Each AP in wtp_list is taken off this list,
-            // and rows left over at the end are deleted, so only APs reported in this poll remain.
-            List<ProjectDataSet.RTAccessPointRow> UnupdatedAPs = this.projectData.RTAccessPoint.ToList();
+            if (InvokeRequired) { Invoke(new Action(() => UpdateLiveAPClient(wtp_list, fg, ClientsByAP))); return; }
+            // Snapshot of this gate's AP rows. Each AP in wtp_list is taken off this list, and rows
+            // left over at the end are deleted, so only this gate's APs reported in this poll remain.
+            List<ProjectDataSet.RTAccessPointRow> UnupdatedAPs = this.projectData.RTAccessPoint.Where(r => r.fortigate_id == fg.fortigate_id).ToList();
 
             foreach (ProjectDataSet.RTAccessPointRow wtp in wtp_list)
             {
@@ -72,8 +73,8 @@ namespace ZenlaDor
                     e.mgmt_vlanid = wtp.mgmt_vlanid;
                     e.data_chan_sec = wtp.data_chan_sec;
                     e.mesh_uplink = wtp.mesh_uplink;
-                    e.mesh_downlink = e.mesh_downlink;
-                    e.mesh_hop_count = e.mesh_hop_count;
+                    e.mesh_downlink = wtp.mesh_downlink;
+                    e.mesh_hop_count = wtp.mesh_hop_count;
                     e.parent_wtp_id = wtp.parent_wtp_id;
                     e.software_version = wtp.software_version;
                     e.local_ipv4_addr = wtp.local_ipv4_addr;
@@ -265,8 +266,8 @@ namespace ZenlaDor
                         e.mgmt_vlanid = w.mgmt_vlanid;
                         e.data_chan_sec = w.data_chan_sec;
                         e.mesh_uplink = w.mesh_uplink;
-                        e.mesh_downlink = e.mesh_downlink;
-                        e.mesh_hop_count = e.mesh_hop_count;
+                        e.mesh_downlink = w.mesh_downlink;
+                        e.mesh_hop_count = w.mesh_hop_count;
                         e.parent_wtp_id = w.parent_wtp_id;
                         e.software_version = w.software_version;
                         e.local_ipv4_addr = w.local_ipv4_addr;
@@ -545,17 +546,19 @@ namespace ZenlaDor
             LiveServiceClient liveService = LiveServiceHelper.GetClient(fg);
 
             liveService.SetStart();
-            // LiveRefreshAP is async void and cannot be awaited, so SetFinish may run before the
-            // refresh has finished.
             if (!ct.IsCancellationRequested)
-                LiveRefreshAP(liveService, fg, ct);
+                LiveRefreshAP(liveService, fg, ct).Wait();
+            // Rogue locations: the engine is synced, fed the controller's rssi and asked where the targets are.
+            liveService.SyncUISettings();
+            liveService.RssiInput();
+            if (!ct.IsCancellationRequested)
+                LiveRefreshLocation(liveService, fg, ct);
 
             liveService.SetFinish();
 		}
-        public async void LiveRefreshAP(LiveServiceClient lc, ProjectDataSet.GaldaviaGateRow fg, CancellationToken ct)
+        public async Task LiveRefreshAP(LiveServiceClient lc, ProjectDataSet.GaldaviaGateRow fg, CancellationToken ct)
         {
-            // Exceptions in an async void method are not returned to the caller, so they are
-            // caught and logged here.
+            // Exceptions are caught and logged here.
             try
             {
                 await lc.Logout();
@@ -589,6 +592,7 @@ namespace ZenlaDor
                     // below are still recorded.
                     if (!ct.IsCancellationRequested)
                         UpdateRogueLocations(rlList, fg);
+                    rogueView.UpdateLocation(rlList);
 
                     foreach (var loc in location)
                     {

@@ -1165,6 +1165,7 @@ namespace ZenlaDor
             //
             this.SnapToWallsCheck.Name = "setAPLocationCheckBox";
             this.SnapToWallsCheck.Text = "Update Location";
+            this.SnapToWallsCheck.CheckedChanged += new System.EventHandler(this.OnApLocationToggled);
 
             // 
             // liveAPLabelsButton
