@@ -1,7 +1,11 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Dynamic.CallSites;
 using ZenlaDor.Properties;
 using Xunit;
@@ -62,6 +66,39 @@ namespace ZenlaDor.Tests
             Assert.Equal(3, first.detected_by_wtp.Count);
             Assert.Equal(first.detected_by_wtp.Select(w => w.wtp_id), first.detected_by.Select(d => d.Substring(0, 16)));
             Assert.Null(new LiveServiceClient("b", Gate(p, "wrong")).GetRogueList());
+        }
+
+        [Fact]
+        public void PollingFillsTheGatesAccessPointsAndClientsAndKeepsAnotherGatesAccessPoints()
+        {
+            CallSiteHost.EnsureAppDataLoaded();
+            MainForm form = new MainForm(string.Empty);
+            try
+            {
+                IntPtr handle = form.Handle;
+                ProjectDataSet p = CallSiteHost.Project;
+                var gate = Gate(p, "secret");
+                gate.enable = true;
+                var kept = p.RTAccessPoint.NewRTAccessPointRow();
+                kept.wtp_id = "OTHER";
+                kept.name = "Other gate's AP";
+                kept.fortigate_id = Gate(p, "secret").fortigate_id;
+                kept.realtime_id = -1;
+                p.RTAccessPoint.AddRTAccessPointRow(kept);
+
+                // As pollWorker does: off the UI thread, which merges the rows.
+                Task poll = Task.Run(() => form.LiveServicePolling(gate, new CancellationToken()));
+                while (!poll.IsCompleted) Application.DoEvents();
+                poll.Wait();
+
+                var aps = p.RTAccessPoint.Where(a => a.fortigate_id == gate.fortigate_id).OrderBy(a => a.wtp_id).ToList();
+                Assert.Equal(new[] { "AP-Lobby", "AP-Office", "AP-Store" }, aps.Select(a => a.name));
+                Assert.Equal(new[] { 2, 1, 0 }, aps.Select(a => a.ClientsNo));
+                Assert.Equal(new[] { "10.0.2.21", "10.0.2.22" }, aps[0].GetChildRows("RTAPClient_RTAccessPoint").Cast<ProjectDataSet.RTAPClientRow>().Select(c => c.sta_ip).OrderBy(ip => ip));
+                Assert.Equal(3, p.RTAPClient.Count);
+                Assert.Equal(DataRowState.Unchanged, kept.RowState);
+            }
+            finally { MainFormTests.Shut(form); }
         }
 
         [Fact]

@@ -107,7 +107,7 @@ namespace ZenlaDor.Tests
         /// Closes a MainForm and drops what it and its panes left registered with the shared project and the log, as a
         /// new process would. The log appenders are detached off the UI thread while it answers the canvas workers' Invokes.
         /// </summary>
-        static void Shut(MainForm form)
+        internal static void Shut(MainForm form)
         {
             var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root;
             var detach = Task.Run(() =>
