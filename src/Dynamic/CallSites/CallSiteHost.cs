@@ -519,6 +519,7 @@ namespace Dynamic.CallSites
                 shown = row;
                 string where = row == null ? "1 = 0" : relation.ChildColumns[0].ColumnName + " = " + row[relation.ParentColumns[0]];
                 if (filter != null) where += " AND (" + filter + ")";
+                child.Filter = where; // Mono's BindingSource puts its own Filter on the view it is given
                 child.DataSource = new DataView(relation.ChildTable, where, null, DataViewRowState.CurrentRows);
             };
             parent.CurrentChanged += (s, e) => sync();
