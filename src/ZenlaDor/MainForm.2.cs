@@ -63,6 +63,8 @@ namespace ZenlaDor
                     ProjectDataSet.RTAccessPointRow e = Enumerable.First();
 
                     UnupdatedAPs.Remove(e);
+                    // One change notice per AP: each one queues the live coverage of every placed AP again.
+                    e.BeginEdit();
 
                     // This is computed from the radio counts before they are overwritten below, so
                     // it uses the previous poll's values. It is replaced whenever ClientsByAP has
@@ -93,6 +95,7 @@ namespace ZenlaDor
                     e.radio2_channel = wtp.radio2_channel;
                     e.radio2_bssid = wtp.radio2_bssid;
                     e.last_update = DateTime.Now;
+                    e.EndEdit();
 
 
                     if (ClientsByAP.ContainsKey(e.wtp_id))

@@ -208,14 +208,14 @@ namespace Dynamic.CallSites
                     handler(true);
                 }
             }
-            busyTokens.Add(reason);
+            lock (busyTokens) busyTokens.Add(reason);
         }
 
         public static void EndBusyOperation(string reason)
         {
             // Ending a reason that was never begun still raises false when no other reason is
             // held.
-            busyTokens.Remove(reason);
+            lock (busyTokens) busyTokens.Remove(reason);
             if (busyTokens.Count == 0)
             {
                 foreach (var handler in BusyChangedHandlers)
