@@ -1,4 +1,4 @@
-namespace CoverageAnalysis
+﻿namespace CoverageAnalysis
 {
 	using Dynamic.CallSites;
 	using ZenlaDor;
@@ -138,6 +138,7 @@ namespace CoverageAnalysis
 		public async Task<GraphicsPath> ComputeCoveragePathAsync()
 		{
 			ProjectDataSet.AccessPointRow accessPoint = (ProjectDataSet.AccessPointRow)CallSiteHost.Project.AccessPoint.NewRow();
+			accessPoint.name = "";
 			accessPoint.device_id = 3;
 			accessPoint.orientation = 0;
 			accessPoint.radio1_tx_power = 15;
@@ -184,17 +185,41 @@ namespace CoverageAnalysis
 
 		public async Task<Region> GetCoverageRegionAsync()
 		{
-			List<Point> points = await GetWedgePointsAsync();
-			GraphicsPath wedgePath = new GraphicsPath();
-			wedgePath.AddPolygon(points.ToArray());
-			Region region = new Region(wedgePath);
+			PointF[] points = (await GetWedgePointsAsync()).Select(p => (PointF)p).ToArray();
 			Matrix transform = new Matrix();
 			transform.RotateAt((float)orientation, new PointF((float)posX, (float)posY));
-			region.Transform(transform);
+			transform.TransformPoints(points);
 			GraphicsPath coveragePath = await ComputeCoveragePathAsync();
-			// Clips the rotated wedge to what the walls leave visible.
-			region.Intersect(coveragePath);
+			// Clips the rotated wedge to what the walls leave visible. The wedge is cut to the
+			// coverage bounds first: libgdiplus cannot make a region of a path much larger than the floor.
+			Region region = new Region(coveragePath);
+			points = ClipTo(points, coveragePath.GetBounds());
+			if (points.Length < 3)
+			{
+				region.MakeEmpty();
+				return region;
+			}
+			GraphicsPath wedgePath = new GraphicsPath();
+			wedgePath.AddPolygon(points);
+			region.Intersect(wedgePath);
 			return region;
+		}
+
+		private static PointF[] ClipTo(PointF[] poly, RectangleF r)
+		{
+			foreach (Func<PointF, float> inside in new Func<PointF, float>[] { p => p.X - r.Left, p => r.Right - p.X, p => p.Y - r.Top, p => r.Bottom - p.Y })
+			{
+				List<PointF> kept = new List<PointF>();
+				for (int i = 0; i < poly.Length; i++)
+				{
+					PointF a = poly[i], b = poly[(i + 1) % poly.Length];
+					float da = inside(a), db = inside(b);
+					if (da >= 0) kept.Add(a);
+					if (da * db < 0) kept.Add(new PointF(a.X + (b.X - a.X) * da / (da - db), a.Y + (b.Y - a.Y) * da / (da - db)));
+				}
+				poly = kept.ToArray();
+			}
+			return poly;
 		}
 
 		public async Task<GraphicsPath> GetWedgePathAsync()
