@@ -1,4 +1,4 @@
-﻿namespace CoverageAnalysis
+namespace CoverageAnalysis
 {
 	using Dynamic.CallSites;
 	using ZenlaDor;
@@ -190,30 +190,31 @@
 			transform.RotateAt((float)orientation, new PointF((float)posX, (float)posY));
 			transform.TransformPoints(points);
 			GraphicsPath coveragePath = await ComputeCoveragePathAsync();
-			// Clips the rotated wedge to what the walls leave visible. The wedge is cut to the
-			// coverage bounds first: libgdiplus cannot make a region of a path much larger than the floor.
-			Region region = new Region(coveragePath);
-			points = ClipTo(points, coveragePath.GetBounds());
-			if (points.Length < 3)
-			{
-				region.MakeEmpty();
-				return region;
-			}
-			GraphicsPath wedgePath = new GraphicsPath();
-			wedgePath.AddPolygon(points);
-			region.Intersect(wedgePath);
-			return region;
+			// Clips the rotated wedge to what the walls leave visible. The polygons are cut here
+			// (wedge to the floor, coverage to the wedge): libgdiplus cannot intersect regions larger than the floor.
+			points = ClipTo(points, new[] { new PointF(0, 0), new PointF(floorData.width, 0), new PointF(floorData.width, floorData.height), new PointF(0, floorData.height) });
+			points = coveragePath.PointCount < 3 ? new PointF[0] : ClipTo(coveragePath.PathPoints, points);
+			GraphicsPath visible = new GraphicsPath();
+			if (points.Length > 2)
+				visible.AddPolygon(points);
+			return new Region(visible);
 		}
 
-		private static PointF[] ClipTo(PointF[] poly, RectangleF r)
+		// Cuts a polygon to a convex one, edge by edge.
+		private static PointF[] ClipTo(PointF[] poly, PointF[] clip)
 		{
-			foreach (Func<PointF, float> inside in new Func<PointF, float>[] { p => p.X - r.Left, p => r.Right - p.X, p => p.Y - r.Top, p => r.Bottom - p.Y })
+			float turn = 0;
+			for (int i = 0; i < clip.Length; i++)
+				turn += clip[i].X * clip[(i + 1) % clip.Length].Y - clip[(i + 1) % clip.Length].X * clip[i].Y;
+			for (int j = 0; j < clip.Length && poly.Length > 0; j++)
 			{
+				PointF c = clip[j], d = clip[(j + 1) % clip.Length];
 				List<PointF> kept = new List<PointF>();
 				for (int i = 0; i < poly.Length; i++)
 				{
 					PointF a = poly[i], b = poly[(i + 1) % poly.Length];
-					float da = inside(a), db = inside(b);
+					float da = Math.Sign(turn) * ((d.X - c.X) * (a.Y - c.Y) - (d.Y - c.Y) * (a.X - c.X));
+					float db = Math.Sign(turn) * ((d.X - c.X) * (b.Y - c.Y) - (d.Y - c.Y) * (b.X - c.X));
 					if (da >= 0) kept.Add(a);
 					if (da * db < 0) kept.Add(new PointF(a.X + (b.X - a.X) * da / (da - db), a.Y + (b.Y - a.Y) * da / (da - db)));
 				}
