@@ -462,7 +462,7 @@ namespace Infralution.Controls.VirtualTree
         protected override void OnMouseDown(MouseEventArgs e)
         {
             TreeNode n = GetNodeAt(e.Location);
-            if (n != null && e.Button == MouseButtons.Right) SelectedNode = n;
+            if (n != null && (e.Button == MouseButtons.Right || e.Button == MouseButtons.Left && n.Bounds.Contains(e.Location))) SelectedNode = n;
             base.OnMouseDown(e);
         }
     }
