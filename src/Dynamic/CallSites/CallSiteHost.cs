@@ -519,7 +519,8 @@ namespace Dynamic.CallSites
                 shown = row;
                 string where = row == null ? "1 = 0" : relation.ChildColumns[0].ColumnName + " = " + row[relation.ParentColumns[0]];
                 if (filter != null) where += " AND (" + filter + ")";
-                child.DataSource = new DataView(relation.ChildTable, where, null, DataViewRowState.CurrentRows);
+                child.Filter = where;
+                child.DataSource = new DataView(relation.ChildTable);
             };
             parent.CurrentChanged += (s, e) => sync();
             parent.ListChanged += (s, e) => sync();
