@@ -2850,6 +2850,7 @@ namespace ZenlaDor {
             public bool pinned { get => ((bool)(this[this.tableAccessPoint.pinnedColumn])); set => this[this.tableAccessPoint.pinnedColumn] = value; }
             public int radio1_tx_power { get => ((int)(this[this.tableAccessPoint.radio1_tx_powerColumn])); set => this[this.tableAccessPoint.radio1_tx_powerColumn] = value; }
             public int radio2_tx_power { get => ((int)(this[this.tableAccessPoint.radio2_tx_powerColumn])); set => this[this.tableAccessPoint.radio2_tx_powerColumn] = value; }
+            [System.ComponentModel.TypeConverter(typeof(OrientationNames.OrientationList))]
             public int orientation { get => ((int)(this[this.tableAccessPoint.orientationColumn])); set => this[this.tableAccessPoint.orientationColumn] = value; }
             public int direction { get => ((int)(this[this.tableAccessPoint.directionColumn])); set => this[this.tableAccessPoint.directionColumn] = value; }
             public int icon { get => ((int)(this[this.tableAccessPoint.iconColumn])); set => this[this.tableAccessPoint.iconColumn] = value; }

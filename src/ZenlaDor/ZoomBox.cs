@@ -30,6 +30,12 @@ namespace ZenlaDor
                 | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
         }
 
+        /// <summary>The arrow keys rotate and move the selection rather than move the focus.</summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return (keyData >= Keys.Left && keyData <= Keys.Down) || base.IsInputKey(keyData);
+        }
+
         public float Zoom
         {
             get { return zoom; }
