@@ -191,9 +191,9 @@ namespace CoverageAnalysis
 			transform.TransformPoints(points);
 			GraphicsPath coveragePath = await ComputeCoveragePathAsync();
 			// Clips the rotated wedge to what the walls leave visible. The polygons are cut here
-			// (wedge to the floor, coverage to the wedge): libgdiplus cannot intersect regions larger than the floor.
-			points = ClipTo(points, new[] { new PointF(0, 0), new PointF(floorData.width, 0), new PointF(floorData.width, floorData.height), new PointF(0, floorData.height) });
-			points = coveragePath.PointCount < 3 ? new PointF[0] : ClipTo(coveragePath.PathPoints, points);
+			// (coverage to the floor, then to the wedge): libgdiplus cannot intersect regions larger than the floor.
+			PointF[] floor = { new PointF(0, 0), new PointF(floorData.width, 0), new PointF(floorData.width, floorData.height), new PointF(0, floorData.height) };
+			points = coveragePath.PointCount < 3 ? new PointF[0] : ClipTo(ClipTo(coveragePath.PathPoints, floor), points);
 			GraphicsPath visible = new GraphicsPath();
 			if (points.Length > 2)
 				visible.AddPolygon(points);

@@ -2563,6 +2563,7 @@ namespace ZenlaDor {
                 this.columnInstall_height.DefaultValue = ((float)(0));
                 this.columnTilt_angle.DefaultValue = ((int)(0));
                 this.columnRatio.DefaultValue = ((double)(0));
+                this.columnFocal_length.DefaultValue = ((string)(""));
                 this.columnhide.DefaultValue = ((int)(0));
             }
 
