@@ -354,7 +354,7 @@ namespace Infralution.Controls.VirtualTree
             nodes.Add(n);
             Dress(row);
             if (row.NumChildren == 0) return;
-            if (expanded.Contains(row.Item)) { Fill(n.Nodes, row); n.Expand(); }
+            if (expanded.Contains(Key(row.Item))) { Fill(n.Nodes, row); n.Expand(); }
             else n.Nodes.Add(new TreeNode());
         }
 
@@ -408,9 +408,16 @@ namespace Infralution.Controls.VirtualTree
             return e.Children;
         }
 
+        /// <summary>A data row stands by its table and id (first column), so a table loaded again keeps its rows expanded.</summary>
+        static object Key(object item)
+        {
+            DataRow r = (item as DataRowView)?.Row ?? item as DataRow;
+            return r == null || r.RowState == DataRowState.Detached || r.RowState == DataRowState.Deleted ? item : r.Table.TableName + ":" + r[0];
+        }
+
         internal void SetExpanded(Row row, bool on)
         {
-            if (on) expanded.Add(row.Item); else expanded.Remove(row.Item);
+            if (on) expanded.Add(Key(row.Item)); else expanded.Remove(Key(row.Item));
             if (row.Fetching || row.Node == null) return;
             if (on) { Populate(row.Node); row.Node.Expand(); }
             else row.Node.Collapse();
@@ -434,14 +441,14 @@ namespace Infralution.Controls.VirtualTree
 
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
         {
-            expanded.Add(((Row)e.Node.Tag).Item);
+            expanded.Add(Key(((Row)e.Node.Tag).Item));
             Populate(e.Node);
             base.OnBeforeExpand(e);
         }
 
         protected override void OnAfterCollapse(TreeViewEventArgs e)
         {
-            if (!quiet) expanded.Remove(((Row)e.Node.Tag).Item);
+            if (!quiet) expanded.Remove(Key(((Row)e.Node.Tag).Item));
             base.OnAfterCollapse(e);
         }
 
