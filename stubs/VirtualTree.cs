@@ -215,13 +215,15 @@ namespace Infralution.Controls.VirtualTree
     {
         readonly VirtualTree tree;
         internal SelectedRowList(VirtualTree tree) { this.tree = tree; }
-        public int Count { get { return tree.SelectedRow == null ? 0 : 1; } }
-        public Row[] GetRows() { return tree.SelectedRow == null ? new Row[0] : new[] { tree.SelectedRow }; }
+        public int Count { get { return GetRows().Length; } }
+        public Row[] GetRows() { return tree.SelectedRow == null ? new Row[0] : new[] { tree.SelectedRow }.Concat(tree.extra.Select(n => (Row)n.Tag)).ToArray(); }
     }
 
     public class VirtualTree : TreeView, ISupportInitialize
     {
         readonly HashSet<object> expanded = new HashSet<object>();
+        /// <summary>Rows added to the selection with Ctrl+click, besides SelectedRow.</summary>
+        internal readonly List<TreeNode> extra = new List<TreeNode>();
         readonly Dictionary<Image, int> imageIndex = new Dictionary<Image, int>();
         object dataSource;
         bool quiet, initializing;
@@ -237,7 +239,7 @@ namespace Infralution.Controls.VirtualTree
         public List<Column> Columns { get; } = new List<Column>();
         public List<RowBinding> RowBindings { get; } = new List<RowBinding>();
         public SelectedRowList SelectedRows { get; }
-        public bool AllowMultiSelect { get; set; }
+        public bool AllowMultiSelect { get; set; } = true;
         public bool EnableRowCaching { get; set; }
         public bool ShowColumnHeaders { get; set; }
         public bool ShowRootRow { get; set; }
@@ -327,8 +329,17 @@ namespace Infralution.Controls.VirtualTree
                     else Fill(Nodes, RootRow);
                 }
                 if (selected != null) SelectedNode = Find(Nodes, selected);
+                for (int i = 0; i < extra.Count; i++)
+                    if ((extra[i] = Find(Nodes, extra[i].Tag is Row x ? x.Item : null)) != null) extra[i].BackColor = SystemColors.Highlight;
+                extra.RemoveAll(x => x == null);
             }
             finally { EndUpdate(); quiet = false; }
+        }
+
+        void ClearExtra()
+        {
+            foreach (TreeNode x in extra) x.BackColor = BackColor;
+            extra.Clear();
         }
 
         static TreeNode Find(TreeNodeCollection nodes, object item)
@@ -469,6 +480,14 @@ namespace Infralution.Controls.VirtualTree
         protected override void OnMouseDown(MouseEventArgs e)
         {
             TreeNode n = GetNodeAt(e.Location);
+            if (n != null && AllowMultiSelect && e.Button == MouseButtons.Left && ModifierKeys == Keys.Control && SelectedNode != null && n != SelectedNode)
+            {
+                if (extra.Remove(n)) n.BackColor = BackColor;
+                else { extra.Add(n); n.BackColor = SystemColors.Highlight; }
+                return;
+            }
+            if (n != null && e.Button == MouseButtons.Right && (n == SelectedNode || extra.Contains(n))) return;
+            ClearExtra();
             if (n != null && (e.Button == MouseButtons.Right || e.Button == MouseButtons.Left && n.Bounds.Contains(e.Location))) SelectedNode = n;
             base.OnMouseDown(e);
         }
