@@ -215,13 +215,15 @@ namespace Infralution.Controls.VirtualTree
     {
         readonly VirtualTree tree;
         internal SelectedRowList(VirtualTree tree) { this.tree = tree; }
-        public int Count { get { return tree.SelectedRow == null ? 0 : 1; } }
-        public Row[] GetRows() { return tree.SelectedRow == null ? new Row[0] : new[] { tree.SelectedRow }; }
+        public int Count { get { return GetRows().Length; } }
+        public Row[] GetRows() { return tree.SelectedRow == null ? new Row[0] : new[] { tree.SelectedRow }.Concat(tree.extra.Select(n => (Row)n.Tag)).ToArray(); }
     }
 
     public class VirtualTree : TreeView, ISupportInitialize
     {
         readonly HashSet<object> expanded = new HashSet<object>();
+        /// <summary>Rows added to the selection with Ctrl+click, besides SelectedRow.</summary>
+        internal readonly List<TreeNode> extra = new List<TreeNode>();
         readonly Dictionary<Image, int> imageIndex = new Dictionary<Image, int>();
         object dataSource;
         bool quiet, initializing;
@@ -237,7 +239,7 @@ namespace Infralution.Controls.VirtualTree
         public List<Column> Columns { get; } = new List<Column>();
         public List<RowBinding> RowBindings { get; } = new List<RowBinding>();
         public SelectedRowList SelectedRows { get; }
-        public bool AllowMultiSelect { get; set; }
+        public bool AllowMultiSelect { get; set; } = true;
         public bool EnableRowCaching { get; set; }
         public bool ShowColumnHeaders { get; set; }
         public bool ShowRootRow { get; set; }
@@ -327,8 +329,17 @@ namespace Infralution.Controls.VirtualTree
                     else Fill(Nodes, RootRow);
                 }
                 if (selected != null) SelectedNode = Find(Nodes, selected);
+                for (int i = 0; i < extra.Count; i++)
+                    if ((extra[i] = Find(Nodes, extra[i].Tag is Row x ? x.Item : null)) != null) extra[i].BackColor = SystemColors.Highlight;
+                extra.RemoveAll(x => x == null);
             }
             finally { EndUpdate(); quiet = false; }
+        }
+
+        void ClearExtra()
+        {
+            foreach (TreeNode x in extra) x.BackColor = BackColor;
+            extra.Clear();
         }
 
         static TreeNode Find(TreeNodeCollection nodes, object item)
@@ -354,7 +365,7 @@ namespace Infralution.Controls.VirtualTree
             nodes.Add(n);
             Dress(row);
             if (row.NumChildren == 0) return;
-            if (expanded.Contains(row.Item)) { Fill(n.Nodes, row); n.Expand(); }
+            if (expanded.Contains(Key(row.Item))) { Fill(n.Nodes, row); n.Expand(); }
             else n.Nodes.Add(new TreeNode());
         }
 
@@ -408,9 +419,16 @@ namespace Infralution.Controls.VirtualTree
             return e.Children;
         }
 
+        /// <summary>A data row stands by its table and id (first column), so a table loaded again keeps its rows expanded.</summary>
+        static object Key(object item)
+        {
+            DataRow r = (item as DataRowView)?.Row ?? item as DataRow;
+            return r == null || r.RowState == DataRowState.Detached || r.RowState == DataRowState.Deleted ? item : r.Table.TableName + ":" + r[0];
+        }
+
         internal void SetExpanded(Row row, bool on)
         {
-            if (on) expanded.Add(row.Item); else expanded.Remove(row.Item);
+            if (on) expanded.Add(Key(row.Item)); else expanded.Remove(Key(row.Item));
             if (row.Fetching || row.Node == null) return;
             if (on) { Populate(row.Node); row.Node.Expand(); }
             else row.Node.Collapse();
@@ -434,14 +452,14 @@ namespace Infralution.Controls.VirtualTree
 
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
         {
-            expanded.Add(((Row)e.Node.Tag).Item);
+            expanded.Add(Key(((Row)e.Node.Tag).Item));
             Populate(e.Node);
             base.OnBeforeExpand(e);
         }
 
         protected override void OnAfterCollapse(TreeViewEventArgs e)
         {
-            if (!quiet) expanded.Remove(((Row)e.Node.Tag).Item);
+            if (!quiet) expanded.Remove(Key(((Row)e.Node.Tag).Item));
             base.OnAfterCollapse(e);
         }
 
@@ -462,7 +480,15 @@ namespace Infralution.Controls.VirtualTree
         protected override void OnMouseDown(MouseEventArgs e)
         {
             TreeNode n = GetNodeAt(e.Location);
-            if (n != null && e.Button == MouseButtons.Right) SelectedNode = n;
+            if (n != null && AllowMultiSelect && e.Button == MouseButtons.Left && ModifierKeys == Keys.Control && SelectedNode != null && n != SelectedNode)
+            {
+                if (extra.Remove(n)) n.BackColor = BackColor;
+                else { extra.Add(n); n.BackColor = SystemColors.Highlight; }
+                return;
+            }
+            if (n != null && e.Button == MouseButtons.Right && (n == SelectedNode || extra.Contains(n))) return;
+            ClearExtra();
+            if (n != null && (e.Button == MouseButtons.Right || e.Button == MouseButtons.Left && n.Bounds.Contains(e.Location))) SelectedNode = n;
             base.OnMouseDown(e);
         }
     }

@@ -138,6 +138,7 @@ namespace CoverageAnalysis
 		public async Task<GraphicsPath> ComputeCoveragePathAsync()
 		{
 			ProjectDataSet.AccessPointRow accessPoint = (ProjectDataSet.AccessPointRow)CallSiteHost.Project.AccessPoint.NewRow();
+			accessPoint.name = "";
 			accessPoint.device_id = 3;
 			accessPoint.orientation = 0;
 			accessPoint.radio1_tx_power = 15;
@@ -184,17 +185,42 @@ namespace CoverageAnalysis
 
 		public async Task<Region> GetCoverageRegionAsync()
 		{
-			List<Point> points = await GetWedgePointsAsync();
-			GraphicsPath wedgePath = new GraphicsPath();
-			wedgePath.AddPolygon(points.ToArray());
-			Region region = new Region(wedgePath);
+			PointF[] points = (await GetWedgePointsAsync()).Select(p => (PointF)p).ToArray();
 			Matrix transform = new Matrix();
 			transform.RotateAt((float)orientation, new PointF((float)posX, (float)posY));
-			region.Transform(transform);
+			transform.TransformPoints(points);
 			GraphicsPath coveragePath = await ComputeCoveragePathAsync();
-			// Clips the rotated wedge to what the walls leave visible.
-			region.Intersect(coveragePath);
-			return region;
+			// Clips the rotated wedge to what the walls leave visible. The polygons are cut here
+			// (coverage to the floor, then to the wedge): libgdiplus cannot intersect regions larger than the floor.
+			PointF[] floor = { new PointF(0, 0), new PointF(floorData.width, 0), new PointF(floorData.width, floorData.height), new PointF(0, floorData.height) };
+			points = coveragePath.PointCount < 3 ? new PointF[0] : ClipTo(ClipTo(coveragePath.PathPoints, floor), points);
+			GraphicsPath visible = new GraphicsPath();
+			if (points.Length > 2)
+				visible.AddPolygon(points);
+			return new Region(visible);
+		}
+
+		// Cuts a polygon to a convex one, edge by edge.
+		private static PointF[] ClipTo(PointF[] poly, PointF[] clip)
+		{
+			float turn = 0;
+			for (int i = 0; i < clip.Length; i++)
+				turn += clip[i].X * clip[(i + 1) % clip.Length].Y - clip[(i + 1) % clip.Length].X * clip[i].Y;
+			for (int j = 0; j < clip.Length && poly.Length > 0; j++)
+			{
+				PointF c = clip[j], d = clip[(j + 1) % clip.Length];
+				List<PointF> kept = new List<PointF>();
+				for (int i = 0; i < poly.Length; i++)
+				{
+					PointF a = poly[i], b = poly[(i + 1) % poly.Length];
+					float da = Math.Sign(turn) * ((d.X - c.X) * (a.Y - c.Y) - (d.Y - c.Y) * (a.X - c.X));
+					float db = Math.Sign(turn) * ((d.X - c.X) * (b.Y - c.Y) - (d.Y - c.Y) * (b.X - c.X));
+					if (da >= 0) kept.Add(a);
+					if (da * db < 0) kept.Add(new PointF(a.X + (b.X - a.X) * da / (da - db), a.Y + (b.Y - a.Y) * da / (da - db)));
+				}
+				poly = kept.ToArray();
+			}
+			return poly;
 		}
 
 		public async Task<GraphicsPath> GetWedgePathAsync()
