@@ -90,7 +90,7 @@ namespace ZenlaDor
 
         public PropagableAccessPoint(ProjectDataSet.AccessPointRow ap)
         {
-            name = ap["name"] as string;
+            name = ap.name;
             pos_x = ap.pos_x;
             pos_y = ap.pos_y;
             direction = ap.direction;

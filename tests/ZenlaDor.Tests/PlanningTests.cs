@@ -150,21 +150,15 @@ namespace ZenlaDor.Tests
             camera.view_angle_H = 90; camera.view_angle_V = 67;
             camera.Install_height = 3; camera.Tilt_angle = 35;
             p.Camera.AddCameraRow(camera);
-            // At a -90 dBm floor the line-of-sight trace spans the whole grid and libgdiplus fails on the region (README).
-            double floor = Propagation.CoverageCalculator.MinimumSignal;
-            Propagation.CoverageCalculator.MinimumSignal = -75;
-            try
-            {
-                var view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
-                Assert.True(view.IsVisible(350, 250));
-                Assert.False(view.IsVisible(450, 250));
-                Assert.False(view.IsVisible(250, 250));
 
-                camera.Tilt_angle = 80;
-                view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
-                Assert.False(view.IsVisible(350, 250));
-            }
-            finally { Propagation.CoverageCalculator.MinimumSignal = floor; }
+            var view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
+            Assert.True(view.IsVisible(350, 250));
+            Assert.False(view.IsVisible(450, 250));
+            Assert.False(view.IsVisible(250, 250));
+
+            camera.Tilt_angle = 80;
+            view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
+            Assert.False(view.IsVisible(350, 250));
         }
 
         [Fact]
