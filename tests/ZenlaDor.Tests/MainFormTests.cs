@@ -17,7 +17,7 @@ namespace ZenlaDor.Tests
     public class MainFormTests
     {
         /// <summary>Saves, through MainForm's own SaveProject, a project of one building with floors Ground and Upper (Upper active).</summary>
-        static string SaveSite()
+        internal static string SaveSite(Action<ProjectDataSet> add = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "mainform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -49,6 +49,7 @@ namespace ZenlaDor.Tests
                     f.active = name == "Upper";
                     p.Floor.AddFloorRow(f);
                 }
+                add?.Invoke(p);
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
             }
             finally { Shut(first); }
@@ -107,7 +108,7 @@ namespace ZenlaDor.Tests
         /// Closes a MainForm and drops what it and its panes left registered with the shared project and the log, as a
         /// new process would. The log appenders are detached off the UI thread while it answers the canvas workers' Invokes.
         /// </summary>
-        static void Shut(MainForm form)
+        internal static void Shut(MainForm form)
         {
             var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root;
             var detach = Task.Run(() =>
