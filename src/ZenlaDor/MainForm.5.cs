@@ -205,9 +205,7 @@ namespace ZenlaDor
             // A default CancellationToken can never be cancelled, so each refresh runs to the end.
             var ct = new CancellationToken();
             foreach (var galdaviaGateRow in projectData.GaldaviaGate) {
-                // Hitting a disabled gate ends the whole loop, so gates listed after it are
-                // skipped even when they are enabled.
-                if (!galdaviaGateRow.enable) return;
+                if (!galdaviaGateRow.enable) continue;
                 var client = LiveServiceHelper.GetClient(galdaviaGateRow);
                 LiveRefreshAP(client, galdaviaGateRow, ct);
             }
