@@ -48,7 +48,7 @@ namespace ZenlaDor
                 {
                     step();
                     picture.Image = planner.PlanBitmap;
-                    summaryLabel.Text = name + ": " + planner.GetSummary().Trim() + ", progress " + planner.GetProgress() + "%";
+                    summaryLabel.Text = name + ": " + planner.GetSummary().Trim();
                 }
                 catch (Exception ex)
                 {

@@ -196,7 +196,7 @@ namespace ZenlaDor
             // the whole join chain.
             var sw = new SurveyEngine( 2048, 2048, result.First().dimension_ppm );
             sw.DoInterpolation( surveySampleList, 20 );
-            var bmp = sw.matrix.GenerateImage( null, false );
+            var bmp = sw.matrix.GenerateImage1( null, null, false );
             
             displayPanel.UpdateResultDisplay( bmp );
         }
