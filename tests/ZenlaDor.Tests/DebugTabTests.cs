@@ -55,7 +55,8 @@ namespace ZenlaDor.Tests
         [Fact]
         public void HeatMapPaintsTheSurveyedSignalAroundTheSurveyPoints()
         {
-            RunHandler((p, floor) =>
+            int pixel = ResultMatrix.PixilateSize;
+            try { RunHandler((p, floor) =>
             {
                 var survey = p.Survey.NewSurveyRow();
                 survey.FloorRow = floor;
@@ -70,7 +71,8 @@ namespace ZenlaDor.Tests
                 Assert.NotEqual(0, map.GetPixel(100, 150).A);
                 Assert.NotEqual(0, map.GetPixel(300, 150).A);
                 Assert.Equal(0, map.GetPixel(1800, 1800).A);
-            });
+            }); }
+            finally { ResultMatrix.PixilateSize = pixel; }
         }
     
         [Fact]
