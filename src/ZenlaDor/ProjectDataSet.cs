@@ -2563,6 +2563,7 @@ namespace ZenlaDor {
                 this.columnInstall_height.DefaultValue = ((float)(0));
                 this.columnTilt_angle.DefaultValue = ((int)(0));
                 this.columnRatio.DefaultValue = ((double)(0));
+                this.columnFocal_length.DefaultValue = ((string)(""));
                 this.columnhide.DefaultValue = ((int)(0));
             }
 
@@ -2850,6 +2851,7 @@ namespace ZenlaDor {
             public bool pinned { get => ((bool)(this[this.tableAccessPoint.pinnedColumn])); set => this[this.tableAccessPoint.pinnedColumn] = value; }
             public int radio1_tx_power { get => ((int)(this[this.tableAccessPoint.radio1_tx_powerColumn])); set => this[this.tableAccessPoint.radio1_tx_powerColumn] = value; }
             public int radio2_tx_power { get => ((int)(this[this.tableAccessPoint.radio2_tx_powerColumn])); set => this[this.tableAccessPoint.radio2_tx_powerColumn] = value; }
+            [System.ComponentModel.TypeConverter(typeof(OrientationNames.OrientationList))]
             public int orientation { get => ((int)(this[this.tableAccessPoint.orientationColumn])); set => this[this.tableAccessPoint.orientationColumn] = value; }
             public int direction { get => ((int)(this[this.tableAccessPoint.directionColumn])); set => this[this.tableAccessPoint.directionColumn] = value; }
             public int icon { get => ((int)(this[this.tableAccessPoint.iconColumn])); set => this[this.tableAccessPoint.iconColumn] = value; }
