@@ -17,7 +17,7 @@ namespace ZenlaDor.Tests
     public class MainFormTests
     {
         /// <summary>Saves, through MainForm's own SaveProject, a project of one building with floors Ground and Upper (Upper active).</summary>
-        static string SaveSite()
+        internal static string SaveSite(Action<ProjectDataSet> add = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "mainform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -49,6 +49,7 @@ namespace ZenlaDor.Tests
                     f.active = name == "Upper";
                     p.Floor.AddFloorRow(f);
                 }
+                add?.Invoke(p);
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
             }
             finally { Shut(first); }
