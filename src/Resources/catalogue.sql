@@ -3,7 +3,7 @@ BEGIN;
 CREATE TABLE device (device_id INTEGER PRIMARY KEY, name TEXT NOT NULL, discontinued BOOLEAN NOT NULL DEFAULT 0, picture TEXT,
   radio1_frequency INTEGER NOT NULL, radio2_frequency INTEGER NOT NULL, radio1_max_power INTEGER NOT NULL, radio2_max_power INTEGER NOT NULL,
   default_orientation TEXT NOT NULL, serial_prefix TEXT NOT NULL);
--- Frequencies in MHz, -1 = no such radio. Device 3 (radio 1 at 2400 MHz) is the one camera line-of-sight tracing uses.
+-- Frequencies in MHz, -1 = no such radio. Device 3 (radio 1 at 2400 MHz) is the one camera line-of-sight tracing uses. device_id is also the row index, which the property grid's device list relies on.
 INSERT INTO device VALUES
  (1, 'FortiAP Sample-1', 0, 'device.png', 2400, -1, 20, 0, 'Horizontal', 'SMP1'),
  (2, 'FortiAP Sample-2', 0, 'device.png', 2400, 5500, 20, 23, 'Horizontal', 'SMP2'),
@@ -12,7 +12,7 @@ INSERT INTO device VALUES
  (5, 'FortiAP-C Sample-1', 0, 'device.png', 2400, -1, 17, 0, 'Horizontal', 'SMPC1'),
  (6, 'FortiWifi Sample-2', 0, 'device.png', 2400, 5500, 18, 20, 'Horizontal', 'SMPW2'),
  (7, 'MeruAP Sample-2', 0, 'device.png', 2400, 5500, 20, 23, 'Horizontal', 'SMPM2'),
- (8, 'FortiAP Sample-0', 1, 'device.png', 2400, -1, 17, 0, 'Horizontal', 'SMP0');
+ (0, 'FortiAP Sample-0', 1, 'device.png', 2400, -1, 17, 0, 'Horizontal', 'SMP0');
 
 -- device_id is also the row index. Ids 0 and 1 have a fixed view angle (their vertical angle is taken as it is).
 CREATE TABLE camera (device_id INTEGER PRIMARY KEY, name TEXT NOT NULL, product_id TEXT NOT NULL, picture TEXT,

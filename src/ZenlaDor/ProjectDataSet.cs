@@ -2845,6 +2845,7 @@ namespace ZenlaDor {
 
             public int planner_id { get => ((int)(this[this.tableAccessPoint.planner_idColumn])); set => this[this.tableAccessPoint.planner_idColumn] = value; }
             public string name { get => ((string)(this[this.tableAccessPoint.nameColumn])); set => this[this.tableAccessPoint.nameColumn] = value; }
+            [System.ComponentModel.TypeConverter(typeof(DeviceNames.DeviceNameList))]
             public int device_id { get => ((int)(this[this.tableAccessPoint.device_idColumn])); set => this[this.tableAccessPoint.device_idColumn] = value; }
             public int pos_x { get => ((int)(this[this.tableAccessPoint.pos_xColumn])); set => this[this.tableAccessPoint.pos_xColumn] = value; }
             public int pos_y { get => ((int)(this[this.tableAccessPoint.pos_yColumn])); set => this[this.tableAccessPoint.pos_yColumn] = value; }
