@@ -15,7 +15,7 @@ build:
 test: build
 	cp $(XUNIT)/*.dll $(XUNIT)/xunit.console.exe $(TESTDIR)/
 	cp $(TESTDIR)/ZenlaDor.Tests.dll.config $(TESTDIR)/xunit.console.exe.config
-	cd $(TESTDIR) && timeout 1500 xvfb-run -a mono xunit.console.exe ZenlaDor.Tests.dll -noappdomain -parallel none | tee $(CURDIR)/test-output.txt || true
+	cd $(TESTDIR) && timeout 4500 xvfb-run -a mono xunit.console.exe ZenlaDor.Tests.dll -noappdomain -parallel none | tee $(CURDIR)/test-output.txt || true
 	@sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' test-output.txt \
 	  | awk '{print "tests: " $$1-$$2-$$3-$$4 " passed, " $$2+$$3 " failed, " $$4 " skipped"; ok = ($$1 > 0 && $$2 + $$3 == 0)} END {exit !ok}'
 

@@ -525,6 +525,14 @@ namespace ZenlaDor
             {
                 Components.Dispose();
             }
+            if (disposing && plan_apBS != null)
+            {
+                // The binding sources are the host's and outlive this canvas.
+                plan_apBS.ListChanged -= OnAccessPointListChanged;
+                floorBS.ListChanged -= floorBS_CurrentChanged;
+                surveyBS.ListChanged -= OnSurveyListChanged;
+                liveAPBS.ListChanged -= OnLiveListChanged;
+            }
             base.Dispose(disposing);
         }
     }
