@@ -90,7 +90,7 @@ namespace C1.Win.C1Ribbon
         public object Tag { get; set; }
         public Font Font { get; set; }
         public Component Parent { get; internal set; }
-        public string Text { get => text; set { text = value; Changed(); } }
+        public virtual string Text { get => text; set { text = value; Changed(); } }
         public string ToolTip { get => toolTip; set { toolTip = value; Changed(); } }
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
@@ -301,6 +301,13 @@ namespace C1.Win.C1Ribbon
         internal override string Caption => Label;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler DropDown;
+
+        // A drop-down list holds only its items: its text selects the matching one.
+        public override string Text
+        {
+            get => base.Text;
+            set { base.Text = value; if (DropDownStyle == RibbonComboBoxStyle.DropDownList && Items.IndexOf(value) >= 0) SelectedIndex = Items.IndexOf(value); }
+        }
 
         public int SelectedIndex
         {

@@ -577,6 +577,7 @@ namespace ZenlaDor
             {
                 resultTip.SetToolTip(zoomBox, tip);
                 resultTip.Active = true;
+                resultTip.Show(tip, zoomBox, lastMouseLocation.X + 16, lastMouseLocation.Y + 16);
             }
         }
 
