@@ -14,23 +14,10 @@ namespace ZenlaDor.Tests
         {
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
-            var region = p.Region.NewRegionRow();
-            region.name = "West";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            building.name = "Depot";
-            p.Building.AddBuildingRow(building);
+            var building = TestPlan.Building(p, "West", "Depot");
             foreach (string name in new[] { "Ground", "Upper" })
             {
-                var f = p.Floor.NewFloorRow();
-                f.BuildingRow = building;
-                f.name = name;
-                f.active = name == "Ground";
-                p.Floor.AddFloorRow(f);
-                var planner = p.Planner.NewPlannerRow();
-                planner.floor_id = f.floor_id;
-                p.Planner.AddPlannerRow(planner);
+                var planner = TestPlan.Planner(TestPlan.Floor(building, name, name == "Ground"));
                 var ap = p.AccessPoint.NewAccessPointRow();
                 ap.name = "AP " + name;
                 ap.planner_id = planner.planner_id;

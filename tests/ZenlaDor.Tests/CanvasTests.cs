@@ -40,26 +40,11 @@ namespace ZenlaDor.Tests
             CallSiteHost.EnsureAppDataLoaded();
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
-            var region = p.Region.NewRegionRow();
-            region.name = "Region";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            building.name = "HQ";
-            p.Building.AddBuildingRow(building);
-            var floor = p.Floor.NewFloorRow();
-            floor.BuildingRow = building;
-            floor.name = "Ground";
-            floor.image = new Bitmap(400, 300);
-            floor.dimension_ppm = 10;
-            floor.active = true;
-            p.Floor.AddFloorRow(floor);
+            var floor = TestPlan.Floor(TestPlan.Building(p), "Ground", true, 400, 300);
             var group = p.Wall.NewWallRow();
             group.floor_id = floor.floor_id;
             p.Wall.AddWallRow(group);
-            var planner = p.Planner.NewPlannerRow();
-            planner.floor_id = floor.floor_id;
-            p.Planner.AddPlannerRow(planner);
+            TestPlan.Planner(floor);
 
             ClearHostHandlers();
             using (var form = new Form { Size = new Size(600, 400) })

@@ -14,32 +14,9 @@ namespace ZenlaDor.Tests
     {
         private static ProjectDataSet.FloorRow SmallProject(ProjectDataSet p)
         {
-            var region = p.Region.NewRegionRow();
-            region.name = "Region";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            building.name = "HQ";
-            p.Building.AddBuildingRow(building);
-            var floor = p.Floor.NewFloorRow();
-            floor.BuildingRow = building;
-            floor.name = "Ground";
-            floor.active = true;
-            floor.dimension_ppm = 10;
-            floor.image = new Bitmap(640, 480);
-            p.Floor.AddFloorRow(floor);
-            var wall = p.Wall.NewWallRow();
-            wall.floor_id = floor.floor_id;
-            p.Wall.AddWallRow(wall);
-            var wd = (ProjectDataSet.WallDataRow)p.WallData.NewRow();
-            wd.wall_id = wall.wall_id;
-            wd.name = "Wall 1";
-            wd.material_id = 4;
-            wd.pos_x1 = 100; wd.pos_y1 = 200; wd.pos_x2 = 300; wd.pos_y2 = 200;
-            p.WallData.AddWallDataRow(wd);
-            var planner = p.Planner.NewPlannerRow();
-            planner.floor_id = floor.floor_id;
-            p.Planner.AddPlannerRow(planner);
+            var floor = TestPlan.Floor(TestPlan.Building(p), "Ground", true, 640, 480);
+            TestPlan.Wall(floor, 4, 100, 200, 300, 200);
+            var planner = TestPlan.Planner(floor);
             p.AccessPoint.AddAccessPointRow(planner, "AP 1", 3, 150, 120, true, 17, 20, 1, 90, 0, 6, 36);
             var zone = (ProjectDataSet.AutoPlanZoneRow)p.AutoPlanZone.NewRow();
             zone.planner_id = planner.planner_id;

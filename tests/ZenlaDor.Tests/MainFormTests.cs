@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,23 +31,9 @@ namespace ZenlaDor.Tests
                 var project = p.Project.NewProjectRow();
                 project.name = "Site";
                 p.Project.AddProjectRow(project);
-                var region = p.Region.NewRegionRow();
-                region.name = "West";
-                p.Region.AddRegionRow(region);
-                var building = p.Building.NewBuildingRow();
-                building.RegionRow = region;
-                building.name = "Depot";
-                p.Building.AddBuildingRow(building);
+                var building = TestPlan.Building(p, "West", "Depot");
                 foreach (string name in new[] { "Ground", "Upper" })
-                {
-                    var f = p.Floor.NewFloorRow();
-                    f.BuildingRow = building;
-                    f.name = name;
-                    f.image = new Bitmap(400, 300);
-                    f.dimension_ppm = 10;
-                    f.active = name == "Upper";
-                    p.Floor.AddFloorRow(f);
-                }
+                    TestPlan.Floor(building, name, name == "Upper", 400, 300);
                 add?.Invoke(p);
                 typeof(MainForm).GetMethod("SaveProject", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { file });
             }

@@ -62,22 +62,8 @@ namespace ZenlaDor.Tests
         {
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
-            var region = p.Region.NewRegionRow();
-            region.name = "West";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            building.name = "Depot";
-            p.Building.AddBuildingRow(building);
-            var floors = new[] { "Ground", "Upper" }.Select(name =>
-            {
-                var f = p.Floor.NewFloorRow();
-                f.BuildingRow = building;
-                f.name = name;
-                f.active = name == "Ground";
-                p.Floor.AddFloorRow(f);
-                return f;
-            }).ToList();
+            var building = TestPlan.Building(p, "West", "Depot");
+            var floors = new[] { "Ground", "Upper" }.Select(name => TestPlan.Floor(building, name, name == "Ground")).ToList();
 
             using (Form form = new Form())
             {

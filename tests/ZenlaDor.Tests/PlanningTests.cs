@@ -35,32 +35,9 @@ namespace ZenlaDor.Tests
         // Two rooms of 40 m x 50 m at 10 px/m split by a concrete wall at x = 400, one AP in each.
         private void TwoRooms()
         {
-            var region = p.Region.NewRegionRow();
-            region.name = "Region";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.name = "HQ";
-            building.RegionRow = region;
-            p.Building.AddBuildingRow(building);
-            var floor = p.Floor.NewFloorRow();
-            floor.BuildingRow = building;
-            floor.name = "Ground";
-            floor.active = true;
-            floor.dimension_ppm = 10;
-            floor.image = new Bitmap(800, 500);
-            p.Floor.AddFloorRow(floor);
-            var wall = p.Wall.NewWallRow();
-            wall.floor_id = floor.floor_id;
-            p.Wall.AddWallRow(wall);
-            var wd = (ProjectDataSet.WallDataRow)p.WallData.NewRow();
-            wd.wall_id = wall.wall_id;
-            wd.name = "Wall 1";
-            wd.material_id = 4;
-            wd.pos_x1 = 400; wd.pos_y1 = 0; wd.pos_x2 = 400; wd.pos_y2 = 500;
-            p.WallData.AddWallDataRow(wd);
-            planner = p.Planner.NewPlannerRow();
-            planner.floor_id = floor.floor_id;
-            p.Planner.AddPlannerRow(planner);
+            var floor = TestPlan.Floor(TestPlan.Building(p), "Ground", true, 800, 500);
+            TestPlan.Wall(floor, 4, 400, 0, 400, 500);
+            planner = TestPlan.Planner(floor);
             p.AccessPoint.AddAccessPointRow(planner, "AP 1", 3, 200, 250, false, 20, 20, 1, 0, 0, 1, 36);
             p.AccessPoint.AddAccessPointRow(planner, "AP 2", 3, 600, 250, false, 17, 20, 1, 0, 0, 1, 36);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,24 +31,10 @@ namespace ZenlaDor.Tests
             var p = new ProjectDataSet();
             p.Project.AddProjectRow((ProjectDataSet.ProjectRow)p.Project.NewRow());
             p.Project[0].name = "Office";
-            var region = p.Region.NewRegionRow();
-            region.name = "Region";
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            building.name = "HQ";
-            p.Building.AddBuildingRow(building);
+            var building = TestPlan.Building(p);
             for (int f = 1; f <= 2; f++)
             {
-                var floor = p.Floor.NewFloorRow();
-                floor.BuildingRow = building;
-                floor.name = "Floor " + f;
-                floor.dimension_ppm = 10;
-                floor.image = new Bitmap(400, 300);
-                p.Floor.AddFloorRow(floor);
-                var planner = p.Planner.NewPlannerRow();
-                planner.floor_id = floor.floor_id;
-                p.Planner.AddPlannerRow(planner);
+                var planner = TestPlan.Planner(TestPlan.Floor(building, "Floor " + f, false, 400, 300));
                 for (int a = 1; a <= f; a++)
                     p.AccessPoint.AddAccessPointRow(planner, "AP " + f + "." + a, 3, 50 * a, 100, false, 17, 20, 1, 90, 0, 6, 36);
                 var camera = p.Camera.NewCameraRow();
