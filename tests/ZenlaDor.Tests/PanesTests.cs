@@ -26,11 +26,7 @@ namespace ZenlaDor.Tests
         public void NewFloorTakesItsNameAndPlanImageAndGetsItsDrawingGroups()
         {
             var p = new ProjectDataSet();
-            var region = p.Region.NewRegionRow();
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            p.Building.AddBuildingRow(building);
+            var building = TestPlan.Building(p);
             string png = Path.Combine(Path.GetTempPath(), "panes-plan.png");
             using (Bitmap plan = new Bitmap(40, 30))
                 plan.Save(png, ImageFormat.Png);

@@ -78,20 +78,10 @@ namespace ZenlaDor.Tests
             Settings.Default.survey_ssid = "lab";
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
-            var region = p.Region.NewRegionRow();
-            p.Region.AddRegionRow(region);
-            var building = p.Building.NewBuildingRow();
-            building.RegionRow = region;
-            p.Building.AddBuildingRow(building);
+            var building = TestPlan.Building(p);
             var surveys = new[] { "Ground", "Upper" }.Select(name =>
             {
-                var floor = p.Floor.NewFloorRow();
-                floor.BuildingRow = building;
-                floor.name = name;
-                floor.image = new System.Drawing.Bitmap(400, 300);
-                floor.dimension_ppm = 10;
-                floor.active = name == "Upper";
-                p.Floor.AddFloorRow(floor);
+                var floor = TestPlan.Floor(building, name, name == "Upper", 400, 300);
                 var survey = p.Survey.NewSurveyRow();
                 survey.FloorRow = floor;
                 survey.enable = true;
