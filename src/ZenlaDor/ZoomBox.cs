@@ -192,7 +192,7 @@ namespace ZenlaDor
 
     /// <summary>
     /// Draws a computed result bitmap (heat map) at the floor origin, one bitmap pixel per floor
-    /// pixel.
+    /// pixel, at the display's coverage opacity.
     /// </summary>
     public class ResultLayer : DisplayLayer
     {
@@ -205,8 +205,12 @@ namespace ZenlaDor
         public override void Draw(Graphics g)
         {
             Image image = Image;
-            if (image != null)
-                g.DrawImage(image, 0, 0, image.Width, image.Height);
+            if (image == null) return;
+            using (var att = new System.Drawing.Imaging.ImageAttributes())
+            {
+                att.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix { Matrix33 = AppInfo.DisplaySettings.SelectedDisplayCoverageOpacity / 100f });
+                g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, att);
+            }
         }
     }
 }
