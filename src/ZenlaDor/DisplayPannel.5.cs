@@ -271,6 +271,13 @@ namespace ZenlaDor
             // A full recompute takes the walls as they are now.
             this.Topology = null;
 
+            lock (this.ResultMatrices)
+            {
+                // Old matrices are cleared so the next composition only uses results from the rows
+                // queued below; before queuing, as the worker may add a queued row's result at once.
+                this.ResultMatrices.Clear();
+            }
+
             int SurveyPointCount;
             lock (this.plan_apBS)
             {
@@ -294,12 +301,6 @@ namespace ZenlaDor
                 }
             }
 
-            lock (this.ResultMatrices)
-            {
-                // Old matrices are cleared so the next composition only uses results from the rows
-                // just queued.
-                this.ResultMatrices.Clear();
-            }
             // Releases the matrices just dropped from the list.
             GC.Collect();
         }
@@ -485,13 +486,8 @@ namespace ZenlaDor
                                                  orderby accessPoint.radio1_channel ascending
                                                  select accessPoint.radio1_channel;
 
-                IEnumerable<int> channelsList2 = from accessPoint in apList
-                                                 where accessPoint.radio2_tx_power != -1 && accessPoint.radio2_channel != 0
-                                                 orderby accessPoint.radio2_channel ascending
-                                                 select accessPoint.radio2_channel;
-
                 // remove duplicated entries
-                var channels = (channelsList1.Union(channelsList2)).Distinct();
+                var channels = channelsList1.Distinct();
 
                 if (channels.Count() > 0)
                 {
@@ -514,18 +510,13 @@ namespace ZenlaDor
             }
             else if (AppInfo.DisplaySettings.GetDisplayMode() == "Channel Coverage" && AppInfo.DisplaySettings.GetFrequency() == 5500)
             {
-                IEnumerable<int> channelsList1 = from accessPoint in apList
-                                                where accessPoint.radio1_tx_power != -1 && accessPoint.radio1_channel != 0
-                                                 orderby accessPoint.radio1_channel ascending
-                                                 select accessPoint.radio1_channel;
-
                 IEnumerable<int> channelsList2 = from accessPoint in apList
                                                  where accessPoint.radio2_tx_power != -1 && accessPoint.radio2_channel != 0
                                                  orderby accessPoint.radio2_channel ascending
                                                  select accessPoint.radio2_channel;
 
                 // remove duplicated entries
-                var channels = (channelsList1.Union(channelsList2)).Distinct();
+                var channels = channelsList2.Distinct();
 
                 if (channels.Count() > 0)
                 {
