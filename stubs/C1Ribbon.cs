@@ -146,7 +146,7 @@ namespace C1.Win.C1Ribbon
         {
             foreach (var i in items)
             {
-                if (!string.IsNullOrEmpty(i.Caption)) target.Add(new ToolStripLabel(i.Caption));
+                if (!string.IsNullOrEmpty(i.Caption)) target.Add(new ToolStripLabel(i.Caption) { Available = i.Visible });
                 target.Add(i.NewView());
             }
         }
@@ -334,7 +334,7 @@ namespace C1.Win.C1Ribbon
             c.Items.Clear();
             foreach (var i in Items) c.Items.Add(i.Text ?? "");
             if (TextAreaWidth > 0) c.Width = TextAreaWidth;
-            c.SelectedIndex = selected < c.Items.Count ? selected : -1;
+            c.SelectedIndex = selected >= 0 && selected < c.Items.Count ? selected : c.Items.IndexOf(Text ?? "");
             if (c.DropDownStyle == ComboBoxStyle.DropDown) c.Text = Text;
             showing = false;
         }

@@ -70,9 +70,9 @@ namespace ZenlaDor
 
         public partial class MeasureLineRow
         {
-            // dimension is the floor's pixels per metre, so the label is the line's length in metres.
+            // dimension is the floor's pixels per metre; the label is the line's length in the display units.
             public override DrawableObject GetDrawableObject() => new DrawableToolLine(pos_x1, pos_y1, pos_x2, pos_y2, Color.Blue,
-                dimension == 0 ? "" : string.Format("{0:0.00} m", Math.Sqrt(Math.Pow(pos_x2 - pos_x1, 2) + Math.Pow(pos_y2 - pos_y1, 2)) / dimension));
+                dimension == 0 ? "" : UnitSettings.GetLengthString(Math.Sqrt(Math.Pow(pos_x2 - pos_x1, 2) + Math.Pow(pos_y2 - pos_y1, 2)), dimension));
         }
 
         public partial class RubberBandRow

@@ -1,0 +1,94 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1Ribbon;
+using Dynamic.CallSites;
+using ZenlaDor.Properties;
+using Xunit;
+
+namespace ZenlaDor.Tests
+{
+    public class DisplayPropertiesTests
+    {
+        [Fact]
+        public void HeatMapIsDrawnAtTheCoverageOpacity()
+        {
+            int old = Settings.Default.display_coverage_opacity;
+            try
+            {
+                Settings.Default.display_coverage_opacity = 40;
+                var heat = new Bitmap(4, 4);
+                using (var g = Graphics.FromImage(heat)) g.Clear(Color.Blue);
+                var view = new Bitmap(4, 4);
+                using (var g = Graphics.FromImage(view)) new ResultLayer("Coverage") { Image = heat }.Draw(g);
+                Assert.InRange(view.GetPixel(1, 1).A, 100, 104);
+            }
+            finally { Settings.Default.display_coverage_opacity = old; }
+        }
+
+        [Fact]
+        public void MeasureLineShowsItsLengthInTheDisplayUnits()
+        {
+            CallSiteHost.Project.Clear();
+            var tools = new ToolObjDataSet();
+            var line = (ToolObjDataSet.MeasureLineRow)tools.MeasureLine.NewRow();
+            line.pos_x2 = 100;
+            line.dimension = 10;
+            tools.MeasureLine.AddMeasureLineRow(line);
+            UnitSettings.Set(DisplayUnits.English);
+            var label = typeof(DrawableToolLine).GetField("label", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal("32.81 Feet", label.GetValue(line.GetDrawableObject()));
+            CallSiteHost.Project.Clear();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Tree(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tree(x)));
+
+        [Fact]
+        public void DisplayUnitsBoxShowsTheOpenedProjectsUnits()
+        {
+            var form = new MainForm(new Uri(MainFormTests.SaveSite()).AbsoluteUri);
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                var units = typeof(MainForm).GetField("ToolCombo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var shown = Tree(form).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single(v => v.Tag == units);
+                Assert.Equal("English", shown.Text);
+            }
+            finally { MainFormTests.Shut(form); }
+        }
+
+        [Fact]
+        public void PlannerChannelFilterOffersOnlyTheShownBandsChannels()
+        {
+            string metric = Settings.Default.display_metric;
+            int band = Settings.Default.display_frequency;
+            Settings.Default.display_metric = "Channel Coverage";
+            Settings.Default.display_frequency = 2400;
+            string file = MainFormTests.SaveSite(p =>
+            {
+                var planner = p.Planner.NewPlannerRow();
+                planner.FloorRow = p.Floor.Single(f => f.active);
+                p.Planner.AddPlannerRow(planner);
+                p.AccessPoint.AddAccessPointRow(planner, "AP 1", 3, 100, 100, false, 17, 20, 1, 0, 0, 1, 36);
+                p.AccessPoint.AddAccessPointRow(planner, "AP 2", 3, 300, 200, false, 17, 20, 1, 0, 0, 6, 40);
+            });
+            var form = new MainForm(new Uri(file).AbsoluteUri);
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                ((RibbonTab)typeof(MainForm).GetField("ViewTab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Selected = true;
+                Assert.Equal(new[] { "1", "6" }, form.WifiAPChannelGroup.Items.OfType<RibbonCheckBox>().Select(c => c.Text));
+            }
+            finally
+            {
+                MainFormTests.Shut(form);
+                Settings.Default.display_metric = metric;
+                Settings.Default.display_frequency = band;
+            }
+        }
+    }
+}
