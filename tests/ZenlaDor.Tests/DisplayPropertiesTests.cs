@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using Dynamic.CallSites;
+using ZenlaDor.APPDSTableAdapters;
 using ZenlaDor.Properties;
+using ZenlaDor.Reports;
 using Xunit;
 
 namespace ZenlaDor.Tests
@@ -26,6 +30,34 @@ namespace ZenlaDor.Tests
                 Assert.InRange(view.GetPixel(1, 1).A, 100, 104);
             }
             finally { Settings.Default.display_coverage_opacity = old; }
+        }
+
+        [Fact]
+        public void ReportCoveragePlanShowsTheFloorPlanThroughTheHeatMap()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "display-" + Guid.NewGuid().ToString("N"));
+            CatalogueDb.FilePath = Path.Combine(dir, "catalogue.db");
+            CallSiteHost.EnsureAppDataLoaded();
+            ResultMatrix.Gradient = new PropagationConfiguraitonForm().gradientEditor;
+            var p = new ProjectDataSet();
+            var floor = p.Floor.NewFloorRow();
+            floor.name = "Ground";
+            floor.dimension_ppm = 10;
+            var black = new Bitmap(200, 200);
+            using (var g = Graphics.FromImage(black)) g.Clear(Color.Black);
+            floor.image = black;
+            p.Floor.AddFloorRow(floor);
+            var planner = p.Planner.NewPlannerRow();
+            planner.floor_id = floor.floor_id;
+            p.Planner.AddPlannerRow(planner);
+            var ap = p.AccessPoint.AddAccessPointRow(planner, "AP 1", 3, 100, 100, false, 17, 20, 1, 0, 0, 6, 36);
+            var report = new FloorReport();
+            report.SetData(p, floor, null);
+            var plan = (Bitmap)typeof(FloorReport).GetMethod("PlanImage", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(report, new object[] { new List<ProjectDataSet.AccessPointRow> { ap }, new List<ProjectDataSet.CameraRow>(), 2400 });
+            Color c = plan.GetPixel(130, 130);
+            Assert.InRange(Math.Max(c.R, Math.Max(c.G, c.B)), 1, 120);
+            Directory.Delete(dir, true);
         }
 
         [Fact]

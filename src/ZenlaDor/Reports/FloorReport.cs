@@ -161,7 +161,7 @@ namespace ZenlaDor.Reports
                     var matrices = aps.Select(a => calculator.ComputeCoverage(a.GetPropagablaObject(), topology, band, 0)).ToList();
                     var composite = new ResultMatrix(2048, 2048, true);
                     composite.ComposeAll(matrices, bmp.Width, bmp.Height);
-                    g.DrawImage(composite.GenerateImage(null, true, 1), 0, 0);
+                    new ResultLayer("Coverage") { Image = composite.GenerateImage(null, true, 1) }.Draw(g);
                 }
                 foreach (var a in aps)
                 {
