@@ -53,10 +53,14 @@ namespace ZenlaDor.Tests
             var ap = p.AccessPoint.AddAccessPointRow(planner, "AP 1", 3, 100, 100, false, 17, 20, 1, 0, 0, 6, 36);
             var report = new FloorReport();
             report.SetData(p, floor, null);
+            int old = Settings.Default.display_coverage_opacity;
+            Settings.Default.display_coverage_opacity = 30;
             var plan = (Bitmap)typeof(FloorReport).GetMethod("PlanImage", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(report, new object[] { new List<ProjectDataSet.AccessPointRow> { ap }, new List<ProjectDataSet.CameraRow>(), 2400 });
+            Settings.Default.display_coverage_opacity = old;
+            // Every colour of the gradient has a channel of at least 128; at 30 % over black none passes 77.
             Color c = plan.GetPixel(130, 130);
-            Assert.InRange(Math.Max(c.R, Math.Max(c.G, c.B)), 1, 120);
+            Assert.InRange(Math.Max(c.R, Math.Max(c.G, c.B)), 1, 80);
             Directory.Delete(dir, true);
         }
 
