@@ -65,6 +65,22 @@ namespace ZenlaDor.Tests
         }
 
         [Fact]
+        public void SurveyHeatMapIsCentredOnItsSurveyPoint()
+        {
+            int pixel = ResultMatrix.PixilateSize;
+            ResultMatrix.PixilateSize = 10;
+            try
+            {
+                var engine = new SurveyEngine(800, 500, 10);
+                engine.DoInterpolation(new List<SurveySample> { new SurveySample(405, 255, -50) }, 2);
+                // Each kept value is drawn over the 10 px cell from its position.
+                var heard = Enumerable.Range(0, 80).Select(i => i * 10).Where(x => engine.matrix.rssi[x, 250] > engine.matrix.rssi[0, 250]).ToList();
+                Assert.Equal(405, (heard.First() + heard.Last() + 10) / 2);
+            }
+            finally { ResultMatrix.PixilateSize = pixel; }
+        }
+
+        [Fact]
         public void MeasureLineShowsItsLengthInTheDisplayUnits()
         {
             CallSiteHost.Project.Clear();
