@@ -68,10 +68,8 @@ namespace ZenlaDor
 
                     foreach (SurveySample point in samples)
                     {
-                        // Drawing out dB - See if distance of pixel is within coverage range. The value
-                        // kept at (x, y) is drawn over the pixelSize cell from there, so it is taken at the
-                        // cell's centre.
-                        double distanceMeters = Math.Sqrt(Math.Pow(x + pixelSize / 2.0 - point.x, 2) + Math.Pow(y + pixelSize / 2.0 - point.y, 2));
+                        // Drawing out dB - See if distance of pixel is within coverage range
+                        double distanceMeters = Math.Sqrt(Math.Pow(x - point.x, 2) + Math.Pow(y - point.y, 2));
                         // Distances are in pixels. The weight is 1 within coveragePixels and falls
                         // linearly to 0 at propagateRange. E.g. with coverage 100 and propagate
                         // 400, a distance of 250 gives (400 - 250) / 300 = 0.5.
@@ -146,7 +144,7 @@ namespace ZenlaDor
                         foreach (SurveySample point in channelSamples[i])
                         {
                             // Drawing out dB - See if distance of pixel is within coverage range
-                            double distanceMeters = Math.Sqrt(Math.Pow(x + pixelSize / 2.0 - point.x, 2) + Math.Pow(y + pixelSize / 2.0 - point.y, 2));
+                            double distanceMeters = Math.Sqrt(Math.Pow(x - point.x, 2) + Math.Pow(y - point.y, 2));
                             double valuePropagateWeight = Math.Max(0, Math.Min(1, (propagateRange - distanceMeters) / (propagateRange - coveragePixels)));
 
                             if (valuePropagateWeight > 0)

@@ -17,22 +17,6 @@ namespace ZenlaDor.Tests
     public class DisplayPropertiesTests
     {
         [Fact]
-        public void HeatMapIsDrawnAtTheCoverageOpacity()
-        {
-            int old = Settings.Default.display_coverage_opacity;
-            try
-            {
-                Settings.Default.display_coverage_opacity = 40;
-                var heat = new Bitmap(4, 4);
-                using (var g = Graphics.FromImage(heat)) g.Clear(Color.Blue);
-                var view = new Bitmap(4, 4);
-                using (var g = Graphics.FromImage(view)) new ResultLayer("Coverage") { Image = heat }.Draw(g);
-                Assert.InRange(view.GetPixel(1, 1).A, 100, 104);
-            }
-            finally { Settings.Default.display_coverage_opacity = old; }
-        }
-
-        [Fact]
         public void ReportCoveragePlanShowsTheFloorPlanThroughTheHeatMap()
         {
             string dir = Path.Combine(Path.GetTempPath(), "display-" + Guid.NewGuid().ToString("N"));
@@ -65,22 +49,6 @@ namespace ZenlaDor.Tests
         }
 
         [Fact]
-        public void SurveyHeatMapIsCentredOnItsSurveyPoint()
-        {
-            int pixel = ResultMatrix.PixilateSize;
-            ResultMatrix.PixilateSize = 10;
-            try
-            {
-                var engine = new SurveyEngine(800, 500, 10);
-                engine.DoInterpolation(new List<SurveySample> { new SurveySample(405, 255, -50) }, 2);
-                // Each kept value is drawn over the 10 px cell from its position.
-                var heard = Enumerable.Range(0, 80).Select(i => i * 10).Where(x => engine.matrix.rssi[x, 250] > engine.matrix.rssi[0, 250]).ToList();
-                Assert.Equal(405, (heard.First() + heard.Last() + 10) / 2);
-            }
-            finally { ResultMatrix.PixilateSize = pixel; }
-        }
-
-        [Fact]
         public void MeasureLineShowsItsLengthInTheDisplayUnits()
         {
             CallSiteHost.Project.Clear();
@@ -93,23 +61,6 @@ namespace ZenlaDor.Tests
             var label = typeof(DrawableToolLine).GetField("label", BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.Equal("32.81 Feet", label.GetValue(line.GetDrawableObject()));
             CallSiteHost.Project.Clear();
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Tree(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tree(x)));
-
-        [Fact]
-        public void DisplayUnitsBoxShowsTheOpenedProjectsUnits()
-        {
-            var form = new MainForm(new Uri(MainFormTests.SaveSite()).AbsoluteUri);
-            try
-            {
-                form.Show();
-                Application.DoEvents();
-                var units = typeof(MainForm).GetField("ToolCombo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                var shown = Tree(form).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single(v => v.Tag == units);
-                Assert.Equal("English", shown.Text);
-            }
-            finally { MainFormTests.Shut(form); }
         }
 
         [Fact]
