@@ -291,10 +291,9 @@ namespace ZenlaDor
 
             try
             {
-                Graphics final_grahpics=Graphics.FromImage(image);
-
                 List<ResultMatrix> safeResultMatrixs = new List<ResultMatrix>();
                 safeResultMatrixs = liveResultMatrixs;
+                List<ResultMatrix> shown = new List<ResultMatrix>();
   
                 foreach(ResultMatrix rm in safeResultMatrixs)
                 {
@@ -303,29 +302,17 @@ namespace ZenlaDor
                         continue;
                     if (AppInfo.DisplaySettings.APHide.Contains(rm.channel_number.ToString()))
                         continue;
-                    try
-                    {
-                        // Each channel image is drawn at the origin over the previous ones, so
-                        // later matrices paint over earlier ones where they overlap.
-                        Image cannel_image = rm.GenerateChannelImage(rm.channel_number, image);
-
-                        final_grahpics.DrawImageUnscaled(cannel_image, 0, 0);
-                        cannel_image.Dispose();
-                    }
-                    catch (Exception ex)
-                    {
-                        log.Error(" gradient change error: " + ex.Message);
-                        throw ex;
-                    }
+                    shown.Add(rm);
                 }
+                // As in the planner: each block takes the strongest shown AP's channel, black where two on one channel overlap.
+                liveComposite.ComposeAll(shown, CallSiteHost.GetCurrentFloorData().width, CallSiteHost.GetCurrentFloorData().height);
+                liveComposite.GenerateImage(image, false, 0);
 
                 // The menu is built from all matrices, including hidden channels, so a hidden
                 // channel stays in the menu unchecked and can be re-enabled.
                 List<int> channels = safeResultMatrixs.Select(d => d.channel_number).Distinct().OrderBy(d => d).ToList();
 
                 this.BuildChannelsLive1(channels);
-
-                final_grahpics.Dispose();
             }
             catch (Exception ex)
             {

@@ -105,7 +105,7 @@ namespace ZenlaDor
     }
 
     /// <summary>
-    /// A controller-reported access point placed on a floor; Channel is its first radio's channel.
+    /// A controller-reported access point placed on a floor; Channel is its radio's channel in the displayed band.
     /// </summary>
     public class PropagableRTAccessPoint : PropagableObject
     {
@@ -124,7 +124,7 @@ namespace ZenlaDor
             radio2_tx_power = ap.radio2_tx_power;
             channelNo1 = ap.radio1_channel;
             channelNo2 = ap.radio2_channel;
-            Channel = ap.radio1_channel;
+            Channel = AppInfo.DisplaySettings.GetSelectedChannelType() == 5500 ? ap.radio2_channel : ap.radio1_channel;
         }
     }
 
