@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -54,6 +57,50 @@ namespace ZenlaDor.Tests
             return gate;
         }
 
+        /// <summary>A floor (400×300 px, 10 px/m) with its survey and live groups; the controller's access points are placed at the given points, as a drop from the tree does.</summary>
+        private List<ProjectDataSet.RTAccessPointRow> PlaceAccessPoints(ProjectDataSet p, out LiveServiceClient lc, params int[][] at)
+        {
+            Settings s = Settings.Default;
+            s.live_engine_address = "127.0.0.1";
+            s.live_engine_port = enginePort;
+            s.live_set_ap_location = true;
+            var floor = p.Floor.NewFloorRow();
+            floor.name = "Ground";
+            floor.active = true;
+            floor.dimension_ppm = 10;
+            floor.image = new Bitmap(400, 300);
+            p.Floor.AddFloorRow(floor);
+            var survey = p.Survey.NewSurveyRow();
+            survey.FloorRow = floor;
+            survey.name = "Survey";
+            survey.enable = true;
+            p.Survey.AddSurveyRow(survey);
+            var heatmap = p.Realtime.NewRealtimeRow();
+            heatmap.FloorRow = floor;
+            heatmap.name = "Live";
+            p.Realtime.AddRealtimeRow(heatmap);
+            lc = LiveServiceHelper.GetClient(Gate(p, "secret"));
+            var client = lc;
+            var aps = Task.Run(() => client.GetAPJoinState()).Result.Cast<ProjectDataSet.RTAccessPointRow>().Take(at.Length).ToList();
+            for (int i = 0; i < aps.Count; i++)
+            {
+                aps[i].realtime_id = heatmap.realtime_id;
+                aps[i].pos_x = at[i][0];
+                aps[i].pos_y = at[i][1];
+                p.RTAccessPoint.AddRTAccessPointRow(aps[i]);
+                lc.PlaceAP(aps[i]);
+            }
+            return aps;
+        }
+
+        private static void Until(Func<bool> done)
+        {
+            var wait = Stopwatch.StartNew();
+            while (!done() && wait.ElapsedMilliseconds < 90000) Application.DoEvents();
+        }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
         [Fact]
         public void RogueListComesFromTheControllerOnlyWithTheRightCredentials()
         {
@@ -104,41 +151,17 @@ namespace ZenlaDor.Tests
         [Fact]
         public void TrackedRogueIsLocatedNearTheStrongestPlacedAccessPoint()
         {
-            Settings s = Settings.Default;
-            s.live_engine_address = "127.0.0.1";
-            s.live_engine_port = enginePort;
-            s.live_set_ap_location = true;
             CallSiteHost.EnsureAppDataLoaded();
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
-            var floor = p.Floor.NewFloorRow();
-            floor.name = "Ground";
-            floor.active = true;
-            floor.dimension_ppm = 10;
-            p.Floor.AddFloorRow(floor);
-            var heatmap = p.Realtime.NewRealtimeRow();
-            heatmap.FloorRow = floor;
-            heatmap.name = "Live";
-            p.Realtime.AddRealtimeRow(heatmap);
-            var gate = Gate(p, "secret");
-            var lc = new LiveServiceClient("c", gate);
-
-            var aps = lc.GetAPJoinState().Result.Cast<ProjectDataSet.RTAccessPointRow>().ToList();
+            LiveServiceClient lc;
+            var aps = PlaceAccessPoints(p, out lc, new[] { 100, 100 }, new[] { 500, 100 }, new[] { 300, 400 });
             Assert.Equal(3, aps.Count);
-            int[][] at = { new[] { 100, 100 }, new[] { 500, 100 }, new[] { 300, 400 } };
-            for (int i = 0; i < 3; i++)
-            {
-                aps[i].realtime_id = heatmap.realtime_id;
-                aps[i].pos_x = at[i][0];
-                aps[i].pos_y = at[i][1];
-                p.RTAccessPoint.AddRTAccessPointRow(aps[i]);
-            }
             var rogue = p.LiveRogue.NewLiveRogueRow();
-            rogue.fortigate_id = gate.fortigate_id;
+            rogue.fortigate_id = aps[0].fortigate_id;
             rogue.bssid = "de:ad:be:ef:00:01";
             p.LiveRogue.AddLiveRogueRow(rogue);
 
-            lc.PlaceAllAP();
             lc.AddTarget(rogue);
             lc.RssiInput();
             var loc = lc.GetTargetLocations(p).Single();
@@ -149,6 +172,70 @@ namespace ZenlaDor.Tests
             Assert.InRange(loc.x, 10, 20);
             Assert.InRange(loc.y, 10, 20);
             p.Clear();
+        }
+
+        [Fact]
+        public void PlacedLiveAccessPointsShowTheirCoverageStrongestNearThemAndTheirOwnChannelsInTheChannelView()
+        {
+            Settings s = Settings.Default;
+            s.live_show_ap_coverage = true;
+            s.display_frequency = 2400;
+            s.display_metric = "Signal Level";
+            CallSiteHost.EnsureAppDataLoaded();
+            MainForm form = new MainForm(string.Empty);
+            try
+            {
+                form.Show();
+                var panel = Field<DisplayPannel>(form, "displayPanel");
+                panel.Mode = DisplayPannel.ModeType.LIVE;
+                PlaceAccessPoints(CallSiteHost.Project, out _, new[] { 100, 150 }, new[] { 300, 150 });
+                Func<int, int, int> signal = (x, y) => Field<ResultMatrix>(panel, "liveComposite").cacResult[x, y].Item1;
+                Func<Bitmap> map = () => (Bitmap)panel.CoverageLayer.Image;
+
+                Until(() => map() != null && signal(110, 150) > -128 && signal(290, 150) > -128);
+                Assert.NotNull(map());
+                Assert.InRange(signal(110, 150), signal(200, 290) + 10, 0);
+                Assert.InRange(signal(290, 150), signal(200, 290) + 10, 0);
+
+                // The channel view: each AP's own channel around it, 1 orange and 6 red.
+                s.display_metric = "Channel Coverage";
+                panel.Repaint(false);
+                Func<int, int, int> colour = (x, y) => map() == null ? 0 : map().GetPixel(x, y).ToArgb();
+                Until(() => colour(110, 150) == Color.Orange.ToArgb() && colour(290, 150) == Color.Red.ToArgb());
+                Assert.Equal(Color.Orange.ToArgb(), colour(110, 150));
+                Assert.Equal(Color.Red.ToArgb(), colour(290, 150));
+                // At 5 GHz their second radios' channels: 36 aqua, 44 maroon.
+                s.display_frequency = 5500;
+                panel.Repaint(false);
+                Until(() => colour(110, 150) == Color.Aqua.ToArgb() && colour(290, 150) == Color.Maroon.ToArgb());
+                Assert.Equal(Color.Aqua.ToArgb(), colour(110, 150));
+                Assert.Equal(Color.Maroon.ToArgb(), colour(290, 150));
+            }
+            finally { MainFormTests.Shut(form); }
+        }
+
+        [Fact]
+        public void LiveSurveyAddsAPointAtEachPlacedAccessPointWithWhatItDetects()
+        {
+            CallSiteHost.EnsureAppDataLoaded();
+            MainForm form = new MainForm(string.Empty);
+            try
+            {
+                IntPtr handle = form.Handle;
+                ProjectDataSet p = CallSiteHost.Project;
+                PlaceAccessPoints(p, out _, new[] { 100, 100 }, new[] { 300, 200 });
+
+                typeof(MainForm).GetMethod("OnRefreshSurveyClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                var path = p.SurveyPath.Single();
+                Assert.Equal("Live Survey", path.name);
+                var points = path.GetSurveyPointRowsByFK_SurveyPath_SurveyPoint().OrderBy(pt => pt.pos_x).ToList();
+                Assert.Equal(new[] { "AP-Lobby (SMP2000000000001)", "AP-Office (SMP2000000000002)" }, points.Select(pt => pt.name));
+                Assert.Equal(new[] { 100, 300 }, points.Select(pt => pt.pos_x));
+                Assert.Equal(new[] { "FreeWifi 6 de:ad:be:ef:00:01 -48" }, points[0].GetSurveyDataRows().Select(d => d.ssid + " " + d.channel + " " + d.mac + " " + d.rssi));
+                Assert.Equal(new[] { "FreeWifi -62", "Printer-Setup -70" }, points[1].GetSurveyDataRows().Select(d => d.ssid + " " + d.rssi).OrderBy(d => d));
+            }
+            finally { MainFormTests.Shut(form); }
         }
     }
 }
