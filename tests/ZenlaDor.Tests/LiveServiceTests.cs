@@ -81,7 +81,10 @@ namespace ZenlaDor.Tests
             p.Realtime.AddRealtimeRow(heatmap);
             lc = LiveServiceHelper.GetClient(Gate(p, "secret"));
             var client = lc;
-            var aps = Task.Run(() => client.GetAPJoinState()).Result.Cast<ProjectDataSet.RTAccessPointRow>().Take(at.Length).ToList();
+            // Off the UI thread, which answers the log panes' Invokes meanwhile.
+            var join = Task.Run(() => client.GetAPJoinState());
+            Until(() => join.IsCompleted);
+            var aps = join.Result.Cast<ProjectDataSet.RTAccessPointRow>().Take(at.Length).ToList();
             for (int i = 0; i < aps.Count; i++)
             {
                 aps[i].realtime_id = heatmap.realtime_id;
@@ -172,6 +175,53 @@ namespace ZenlaDor.Tests
             Assert.InRange(loc.x, 10, 20);
             Assert.InRange(loc.y, 10, 20);
             p.Clear();
+        }
+
+        [Fact]
+        public void TrackedRogueInAnAlertZoneIsAlertedOnceAndAgainWhenItLeaves()
+        {
+            CallSiteHost.EnsureAppDataLoaded();
+            MainForm form = new MainForm(string.Empty);
+            var mem = new log4net.Appender.MemoryAppender();
+            var log = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository();
+            bool configured = log.Configured;
+            log.Configured = true;
+            log.Root.AddAppender(mem);
+            try
+            {
+                IntPtr handle = form.Handle;
+                ProjectDataSet p = CallSiteHost.Project;
+                LiveServiceClient lc;
+                var aps = PlaceAccessPoints(p, out lc, new[] { 100, 100 }, new[] { 500, 100 }, new[] { 300, 400 });
+                var rogue = p.LiveRogue.NewLiveRogueRow();
+                rogue.fortigate_id = aps[0].fortigate_id;
+                rogue.bssid = "de:ad:be:ef:00:01";
+                rogue.ssid = "FreeWifi";
+                p.LiveRogue.AddLiveRogueRow(rogue);
+                var zone = (ProjectDataSet.AlertZoneRow)p.AlertZone.NewRow();
+                zone.realtime_id = aps[0].realtime_id;
+                zone.name = "Lobby";
+                foreach (var corner in new[] { new[] { 0, 0 }, new[] { 300, 0 }, new[] { 300, 300 }, new[] { 0, 300 } }) zone.AddLocation(corner[0], corner[1]);
+                p.AlertZone.AddAlertZoneRow(zone);
+                lc.AddTarget(rogue);
+                lc.RssiInput();
+                var gate = p.GaldaviaGate.Single();
+
+                form.LiveRefreshLocation(lc, gate, CancellationToken.None);
+                form.LiveRefreshLocation(lc, gate, CancellationToken.None);
+                zone.Delete();
+                form.LiveRefreshLocation(lc, gate, CancellationToken.None);
+
+                Assert.True(rogue.is_located);
+                Assert.Equal(new[] { "Alert: FreeWifi - de:ad:be:ef:00:01 is in Lobby!!!", "Alert: FreeWifi - de:ad:be:ef:00:01 disappears from Lobby!!!" },
+                    mem.GetEvents().Select(e => e.RenderedMessage).Where(m => m.StartsWith("Alert:")));
+            }
+            finally
+            {
+                log.Root.RemoveAppender(mem);
+                log.Configured = configured;
+                MainFormTests.Shut(form);
+            }
         }
 
         [Fact]
