@@ -105,17 +105,27 @@ namespace ZenlaDor.Tests
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         [Fact]
-        public void RogueListComesFromTheControllerOnlyWithTheRightCredentials()
+        public void RoguePaneRefreshListsTheRoguesOfTheGatesTheControllerLetsIn()
         {
-            var p = new ProjectDataSet();
+            ProjectDataSet p = CallSiteHost.Project;
+            p.Clear();
+            Gate(p, "wrong");
+            Gate(p, "secret").name = "Right";
+            using (Form form = new Form())
+            {
+                RogueWindow pane = new RogueWindow { Dock = DockStyle.Fill };
+                form.Controls.Add(pane);
+                form.Show();
+                typeof(RogueWindow).GetMethod("refreshButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { null, null });
+                var rogues = Field<DataTable>(pane, "dataTable");
+                Until(() => rogues.Rows.Count == 2 && !Field<ToolStripLabel>(pane, "loadingLabel").Visible);
 
-            var rogues = new LiveServiceClient("a", Gate(p, "secret")).GetRogueList();
-
-            Assert.Equal(new[] { "de:ad:be:ef:00:01", "de:ad:be:ef:00:02" }, rogues.results.Select(r => r.mac));
-            var first = rogues.results[0];
-            Assert.Equal(3, first.detected_by_wtp.Count);
-            Assert.Equal(first.detected_by_wtp.Select(w => w.wtp_id), first.detected_by.Select(d => d.Substring(0, 16)));
-            Assert.Null(new LiveServiceClient("b", Gate(p, "wrong")).GetRogueList());
+                Assert.Equal(new[] { "de:ad:be:ef:00:01 Right", "de:ad:be:ef:00:02 Right" }, rogues.Rows.Cast<DataRow>().Select(r => r["mac"] + " " + r["Fortigate"]));
+                var first = rogues.Rows[0]["detected_by"].ToString().Split(';');
+                Assert.Equal(3, first.Length);
+                Assert.All(first, d => Assert.StartsWith("SMP2", d));
+            }
+            p.Clear();
         }
 
         [Fact]
