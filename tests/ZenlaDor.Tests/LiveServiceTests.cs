@@ -57,19 +57,14 @@ namespace ZenlaDor.Tests
             return gate;
         }
 
-        /// <summary>A floor (400×300 px, 10 px/m) with its survey and live groups; the controller's access points are placed at the given points, as a drop from the tree does.</summary>
+        /// <summary>A floor (400×300 px, 10 px/m) of a building, with its survey and live groups; the controller's access points are placed at the given points, as a drop from the tree does.</summary>
         private List<ProjectDataSet.RTAccessPointRow> PlaceAccessPoints(ProjectDataSet p, out LiveServiceClient lc, params int[][] at)
         {
             Settings s = Settings.Default;
             s.live_engine_address = "127.0.0.1";
             s.live_engine_port = enginePort;
             s.live_set_ap_location = true;
-            var floor = p.Floor.NewFloorRow();
-            floor.name = "Ground";
-            floor.active = true;
-            floor.dimension_ppm = 10;
-            floor.image = new Bitmap(400, 300);
-            p.Floor.AddFloorRow(floor);
+            var floor = TestPlan.Floor(TestPlan.Building(p), "Ground", true, 400, 300);
             var survey = p.Survey.NewSurveyRow();
             survey.FloorRow = floor;
             survey.name = "Survey";
