@@ -9,7 +9,7 @@ namespace ZenlaDor
 		public static DisplayUnits GetCurrent() => DisplayUnit;
 		public static DisplayUnits GetUnitMode() => DisplayUnit;
 		public static DisplayUnits GetUnitSystem() => DisplayUnit;
-		public static void Set(DisplayUnits units) => DisplayUnit = units;
+		public static void Set(DisplayUnits units) { if (units != DisplayUnit) DisplayUnit = units; }
 		const string setting_key = "DisplayUnits";
 		/// <summary>
 		/// Stored as a ProjectConfig row keyed "DisplayUnits". When there is no row, the value is
