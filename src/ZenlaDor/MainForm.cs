@@ -97,7 +97,7 @@ namespace ZenlaDor
             target_ap.direction = 0;
             target_ap.pinned = false;
             target_ap.name = "AutoPlan AP";
-            target_ap.orientation = app.First().orientation == Orientation.Horizontal.ToString() ? 1 : 0;
+            target_ap.orientation = app.First().orientation == "H" ? 1 : 0;
             // Only the radio named by the device entry (1 or 2) receives the profile power. The
             // other radio stays at 0.
             target_ap.radio1_tx_power = (int)a["radio"] == 1 ? (int)app.First().power : 0;
@@ -143,6 +143,7 @@ namespace ZenlaDor
                     fp => fp.floor_id,
                     pzp => pzp.floor_id,
                     (fpp, pzpp) => new { fpp, pzpp })
+                    .Where(t => t.fpp.floor_id == displayPanel.SelectedFloorID)
                     .Join(projectData.AccessPoint,
                     it => it.pzpp.planner_id,
                     ap => ap.planner_id,
