@@ -110,11 +110,11 @@ namespace C1.Win.C1TrueDBGrid
         internal Split(C1TrueDBGrid grid) { this.grid = grid; DisplayColumns = new C1DisplayColumnCollection(grid); }
         public C1DisplayColumnCollection DisplayColumns { get; }
 
-        /// <summary>Scroll offset in pixels; the grid scrolls to the row it falls on.</summary>
+        /// <summary>Scroll offset in pixels; the grid scrolls by whole rows, to the first row that starts at or below it.</summary>
         public int VerticalOffset
         {
             get { return Math.Max(0, grid.FirstRow) * grid.RowHeight; }
-            set { if (grid.RowCount > 0) grid.FirstRow = Math.Min(grid.RowCount - 1, value / Math.Max(1, grid.RowHeight)); }
+            set { int h = Math.Max(1, grid.RowHeight); if (grid.RowCount > 0) grid.FirstRow = Math.Min(grid.RowCount - 1, (value + h - 1) / h); }
         }
     }
 
@@ -180,11 +180,12 @@ namespace C1.Win.C1TrueDBGrid
         }
         public int RowHeight { get { return RowTemplate.Height; } set { RowTemplate.Height = value; } }
 
-        /// <summary>The first row in view, or -1 when there are no rows.</summary>
+        /// <summary>The first row in view, or -1 when there are no rows. Mono's grid scrolls only from its scroll bar,
+        /// which a layout pass applies, so the bar is set to the row's offset too.</summary>
         public int FirstRow
         {
             get { return RowCount == 0 ? -1 : FirstDisplayedScrollingRowIndex; }
-            set { if (value >= 0 && value < RowCount) FirstDisplayedScrollingRowIndex = value; }
+            set { if (value >= 0 && value < RowCount) { FirstDisplayedScrollingRowIndex = value; VerticalScrollBar.Value = Math.Min(VerticalScrollBar.Maximum, value * RowHeight); base.OnResize(EventArgs.Empty); } }
         }
 
         /// <summary>The current row; -1 when there is none.</summary>
