@@ -102,6 +102,7 @@ namespace ZenlaDor
                     {
                         SelectItemsInBand((TODS.RubberBandRow)ActiveDrawable);
                         temp_view.Table.Rows.Remove(ActiveDrawable);
+                        ActiveDrawable = null;
                     }
 
                     if (areaCutButton.Checked)
