@@ -41,9 +41,9 @@ namespace ZenlaDor.Tests
             return file;
         }
 
-        static void WithSite(Action<MainForm> check)
+        static void WithSite(Action<MainForm> check, Action<ProjectDataSet> add = null)
         {
-            MainForm form = new MainForm(new Uri(SaveSite()).AbsoluteUri);
+            MainForm form = new MainForm(new Uri(SaveSite(add)).AbsoluteUri);
             try
             {
                 form.Show();
@@ -87,6 +87,69 @@ namespace ZenlaDor.Tests
                 Assert.True(canvas.Zoom < 5f);
                 Assert.Equal(Math.Max(25, (int)(canvas.Zoom * 100)) + "%", form.zoomTextLabel.Text);
             });
+        }
+
+        [Fact]
+        public void AutoPlanPlacesAccessPointsInTheProfilesOrientationAndKeepsTheOtherFloorsAccessPoints()
+        {
+            WithSite(form =>
+            {
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // OK on the planner's dialog once its plan is done.
+                    timer.Tick += (s, e) => { var run = Application.OpenForms.OfType<RunAutoPlaceForm>().FirstOrDefault(); if (run != null && ((Button)run.AcceptButton).Enabled) ((Button)run.AcceptButton).PerformClick(); };
+                    timer.Start();
+                    typeof(MainForm).GetMethod("RunAutoPlan", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                var placed = CallSiteHost.Project.AccessPoint.Where(ap => ap.name.StartsWith("AutoPlan AP")).ToList();
+                Assert.NotEmpty(placed);
+                Assert.All(placed, ap => Assert.Equal(1, ap.orientation));
+                Assert.Contains(CallSiteHost.Project.AccessPoint, ap => ap.name == "Ground AP");
+            }, p =>
+            {
+                // An access point on each floor, and on the active Upper floor a zone in the "Normal Coverage" ('H') profile.
+                foreach (ProjectDataSet.FloorRow f in p.Floor.ToList())
+                    p.AccessPoint.AddAccessPointRow(TestPlan.Planner(f), f.name + " AP", 3, 50, 50, false, 12, 0, 0, 0, 0, 1, 0);
+                var zone = (ProjectDataSet.AutoPlanZoneRow)p.AutoPlanZone.NewRow();
+                zone.planner_id = p.Planner.Single(r => r.floor_id == p.Floor.Single(f => f.name == "Upper").floor_id).planner_id;
+                zone.type = (int)CoverageType.Normal;
+                foreach (var corner in new[] { new[] { 100, 100 }, new[] { 300, 100 }, new[] { 300, 200 }, new[] { 100, 200 } })
+                    zone.AddLocation(corner[0], corner[1]);
+                p.AutoPlanZone.AddAutoPlanZoneRow(zone);
+                Properties.Settings.Default.autoplan_application = "Normal Coverage";
+            });
+        }
+
+        [Fact]
+        public void ABandOverTwoOfThreeAccessPointsMakesThemTheCurrentRowForTheDetailPane()
+        {
+            WithSite(form =>
+            {
+                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
+                ZoomBox box = Field<ZoomBox>(canvas, "zoomBox");
+                Field<ToolStrip>(canvas, "toolStrip").Items["selectButton"].PerformClick();
+                foreach (var (what, x, y) in new[] { ("Down", 20, 50), ("Move", 200, 150), ("Up", 200, 150) })
+                    typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)(x * canvas.Zoom), (int)(y * canvas.Zoom), 0) });
+                Application.DoEvents();
+                var aps = CallSiteHost.Project.AccessPoint.OrderBy(ap => ap.pos_x).ToArray();
+                Assert.Contains(CallSiteHost.GetCurrentRow(), aps.Take(2));
+                Assert.Equal(new[] { true, true, false }, aps.Select(ap => ap.selected));
+            }, p =>
+            {
+                var planner = TestPlan.Planner(p.Floor.Single(f => f.name == "Upper"));
+                foreach (int x in new[] { 50, 150, 300 })
+                    p.AccessPoint.AddAccessPointRow(planner, "AP " + x, 3, x, 100, false, 12, 0, 1, 0, 0, 1, 0);
+            });
+        }
+
+        [Fact]
+        public void AStartWithNoProjectLeavesNothingToSave()
+        {
+            MainForm form = new MainForm(string.Empty);
+            try { Assert.False(CallSiteHost.Project.HasChanges()); }
+            finally { Shut(form); }
         }
 
         /// <summary>
