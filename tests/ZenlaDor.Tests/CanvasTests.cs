@@ -25,7 +25,7 @@ namespace ZenlaDor.Tests
                 if (f.Name.EndsWith("Handlers")) ((System.Collections.IList)f.GetValue(null)).Clear();
         }
 
-        static void Mouse(Control c, string what, int x, int y)
+        internal static void Mouse(Control c, string what, int x, int y)
         {
             typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });

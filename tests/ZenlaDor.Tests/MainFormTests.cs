@@ -130,8 +130,7 @@ namespace ZenlaDor.Tests
                 ZoomBox box = Field<ZoomBox>(canvas, "zoomBox");
                 Field<ToolStrip>(canvas, "toolStrip").Items["selectButton"].PerformClick();
                 foreach (var (what, x, y) in new[] { ("Down", 20, 50), ("Move", 200, 150), ("Up", 200, 150) })
-                    typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)(x * canvas.Zoom), (int)(y * canvas.Zoom), 0) });
+                    CanvasTests.Mouse(box, what, (int)(x * canvas.Zoom), (int)(y * canvas.Zoom));
                 Application.DoEvents();
                 var aps = CallSiteHost.Project.AccessPoint.OrderBy(ap => ap.pos_x).ToArray();
                 Assert.Contains(CallSiteHost.GetCurrentRow(), aps.Take(2));
