@@ -26,7 +26,7 @@ namespace AspectRatioConverters
 
     public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
     {
-      string param = value.ToString();
+      string param = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
 
       // Matching is on ToString text, so a value such as 1.7778 gets no label and goes to the base
       // converter.
