@@ -22,9 +22,9 @@ namespace CoverageAnalysis
 
 		private float installHeight;
 
-		private static int posX;
+		private int posX;
 
-		private static int posY;
+		private int posY;
 
 		private static int nearLeftX;
 
@@ -59,7 +59,7 @@ namespace CoverageAnalysis
 			installHeight = 3f;
 			project = CallSiteHost.Project;
 			topology = new TopologyMatrix();
-			floorData = null;
+			floorData = CallSiteHost.GetCurrentFloorData();
 			posX = x;
 			posY = y;
 			coverageDistance = distance;
