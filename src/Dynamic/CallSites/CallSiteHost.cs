@@ -669,6 +669,9 @@ namespace Dynamic.CallSites
                 i++;
             }
 
+            if (pointcount == 0)
+                return;
+
             Point[] hull = new Point[pointcount];
             int lefttop = 0;
             for (int j = 1; j < pointcount; j++)
@@ -676,8 +679,7 @@ namespace Dynamic.CallSites
                     lefttop = j;
             int currentPoint = lefttop;
             int k = 0;
-            // Gift-wrapping walk that starts at the leftmost point. The first pass reads
-            // points[lefttop], so at least one propagable access point is required.
+            // Gift-wrapping walk that starts at the leftmost point.
             do
             {
                 hull.SetValue(points[currentPoint], k++);
