@@ -54,9 +54,8 @@ namespace Interpolation
                 }
                 else
                 {
-                    // A sample exactly on this pixel gets the largest weight, so it dominates the
-                    // average.
-                    weight = double.MaxValue;
+                    // A sample exactly on this pixel gives the value directly.
+                    return (sbyte)point.zval;
                 }
 
                 weightedTotal += point.zval * weight;
