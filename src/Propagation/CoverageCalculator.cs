@@ -288,9 +288,9 @@ namespace Propagation
                         double reflectedAngle = normalAngle + normalAngle + Math.PI - angle;
                         d = Math.Sqrt((x - originX) * (x - originX) + (y - originY) * (y - originY));
                         // The reflected ray starts from the signal before this wall's loss is
-                        // subtracted. The distance travelled is carried on so its path loss counts
-                        // the whole path.
-                        TraceRay(x, y, reflectedAngle, s * 0.85, hop + 1, d + extraDistance, frequencyTermDb, topology, result);
+                        // subtracted, less the reflection loss. The distance travelled is carried
+                        // on so its path loss counts the whole path.
+                        TraceRay(x, y, reflectedAngle, s - reflectionLossDb, hop + 1, d + extraDistance, frequencyTermDb, topology, result);
                     }
 
                     d = Math.Sqrt((x - originX) * (x - originX) + (y - originY) * (y - originY));
