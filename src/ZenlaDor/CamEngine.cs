@@ -9,30 +9,30 @@ namespace ZenlaDor
 {
     class CamEngine
     {
-        static int C_x;
-        static int C_y;                       //center of camera coordination
+        int C_x;
+        int C_y;                       //center of camera coordination
 
-        static int Hor_angle_fov = 20;        //FOV angles of cameras used
-        static int Ver_angle_fov = 16;
+        int Hor_angle_fov = 20;        //FOV angles of cameras used
+        int Ver_angle_fov = 16;
 
-        static int Tilt_angle = 0;       //Tilt angle of the cameras
+        int Tilt_angle = 0;       //Tilt angle of the cameras
 
-        static int r = 10;                    //camera radius (in meters)
+        int r = 10;                    //camera radius (in meters)
 
-        static int angle = 0; //orientation
+        int angle = 0; //orientation
 
 
-        static int P1_x;                      //coordination of four points of rectangle
-        static int P1_y;
+        int P1_x;                      //coordination of four points of rectangle
+        int P1_y;
 
-        static int P2_x;
-        static int P2_y;
+        int P2_x;
+        int P2_y;
 
-        static int P3_x;
-        static int P3_y;
+        int P3_x;
+        int P3_y;
 
-        static int P4_x;
-        static int P4_y;
+        int P4_x;
+        int P4_y;
 
         float Install_height_meter = 3f;
 
@@ -49,6 +49,7 @@ namespace ZenlaDor
             r = radius;
             Install_height_meter = Convert.ToSingle(Height);
             Tilt_angle = (int)angle;
+            currentFloor = Runtime.CurrentFloor;
 
         }
 
