@@ -548,7 +548,7 @@ namespace ZenlaDor
                     // Each unchecked box's text becomes a hidden channel id, and any change
                     // re-queues coverage for all access points.
                     if (!(item as RibbonCheckBox).Checked)
-                        channelIDs.Add((item as RibbonButton).Text);
+                        channelIDs.Add((item as RibbonCheckBox).Text);
                 }
             }
 
