@@ -370,6 +370,8 @@ namespace ZenlaDor
                 {
                     ProjectDataSet.CameraRow camera = (ProjectDataSet.CameraRow)ActiveDrawable;
                     CallSiteHost.DeleteProjectRow(ActiveDrawable);
+                    if (hoveredItem == ActiveDrawable) hoveredItem = null;
+                    ActiveDrawable = null;
                 }
                 CallSiteHost.NotifyDirtyChanged(false);
                 // The current row is cleared because it may be one of the rows just deleted.
