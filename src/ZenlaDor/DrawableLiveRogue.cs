@@ -183,6 +183,7 @@ namespace ZenlaDor
                 pen.Dispose();
                 textbrush.Dispose();
                 rectbrush.Dispose();
+                font.Dispose();
             }
 
         }
