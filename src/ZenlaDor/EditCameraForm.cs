@@ -136,7 +136,7 @@ namespace ZenlaDor
                         {
                             lbHViewAngle.Text= drv.min_viewAngle_H + "-" + drv.max_viewAngle_H;
                             // Exact comparison works because OK stores one of these same two
-                            // literals. Any other stored ratio selects no aspect item.
+                            // literals. Any other stored ratio falls back to HD 16:9.
                             if (mCamera.Ratio == 1.778)
                             {
                                 cbRatio.SelectedIndex = cbRatio.FindString("HD 16:9");
@@ -147,6 +147,11 @@ namespace ZenlaDor
                             {
                                 cbRatio.SelectedIndex = cbRatio.FindString("SD 4:3");
                                 ratio = 1.333;
+                            }
+                            else
+                            {
+                                cbRatio.SelectedIndex = cbRatio.FindString("HD 16:9");
+                                ratio = 1.778;
                             }
                             vAngleBox.Enabled = false;
                         }
@@ -194,16 +199,23 @@ namespace ZenlaDor
             // The selected combo index is used directly as a row index into the shared camera
             // table, so the combo items must stay in the same order as that table's rows.
             APPDS.cameraRow selectedRow = CallSiteHost.GetAppData().camera[deviceBox.SelectedIndex];
+            if (!float.TryParse(heightBoxO.Text, out float height) || !int.TryParse(directionBox.Text, out int orientation)
+                || !int.TryParse(TiltBox.Text, out int tilt) || !double.TryParse(hAngleBox.Text, out double hAngle)
+                || !double.TryParse(vAngleBox.Text, out double vAngle))
+            {
+                MessageBox.Show("Please enter numeric values for height, orientation, tilt and viewing angles.");
+                return;
+            }
             mCamera.BeginEdit();
             mCamera.name = nameBox.Text;
             mCamera.device_id = selectedRow.device_id;
-            mCamera.Install_height = float.Parse(heightBoxO.Text);
-            mCamera.orientation = int.Parse(directionBox.Text);
-            mCamera.Tilt_angle = int.Parse(TiltBox.Text);
+            mCamera.Install_height = height;
+            mCamera.orientation = orientation;
+            mCamera.Tilt_angle = tilt;
             mCamera.Focal_length = focalbox.Text;
-            mCamera.view_angle_H = double.Parse(hAngleBox.Text);
+            mCamera.view_angle_H = hAngle;
             mCamera.Ratio = ratio;
-            mCamera.view_angle_V = double.Parse(vAngleBox.Text);
+            mCamera.view_angle_V = vAngle;
             mCamera.pinned = pinCheckBox.Checked;
             if (hideCheckBox.CheckState == CheckState.Checked)
                 mCamera.hide = 1;
@@ -244,11 +256,12 @@ namespace ZenlaDor
                 }
                 else
                 ratio = 1.333;
-                if (mCamera.device_id > 1)
+                if (deviceBox.SelectedIndex >= 0 && CallSiteHost.GetAppData().camera[deviceBox.SelectedIndex].device_id > 1
+                    && double.TryParse(hAngleBox.Text.ToString(), out double hAngle))
                 {
 
 
-                    double r1 = double.Parse(hAngleBox.Text.ToString()) / 180 * Math.PI;
+                    double r1 = hAngle / 180 * Math.PI;
                     // Vertical angle from horizontal for a pinhole lens: V = 2·atan(tan(H/2) /
                     // ratio). For H = 40 and ratio 1.778, tan 20° = 0.364, divided by 1.778 gives
                     // 0.205, atan gives 11.57°, so V rounds to 23. With ratio 1.333, V rounds to
@@ -336,6 +349,11 @@ namespace ZenlaDor
 
                 hAngleBox.Enabled = true;
                 cbRatio.Enabled = true;
+                if (cbRatio.SelectedIndex == -1)
+                    cbRatio.SelectedIndex = cbRatio.FindString("HD 16:9");
+                double r1 = max_viewAngle_H / 180 * Math.PI;
+                double r2 = 2 * Math.Atan(Math.Tan(r1 / 2) / ratio);
+                vAngleBox.Text = Math.Round((r2 / Math.PI) * 180).ToString();
             }
             else
             {
