@@ -36,8 +36,8 @@ namespace ZenlaDor
 
         /// <summary>
         /// Inverse-distance weighting: each sample's weight is 1/d^(power/2), so the default power
-        /// 7 gives 1/d^3.5. A grid point that sits exactly on a sample gets weight double.MaxValue,
-        /// so that sample dominates. With no samples the result is -128.
+        /// 7 gives 1/d^3.5. A grid point that sits exactly on a sample takes that sample's value.
+        /// With no samples the result is -128.
         /// </summary>
         sbyte getValueShepard(int x, int y, List<SurveySample> points)
         {
@@ -57,7 +57,7 @@ namespace ZenlaDor
                 }
                 else
                 {
-                    a = double.MaxValue;
+                    return (sbyte)((double)point.zval);
                 }
                 sum_of_weights += (double)point.zval * a;
                 sum_of_dists += a;
