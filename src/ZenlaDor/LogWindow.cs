@@ -87,7 +87,7 @@ namespace ZenlaDor
       {
         Style style = e.CellStyle;
         // e.Row indexes the filtered view, not the table, so the icon matches the visible row.
-        style.ForegroundImage = (Image)view[e.Row]["Icon"];
+        style.ForegroundImage = view[e.Row]["Icon"] as Image;
         style.ForeGroundPicturePosition = ForeGroundPicturePositionEnum.PictureOnly;
       }
       catch (Exception x)
@@ -102,6 +102,12 @@ namespace ZenlaDor
 
     public void DoAppend(LoggingEvent loggingEvent)
     {
+      if (this.InvokeRequired)
+      {
+        this.Invoke(new MethodInvoker(delegate { DoAppend(loggingEvent); }));
+        return;
+      }
+
       // Events that arrive before the image list holds any images are dropped, neither stored nor
       // counted.
       if (this.imageList1 == null || this.imageList1.Images.Count == 0)
