@@ -122,7 +122,7 @@ namespace ZenlaDor
         private void OnHtModeToggled(object sender, EventArgs e)
         {
             //Toggle button action group
-            if (ShowAntennasToggle.Pressed != ShowCoverageToggle.Pressed)
+            if (ShowAntennasToggle.Pressed == false && ShowCoverageToggle.Pressed == false)
             {
                 ShowAntennasToggle.Pressed = true;
                 return;
