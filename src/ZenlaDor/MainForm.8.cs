@@ -438,6 +438,7 @@ namespace ZenlaDor
 					Graphics gra = Graphics.FromImage (convert);
 					gra.DrawImage (bmp, new Rectangle (0, 0, convert.Width, convert.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel);
 					gra.Dispose();
+					max = Math.Max (convert.Width, convert.Height);
 					bmp = convert;
 					floor.image = new Bitmap (bmp);
 					bmp.Dispose ();
