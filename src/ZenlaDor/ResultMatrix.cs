@@ -665,6 +665,7 @@ namespace ZenlaDor
                 {132, Color.SandyBrown},
                 {136, Color.Brown},
                 {140, Color.IndianRed},
+                {144, Color.Teal},
                 {149, Color.Gold},
                 {153, Color.RosyBrown},
                 {157, Color.Red},
