@@ -200,7 +200,7 @@ namespace ZenlaDor
                     table.Columns.Add("Fortigate ID", typeof(int));
                     // The name is quoted so the expression treats it as a string literal. Both
                     // expression columns give every row of this controller the same value.
-                    table.Columns["Fortigate"].Expression = string.Format("'{0}'", row.name);
+                    table.Columns["Fortigate"].Expression = string.Format("'{0}'", row.name.Replace("'", "''"));
                     table.Columns["Fortigate ID"].Expression = row.fortigate_id.ToString();
 
                     // This runs on the worker thread. The merge is marshalled to the UI thread,
@@ -299,7 +299,9 @@ namespace ZenlaDor
             foreach (string AP in LiveAPs)
             {
                 // Only the first 16 characters of each detected_by entry are compared with wtp_id,
-                // so every entry must be at least 16 characters long.
+                // so entries shorter than 16 characters are skipped.
+                if (AP.Length < 16)
+                    continue;
                 var result = pdsProject.RTAccessPoint.Where(liveAP => liveAP.wtp_id == AP.Substring(0, 16));
                 var resultFounded = detectedAP.Where(p => p.wtp_id == AP.Substring(0,16)).Select(p => p.signal_strength).FirstOrDefault();
                 // An access point is marked only when exactly one match exists. Its signal
