@@ -334,6 +334,7 @@ namespace ZenlaDor
             int start_at = left_most;
             int p0 = 0;
             int q = 0;
+            if (count > 0)
             do
             {
                 cpath.SetValue(pts[start_at], p0++);
