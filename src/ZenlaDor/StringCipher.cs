@@ -44,7 +44,10 @@ namespace ZenlaDor
             var memoryStream = new MemoryStream(cipherTextBytes);
             var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
             var plainTextBytes = new byte[cipherTextBytes.Length];
-            int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+            int decryptedByteCount = 0;
+            int bytesRead;
+            while ((bytesRead = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                decryptedByteCount += bytesRead;
             memoryStream.Close();
             cryptoStream.Close();
             string plainText = Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
