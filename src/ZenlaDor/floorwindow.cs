@@ -511,7 +511,7 @@ namespace ZenlaDor
             Infralution.Controls.VirtualTree.Row r;
 
             // Exactly one selected row opens the single-point editor. Any other count goes to the
-            // batch form, which gets every selected item cast as an access point.
+            // batch form, which gets the selected access points.
             if (virtualTree.SelectedRows.Count == 1)
             {
                 r = virtualTree.SelectedRow;
@@ -528,9 +528,11 @@ namespace ZenlaDor
                 int i = 0;
                 foreach(Infralution.Controls.VirtualTree.Row r1 in rs)
                 {
-                    arr[i] = (ProjectDataSet.AccessPointRow)r1.Item;
-                    i++;
+                    arr[i] = r1.Item as ProjectDataSet.AccessPointRow;
+                    if (arr[i] != null)
+                        i++;
                 }
+                Array.Resize(ref arr, i);
                 BatchEditAccessPointsForm form = new BatchEditAccessPointsForm();
                 form.SetAccessPoints(arr);
                 form.ShowDialog();
@@ -708,10 +710,8 @@ namespace ZenlaDor
                     result = MessageBox.Show("Are you sure you want to delete all Walls?", "Planner Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        // The floor to clear is always mFloors[0]. With no active floor this index
-                        // fails, and with several active floors only the first in view order is
-                        // cleared.
-                        ProjectDataSet.FloorRow row = (ProjectDataSet.FloorRow)this.mFloors[0].Row;
+                        // The floor to clear is the one that owns the selected group row.
+                        ProjectDataSet.FloorRow row = mPDS.Floor.First(x => x.floor_id == ((ProjectDataSet.WallRow)dr).floor_id);
 
                         // Each ToList takes a snapshot, so AcceptChanges can run on a table inside
                         // the loop without breaking the enumeration.
@@ -733,7 +733,7 @@ namespace ZenlaDor
                     result = MessageBox.Show("Are you sure you want to delete all Planner data?", "Planner Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        ProjectDataSet.FloorRow row = (ProjectDataSet.FloorRow)this.mFloors[0].Row;
+                        ProjectDataSet.FloorRow row = mPDS.Floor.First(x => x.floor_id == ((ProjectDataSet.PlannerRow)dr).floor_id);
 
                         List<ProjectDataSet.PlannerRow> rows = mPDS.Planner.Where(x => x.floor_id == row.floor_id).ToList();
                         foreach (var r1 in rows)
@@ -758,7 +758,7 @@ namespace ZenlaDor
                      result = MessageBox.Show("Are you sure you want to delete all Survey data?", "Site Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        ProjectDataSet.FloorRow row = (ProjectDataSet.FloorRow)this.mFloors[0].Row;
+                        ProjectDataSet.FloorRow row = mPDS.Floor.First(x => x.floor_id == ((ProjectDataSet.SurveyRow)dr).floor_id);
 
                         List<ProjectDataSet.SurveyRow> rows = mPDS.Survey.Where(x => x.floor_id == row.floor_id).ToList();
 
