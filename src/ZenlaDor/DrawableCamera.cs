@@ -71,7 +71,7 @@ namespace ZenlaDor
                 this._view_angle_V = (int)Math.Round(_camera.view_angle_V);
                 // The ratio is kept as text because GetCameraText compares it with "1.778"
                 // exactly.
-                this._Ratio = _camera.Ratio.ToString();
+                this._Ratio = Convert.ToString(_camera.Ratio, System.Globalization.CultureInfo.InvariantCulture);
                 this._hide = _camera.hide;
             }
         }
