@@ -142,6 +142,7 @@ namespace ZenlaDor
                 p.Dispose();
                 sbb.Dispose();
                 cc.Dispose();
+                f.Dispose();
             }
         }
 

@@ -198,6 +198,7 @@ namespace ZenlaDor
                     penline.Dispose();
                     brush.Dispose();
                     rectbrush.Dispose();
+                    font.Dispose();
             }
         }
         /// <summary>
