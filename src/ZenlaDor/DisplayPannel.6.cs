@@ -259,6 +259,8 @@ namespace ZenlaDor {
                             template.view_angle_V;
                         camera.Tilt_angle =
                             template.Tilt_angle;
+                        camera.Ratio =
+                            template.Ratio;
                         project.Camera.AddCameraRow(camera);
                         HasNewWalls = true;
                         ActiveDrawable = camera;
