@@ -105,7 +105,7 @@ namespace ZenlaDor.Tests
             ProjectDataSet p = CallSiteHost.Project;
             p.Clear();
             Gate(p, "wrong");
-            Gate(p, "secret").name = "Right";
+            Gate(p, "secret").name = "Right's";
             using (Form form = new Form())
             {
                 RogueWindow pane = new RogueWindow { Dock = DockStyle.Fill };
@@ -115,7 +115,7 @@ namespace ZenlaDor.Tests
                 var rogues = Field<DataTable>(pane, "dataTable");
                 Until(() => rogues.Rows.Count == 2 && !Field<ToolStripLabel>(pane, "loadingLabel").Visible);
 
-                Assert.Equal(new[] { "de:ad:be:ef:00:01 Right", "de:ad:be:ef:00:02 Right" }, rogues.Rows.Cast<DataRow>().Select(r => r["mac"] + " " + r["Fortigate"]));
+                Assert.Equal(new[] { "de:ad:be:ef:00:01 Right's", "de:ad:be:ef:00:02 Right's" }, rogues.Rows.Cast<DataRow>().Select(r => r["mac"] + " " + r["Fortigate"]));
                 var first = rogues.Rows[0]["detected_by"].ToString().Split(';');
                 Assert.Equal(3, first.Length);
                 Assert.All(first, d => Assert.StartsWith("SMP2", d));

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AutoPlanning;
 using Dynamic.CallSites;
@@ -136,6 +137,36 @@ namespace ZenlaDor.Tests
             camera.Tilt_angle = 80;
             view = new CoverageAnalysis.CoverageCalculator(camera, CallSiteHost.GetCurrentFloorData()).GetCoverageRegionAsync().Result;
             Assert.False(view.IsVisible(350, 250));
+        }
+
+        [Fact]
+        public void PlacedVarifocalCameraKeepsItsAspectAndTheEditorDerivesTheVerticalAngleOfAnotherModel()
+        {
+            TwoRooms();
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // As picking the model in the ribbon's camera gallery does.
+            CallSiteHost.ApplyCameraDefaults(CallSiteHost.GetAppData().camera[2]);
+            using (var form = new Form { Size = new Size(900, 600) })
+            using (var canvas = new DisplayPannel { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(canvas);
+                form.Show();
+                ((ToolStrip)typeof(DisplayPannel).GetField("toolStrip", flags).GetValue(canvas)).Items["btCamera"].PerformClick();
+                var box = (Control)typeof(DisplayPannel).GetField("zoomBox", flags).GetValue(canvas);
+                CanvasTests.Mouse(box, "Down", 100, 100);
+                CanvasTests.Mouse(box, "Up", 100, 100);
+            }
+            var camera = p.Camera.Single();
+            Assert.Equal(1.778, camera.Ratio);
+
+            using (var editor = new EditCameraForm())
+            {
+                editor.SetCamera(camera, false);
+                editor.Show();
+                ((ComboBox)typeof(EditCameraForm).GetField("deviceBox", flags).GetValue(editor)).SelectedIndex = 3;
+                // 110 degrees across at 16:9 is 78 degrees high.
+                Assert.Equal("78", ((TextBox)typeof(EditCameraForm).GetField("vAngleBox", flags).GetValue(editor)).Text);
+            }
         }
 
         [Fact]
