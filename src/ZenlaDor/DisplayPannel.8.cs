@@ -358,6 +358,7 @@ namespace ZenlaDor
             map.Add(132, 5660);
             map.Add(136, 5680);
             map.Add(140, 5700);
+            map.Add(144, 5720);
             map.Add(149, 5745);
             map.Add(153, 5765);
             map.Add(157, 5785);
