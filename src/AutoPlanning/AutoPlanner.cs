@@ -39,7 +39,7 @@ namespace AutoPlanning
 
         private ZenlaDor.ProjectDataSet.AccessPointRow accessPoint;
 
-        private ehhMuuiOTIRgep8UbsM.CoverageCalculator coverageCalculator;
+        private Propagation.CoverageCalculator coverageCalculator;
 
         private ZenlaDor.TopologyMatrix topology;
 
@@ -68,7 +68,7 @@ namespace AutoPlanning
             limitedPoints = new System.Collections.ArrayList();
             PlacedPoints = new System.Collections.ArrayList();
             AssignedPoints = null;
-            coverageCalculator = new ehhMuuiOTIRgep8UbsM.CoverageCalculator();
+            coverageCalculator = new Propagation.CoverageCalculator();
             topology = new ZenlaDor.TopologyMatrix();
             coveredCount = 0;
             totalCount = 0;
@@ -91,7 +91,7 @@ namespace AutoPlanning
             // MinimumSignal is static, so every CoverageCalculator sees it.
             signalLevel = level - 2;
             Band = band;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.MinimumSignal = signalLevel;
+            Propagation.CoverageCalculator.MinimumSignal = signalLevel;
             var l = from j in projectData.Floor where j.active select j;
             // The grid step is three times dimension_ppm and never below 50; e.g. 20 gives 60 and
             // 10 gives 50. First throws if no floor is active.
@@ -303,10 +303,10 @@ namespace AutoPlanning
         {
             // MaxDepth and AngularStep are static and shared. They are saved, set to other values
             // for the sweep over every candidate, and restored afterwards.
-            var pl = ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth;
-            var gm = ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth = 0;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.expJHyPgnE(0.3);
+            var pl = Propagation.CoverageCalculator.MaxDepth;
+            var gm = Propagation.CoverageCalculator.AngularStep;
+            Propagation.CoverageCalculator.MaxDepth = 0;
+            Propagation.CoverageCalculator.AngularStep = 0.3;
             foreach (PlanPoint pt in candidates)
             {
                 // The same access point row is moved to each candidate in turn and stays at the
@@ -318,8 +318,8 @@ namespace AutoPlanning
                 processedCount++;
             }
 
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth = pl;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.expJHyPgnE(gm);
+            Propagation.CoverageCalculator.MaxDepth = pl;
+            Propagation.CoverageCalculator.AngularStep = gm;
         }
 
         private bool Covers(PlanPoint source, PlanPoint target, double range)

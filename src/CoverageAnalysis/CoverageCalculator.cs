@@ -144,17 +144,17 @@ namespace CoverageAnalysis
 			accessPoint.radio1_tx_power = 15;
 			accessPoint.Move(posX, posY);
 			int frequency = 2400;
-			int savedMaxDepth = ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth;
-			double savedAngularStep = ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep;
+			int savedMaxDepth = Propagation.CoverageCalculator.MaxDepth;
+			double savedAngularStep = Propagation.CoverageCalculator.AngularStep;
 			// These settings are static and shared. They are restored after the run.
-			ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth = 0;
-			ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep = 0.03;
-			ehhMuuiOTIRgep8UbsM.CoverageCalculator calculator = new ehhMuuiOTIRgep8UbsM.CoverageCalculator();
+			Propagation.CoverageCalculator.MaxDepth = 0;
+			Propagation.CoverageCalculator.AngularStep = 0.03;
+			Propagation.CoverageCalculator calculator = new Propagation.CoverageCalculator();
 			// This must run before ComputeCoverage so the walls block the signal.
 			BuildAndAttenuateTopology();
 			ResultMatrix resultMatrix = calculator.ComputeCoverage(accessPoint.GetPropagablaObject(), topology, frequency, 2);
-			ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth = savedMaxDepth;
-			ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep = savedAngularStep;
+			Propagation.CoverageCalculator.MaxDepth = savedMaxDepth;
+			Propagation.CoverageCalculator.AngularStep = savedAngularStep;
 			return resultMatrix.coverage;
 		}
 

@@ -100,12 +100,12 @@ namespace ZenlaDor
 
         private void PropConfigForm_Load(object sender, EventArgs e)
         {
-            snrFloorBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.MinimumSignal;
-            snrMaxBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.DiffractionLossDb;
-            maxReflectBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth;
-            rayStepBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep;
-            inPLCBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.PathLossExponent;
-            outPLCBox.Value = (object)ehhMuuiOTIRgep8UbsM.CoverageCalculator.ReflectionLossDb;
+            snrFloorBox.Value = (object)Propagation.CoverageCalculator.MinimumSignal;
+            snrMaxBox.Value = (object)Propagation.CoverageCalculator.DiffractionLossDb;
+            maxReflectBox.Value = (object)Propagation.CoverageCalculator.MaxDepth;
+            rayStepBox.Value = (object)Propagation.CoverageCalculator.AngularStep;
+            inPLCBox.Value = (object)Propagation.CoverageCalculator.PathLossExponent;
+            outPLCBox.Value = (object)Propagation.CoverageCalculator.ReflectionLossDb;
             pixilateBox.Value = (object)ResultMatrix.PixilateSize;
             pixAverageButton.Checked = ResultMatrix.PixilateAverage;
             pixMaxButton.Checked = !ResultMatrix.PixilateAverage;
@@ -136,12 +136,12 @@ namespace ZenlaDor
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.MinimumSignal = (double)snrFloorBox.Value;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.DiffractionLossDb = (double)snrMaxBox.Value;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.MaxDepth = (int)maxReflectBox.Value;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.AngularStep = (double)rayStepBox.Value;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.PathLossExponent = (double)inPLCBox.Value;
-            ehhMuuiOTIRgep8UbsM.CoverageCalculator.ReflectionLossDb = (double)outPLCBox.Value;
+            Propagation.CoverageCalculator.MinimumSignal = (double)snrFloorBox.Value;
+            Propagation.CoverageCalculator.DiffractionLossDb = (double)snrMaxBox.Value;
+            Propagation.CoverageCalculator.MaxDepth = (int)maxReflectBox.Value;
+            Propagation.CoverageCalculator.AngularStep = (double)rayStepBox.Value;
+            Propagation.CoverageCalculator.PathLossExponent = (double)inPLCBox.Value;
+            Propagation.CoverageCalculator.ReflectionLossDb = (double)outPLCBox.Value;
             ResultMatrix.PixilateSize = (int)pixilateBox.Value;
             ResultMatrix.PixilateAverage = pixAverageButton.Checked;
             ResultMatrix.ContourRange = (int)contourBox.Value;
