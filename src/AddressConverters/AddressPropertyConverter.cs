@@ -19,12 +19,12 @@ namespace AddressConverters
         switch (property.Name)
         {
           // Name is the only field given no category; the other five are grouped under "Address".
-          case "name": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "Name", false)); break;
-          case "street": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "Street", "Address", false)); break;
-          case "city": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "City", "Address", false)); break;
-          case "country": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "Country", "Address", false)); break;
-          case "state": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "State", "Address", false)); break;
-          case "zipcode": result.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(property, "Zip Code", "Address", false)); break;
+          case "name": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "Name", false)); break;
+          case "street": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "Street", "Address", false)); break;
+          case "city": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "City", "Address", false)); break;
+          case "country": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "Country", "Address", false)); break;
+          case "state": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "State", "Address", false)); break;
+          case "zipcode": result.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(property, "Zip Code", "Address", false)); break;
         }
       }
       // The collection is created read-only, so the panel cannot add or remove entries.

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace eDqXCi0sOQae9ei1pr
+namespace PropertyGridHost
 {
     /// <summary>
     /// A property shown under another name and category, with its own converter if given; the

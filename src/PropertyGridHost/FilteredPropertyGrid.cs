@@ -27,7 +27,7 @@ namespace ZenlaDor
             }
         }
 
-        private class FilteredView : CustomTypeDescriptor, eL9RQ8t4qexG9HJTkZF.IRowProvider
+        private class FilteredView : CustomTypeDescriptor, PropertyGridHost.IRowProvider
         {
             private readonly FilteredPropertyGrid grid;
             private readonly object target;

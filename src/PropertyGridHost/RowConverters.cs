@@ -9,7 +9,7 @@ namespace ZenlaDor
         partial class BuildingRow { }
 
         [TypeConverter(typeof(CameraRowConverter))]
-        partial class CameraRow : eL9RQ8t4qexG9HJTkZF.IRowProvider { public System.Data.DataRow GetDataRow() => this; }
+        partial class CameraRow : PropertyGridHost.IRowProvider { public System.Data.DataRow GetDataRow() => this; }
 
         [TypeConverter(typeof(RTAPClientRowConverter))]
         partial class RTAPClientRow { }

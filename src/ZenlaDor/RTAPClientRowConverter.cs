@@ -29,55 +29,55 @@ namespace ZenlaDor
           // Fields under "Client" pass false as the last argument. Those under "Client Detail" and
           // "Network AP" pass true.
           case "sta_ip":
-            temp.Add( new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Client IP", "Client", false) );
+            temp.Add( new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Client IP", "Client", false) );
             break;
           case "sta_mac":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Client Mac Address", "Client", false));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Client Mac Address", "Client", false));
             break;
           case "channel":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Channel No", "Client", false));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Channel No", "Client", false));
             break;
           case "signal":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Signal Strength(dbm)", "Client", false));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Signal Strength(dbm)", "Client", false));
             break;
           case "signal_bar":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Signal Rate out of 10", "Client", false));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Signal Rate out of 10", "Client", false));
             break;
           case "sta_rate":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Data Rate", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Data Rate", "Client Detail", true));
             break;
           case "sta_snr":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Client SNR", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Client SNR", "Client Detail", true));
             break;
           case "sta_auth":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Client Authentication", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Client Authentication", "Client Detail", true));
             break;
           case "sta_manuf":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Manufacturer", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Manufacturer", "Client Detail", true));
             break;
           case "sta_idle_time":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Idle Time", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Idle Time", "Client Detail", true));
             break;
           case "sta_assoc_time":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Last Transfer Time", "Client Detail", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Last Transfer Time", "Client Detail", true));
             break;
           case "wtp_id":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "AP Name", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "AP Name", "Network AP", true));
             break;
           case "ssid":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "SSID", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "SSID", "Network AP", true));
             break;
           case "vap_name":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Virtual AP Name", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Virtual AP Name", "Network AP", true));
             break;
           case "wtp_bandwidth_Tx":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Transfer Bandwidth", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Transfer Bandwidth", "Network AP", true));
             break;
           case "wtp_bandwidth_Rx":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Reciever Bandwidth", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Reciever Bandwidth", "Network AP", true));
             break;
           case "wtp_bandwidth_TRx":
-            temp.Add(new eDqXCi0sOQae9ei1pr.DisplayNamePropertyDescriptor(var, "Total Bandwidth", "Network AP", true));
+            temp.Add(new PropertyGridHost.DisplayNamePropertyDescriptor(var, "Total Bandwidth", "Network AP", true));
             break;
         }
       }
