@@ -370,7 +370,7 @@ namespace AutoPlanning
 
             var area_14 = (double)coveredCount / totalCount * 100;
             var af = 95.0;
-            switch (AppInfo.DisplaySettings.eHmoqJawhH())
+            switch (AppInfo.DisplaySettings.SelectedAutoPlanCoverageIndex)
             {
                 case 0:
                     af = 90d;

@@ -61,7 +61,7 @@ namespace Propagation
         /// </summary>
         static public double MinimumSignal
         {
-            get { return AppInfo.DisplaySettings.elho9ryus2() ? -95d : minimumSignal; }
+            get { return AppInfo.DisplaySettings.SelectedDisplayGradientAbsolute ? -95d : minimumSignal; }
             set { minimumSignal = value; }
         }
 
@@ -85,14 +85,14 @@ namespace Propagation
             bool isHt40;
             // && binds tighter than ||, so channelMode 3 (or 4 below) selects the mode whatever
             // the frequency setting is.
-            if (AppInfo.DisplaySettings.eaFoXEiR2D() == 5500 &&
-                AppInfo.DisplaySettings.evyonXisAf() == "HT20" || channelMode == 3)
+            if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500 &&
+                AppInfo.DisplaySettings.SelectedDisplayHTMode == "HT20" || channelMode == 3)
             {
                 isHt20 = true;
                 isHt40 = false;
             }
-            else if (AppInfo.DisplaySettings.eaFoXEiR2D() == 5500 &&
-              AppInfo.DisplaySettings.evyonXisAf() == "HT40" || channelMode == 4)
+            else if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500 &&
+              AppInfo.DisplaySettings.SelectedDisplayHTMode == "HT40" || channelMode == 4)
             {
                 isHt20 = false;
                 isHt40 = true;
@@ -399,7 +399,7 @@ namespace Propagation
             // One-point dimension option "Channel Coverage"
             if (mode == 0 || mode == 1)
             {
-                if (AppInfo.DisplaySettings.e2roPOiBe0() == "Channel Coverage")
+                if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Channel Coverage")
                 {
                     // A ppm of exactly 1.3 or exactly 4 matches no branch and keeps the previous
                     // step. Mode 2 always keeps it.

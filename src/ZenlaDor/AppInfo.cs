@@ -38,44 +38,21 @@ namespace ZenlaDor
         public static string GetResultType() => SelectedDisplayMetric;
         public static string GetDisplayMode() => SelectedDisplayMetric;
         public static string GetDisplayedType() => SelectedDisplayMetric;
-        public static string GetAutoplanTarget() => SelectedDisplayMetric;
-        public static string GetWifiType() => SelectedDisplayMetric;
-        public static string e2roPOiBe0() => SelectedDisplayMetric;
 
         public static int SelectedBand => SelectedDisplayFrequency;
         public static int GetFrequency() => SelectedDisplayFrequency;
-        public static int GetSelectedChannelType() => SelectedDisplayFrequency;
         public static int GetWifiBand() => SelectedDisplayFrequency;
         public static int GetBandSelection() => SelectedDisplayFrequency;
-        public static int GetAutoplanRange() => SelectedDisplayFrequency;
-        public static int eaFoXEiR2D() => SelectedDisplayFrequency;
 
-        public static string GetAutoplanChannelWidth() => SelectedDisplayHTMode;
-        public static string evyonXisAf() => SelectedDisplayHTMode;
-        public static bool GetAutoplanShowAp() => SelectedDisplayGradientAbsolute;
-        public static bool elho9ryus2() => SelectedDisplayGradientAbsolute;
-        public static int eHmoqJawhH() => SelectedAutoPlanCoverageIndex;
-        public static int GetAutoplanDuration() => SelectedDisplayBackgroundOpacity;
         public static int ImgOpacity() => SelectedDisplayBackgroundOpacity;
-        public static int GetOverlaps100m() => SelectedDisplayCoverageOpacity;
-        public static int GetMultiCellGain() => SelectedDisplayContour;
         public static int GetRssiStep() => SelectedDisplayContour;
         public static int GetGradientIndex() => SelectedDisplayGradientIndex;
         public static int LoadGradient() => SelectedDisplayGradientIndex;
-        public static int GetFlattenMode() => SelectedToolboxDisplayType;
         public static int GetToolbarDisplay() => SelectedToolboxDisplayType;
-        public static bool IsWallPreview() => SelectAutoCac;
-        public static bool IsQuickDisplaying() => SelectAutoCac;
-        public static int GetAutoplanShowRadius() => SelectedLivePollingIntervalIndex;
-        public static bool GetAutoplanChannels() => SelectedLiveShowRogues;
-        public static bool Show() => SelectedLiveShowRogues;
         public static bool ShowOverlay() => SelectedLiveShowAPHeatMap;
-        public static bool GetApEstimatePlan() => SelectedAutoPlanShowZone;
         public static bool getShowAutoPlan() => SelectedAutoPlanShowZone;
-        public static bool GetPrintReport() => SelectedLiveShowAlertZone;
         public static bool getShowAlert() => SelectedLiveShowAlertZone;
         public static CoverageType GetDefaultZoneType() => SelectedPlannerZone;
-        public static Helper.Material GetDefault() => SelectedWallMaterial;
         public static Helper.Material GetDefaultMaterial() => SelectedWallMaterial;
 
         public static ArrayList GetAutoplanDevices() => AutoPlanDeviceList;

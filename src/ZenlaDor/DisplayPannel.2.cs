@@ -63,7 +63,7 @@ namespace ZenlaDor
 
             if (rtaps_3.Count() == 0)
                 this.ParentForm1.LiveAPChannelGroup.Visible = false;
-            else if (AppInfo.DisplaySettings.GetSelectedChannelType() == 2400)
+            else if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 2400)
             {
                 // Union removes duplicates and keeps the first sequence's order, so channels 1–14
                 // come ascending, then 15–31 ascending. For example {6, 1, 20, 6} gives 1, 6, 20.
@@ -92,7 +92,7 @@ namespace ZenlaDor
                 else
                     return;
             }
-            else if (AppInfo.DisplaySettings.GetSelectedChannelType() == 5500)
+            else if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500)
             {
                 // Same ordering for the 5 GHz band: channels up to 42, then channels above 42.
                 var list5 = (from i in rtaps_3
@@ -327,7 +327,7 @@ namespace ZenlaDor
         private int ClampChannelNumber(int input)
         {
             int retval = 0;
-            switch (AppInfo.DisplaySettings.GetSelectedChannelType())
+            switch (AppInfo.DisplaySettings.SelectedDisplayFrequency)
             {
                 case 2400:
                     if (input > 13)
@@ -356,7 +356,7 @@ namespace ZenlaDor
             channelContextMenu.CommandLinks.Clear();
 
             C1CommandMenu commandMenuChannel = new C1CommandMenu();
-            commandMenuChannel.Text = (AppInfo.DisplaySettings.GetSelectedChannelType() == 2400) ? "2.4 GHz" : "5.8 GHz";
+            commandMenuChannel.Text = (AppInfo.DisplaySettings.SelectedDisplayFrequency == 2400) ? "2.4 GHz" : "5.8 GHz";
 
             foreach (int c in channels)
             {

@@ -298,7 +298,7 @@ namespace ZenlaDor
 			if (floorBS.Count <= 0 || e.ListChangedType == ListChangedType.Reset) return;
 			if (CallSiteHost.CurrentView == CallSiteHost.ViewMode.RULER) return;  //During ruber operation,don't call.
 			{
-				if (!isMouseDown && AppInfo.DisplaySettings.IsQuickDisplaying())
+				if (!isMouseDown && AppInfo.DisplaySettings.SelectAutoCac)
 				{
 					BindingSource bs = (BindingSource)sender;
 					// An edited row queues just that row for a quick redraw; any other list change
@@ -338,7 +338,7 @@ namespace ZenlaDor
 			if (CallSiteHost.CurrentView == CallSiteHost.ViewMode.RULER) return;  //During ruber operation,don't call.
 			// The quick rebuild only runs in the default or planner mode with no mouse drag in
 			// progress; otherwise the view is just invalidated.
-			if (!isMouseDown && AppInfo.DisplaySettings.IsQuickDisplaying() && (CurrentMode == default(ModeType) || CurrentMode == ModeType.WIFIPLANNER))
+			if (!isMouseDown && AppInfo.DisplaySettings.SelectAutoCac && (CurrentMode == default(ModeType) || CurrentMode == ModeType.WIFIPLANNER))
 			{
 				ResetCoverageQueue();
 			}

@@ -230,7 +230,7 @@ namespace ZenlaDor
                 else if (ActiveDrawable is PDS.WallDataRow)
                 {
                     // Coverage is recomputed after a wall change only while wall preview is on.
-                    if (AppInfo.DisplaySettings.IsWallPreview())
+                    if (AppInfo.DisplaySettings.SelectAutoCac)
                     {
                         // redraw the camera and wireless converage
                         if (Mode == ModeType.CAMERA || Mode == ModeType.FLOORPLAN)

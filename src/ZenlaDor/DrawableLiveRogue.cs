@@ -126,7 +126,7 @@ namespace ZenlaDor
                 Rectangle rect2 = new Rectangle(absPos, new Size((int)_aou_radius, (int)_aou_radius));
                 // The circle, triangle and label are drawn only when Show() is on, while the
                 // selection ring is drawn regardless.
-                if (AppInfo.DisplaySettings.Show())
+                if (AppInfo.DisplaySettings.SelectedLiveShowRogues)
                     g.DrawEllipse(pen, rect2);
             }            
 
@@ -140,7 +140,7 @@ namespace ZenlaDor
                 new Point(_x - half_width_p, _y + half_width_p)
             };
 
-            if (AppInfo.DisplaySettings.Show())
+            if (AppInfo.DisplaySettings.SelectedLiveShowRogues)
                 g.FillPolygon(brush, vertices);
 
             pen.Dispose();
@@ -156,7 +156,7 @@ namespace ZenlaDor
                 pen.Dispose();
             }
 
-            if (!AppInfo.DisplaySettings.Show())
+            if (!AppInfo.DisplaySettings.SelectedLiveShowRogues)
                 return;
             string alltext = GetLiveRogueText();
             if (alltext != "")

@@ -124,7 +124,7 @@ namespace ZenlaDor
             radio2_tx_power = ap.radio2_tx_power;
             channelNo1 = ap.radio1_channel;
             channelNo2 = ap.radio2_channel;
-            Channel = AppInfo.DisplaySettings.GetSelectedChannelType() == 5500 ? ap.radio2_channel : ap.radio1_channel;
+            Channel = AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500 ? ap.radio2_channel : ap.radio1_channel;
         }
     }
 

@@ -235,7 +235,7 @@ namespace ZenlaDor
             // Edits the default material object in place. Attenuation and colour are written to
             // the cache only on OK, and cancelling leaves both untouched.
             ZenlaDor.Dialogs.CustomizeWallTypeForm wallTypeForm = new ZenlaDor.Dialogs.CustomizeWallTypeForm();
-            ZenlaDor.Helper.Material material = AppInfo.DisplaySettings.GetDefault();
+            ZenlaDor.Helper.Material material = AppInfo.DisplaySettings.SelectedWallMaterial;
             wallTypeForm.Material = material;
             if (wallTypeForm.ShowDialog() == DialogResult.OK)
             {

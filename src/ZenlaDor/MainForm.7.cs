@@ -52,15 +52,15 @@ namespace ZenlaDor
                 BandCombo.Items.Add(new RibbonButton(i.ToString()));
             }
 
-            CountryCombo.SelectedIndex = CountryCombo.Items.IndexOf(AppInfo.DisplaySettings.GetAutoplanDuration().ToString());
+            CountryCombo.SelectedIndex = CountryCombo.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayBackgroundOpacity.ToString());
 
-            BandCombo.SelectedIndex = BandCombo.Items.IndexOf(AppInfo.DisplaySettings.GetOverlaps100m().ToString());
+            BandCombo.SelectedIndex = BandCombo.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayCoverageOpacity.ToString());
 
             for (int i = 1; i <= 10; i++) RegulatoryDomainCombo.Items.Add(new RibbonButton(i.ToString()));
 
             // Items hold 1..10, so the saved value is one-based: 1 selects index 0 and 10 selects
             // index 9. A value outside 1..10 gives an index outside the list.
-            RegulatoryDomainCombo.SelectedIndex = AppInfo.DisplaySettings.GetMultiCellGain() - 1;
+            RegulatoryDomainCombo.SelectedIndex = AppInfo.DisplaySettings.SelectedDisplayContour - 1;
 
             // Each gradient preview is drawn at 50x35 pixels.
             Rectangle rect = new Rectangle(0, 0, 50, 35);
@@ -220,33 +220,33 @@ namespace ZenlaDor
             SyncItem(ApplicationCombo);
 
             // flatten map
-            if (AppInfo.DisplaySettings.GetFlattenMode() == 0) ThresholdEnabledCheck.Checked = true;
-            if (AppInfo.DisplaySettings.GetFlattenMode() == 1) ThresholdAutoCheck.Checked = true;
-            if (AppInfo.DisplaySettings.GetFlattenMode() == 2) ThresholdShowCheck.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 0) ThresholdEnabledCheck.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 1) ThresholdAutoCheck.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 2) ThresholdShowCheck.Checked = true;
 
             displayPanel.UpdateToolboxDisplay();
 
             // Only ranges 2400 and 5500 change these toggles. Any other value leaves them as they
             // are.
-            if (AppInfo.DisplaySettings.GetAutoplanRange() == 2400)
+            if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 2400)
             {
                 ShowGridToggle.Pressed = true;
                 ShowCoverageToggle.Enabled = false;
                 ShowAntennasToggle.Enabled = false;
             }
-            else if (AppInfo.DisplaySettings.GetAutoplanRange() == 5500)
+            else if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500)
             {
                 ShowLabelsToggle.Pressed = true;
-                if (AppInfo.DisplaySettings.GetAutoplanTarget() == "Data Rate")
+                if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Data Rate")
                 {
                     ShowCoverageToggle.Enabled = true;
                     ShowAntennasToggle.Enabled = true;
                 }
             }
 
-            if (AppInfo.DisplaySettings.GetAutoplanTarget() == "Signal Level") ShowHeatmapToggle.Pressed = true;
-            else if (AppInfo.DisplaySettings.GetAutoplanTarget() == "Channel Coverage") FilterInvertToggle.Pressed = true;
-            else if (AppInfo.DisplaySettings.GetAutoplanTarget() == "Data Rate")
+            if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Signal Level") ShowHeatmapToggle.Pressed = true;
+            else if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Channel Coverage") FilterInvertToggle.Pressed = true;
+            else if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Data Rate")
             {
                 ShowWallsToggle.Pressed = true;
             }
@@ -255,16 +255,16 @@ namespace ZenlaDor
             // receives null sender and args, so it must not rely on them.
             OnMetricToggled(null, null);
 
-            if (AppInfo.DisplaySettings.GetAutoplanChannelWidth() == "HT20") ShowCoverageToggle.Pressed = true;
+            if (AppInfo.DisplaySettings.SelectedDisplayHTMode == "HT20") ShowCoverageToggle.Pressed = true;
             else ShowAntennasToggle.Pressed = true;
 
-            AutoScaleCheck.Checked = AppInfo.DisplaySettings.GetAutoplanShowAp();
-            PlaybackSpeedCombo.SelectedIndex = AppInfo.DisplaySettings.GetAutoplanShowRadius();
+            AutoScaleCheck.Checked = AppInfo.DisplaySettings.SelectedDisplayGradientAbsolute;
+            PlaybackSpeedCombo.SelectedIndex = AppInfo.DisplaySettings.SelectedLivePollingIntervalIndex;
 
             SnapToWallsCheck.Checked = Properties.Settings.Default.live_set_ap_location;
-            LogEnabledCheck.Checked = AppInfo.DisplaySettings.GetAutoplanChannels();
-            AutoLoadCheck.Checked = AppInfo.DisplaySettings.GetApEstimatePlan();
-            AutoSaveCheck.Checked = AppInfo.DisplaySettings.GetPrintReport();
+            LogEnabledCheck.Checked = AppInfo.DisplaySettings.SelectedLiveShowRogues;
+            AutoLoadCheck.Checked = AppInfo.DisplaySettings.SelectedAutoPlanShowZone;
+            AutoSaveCheck.Checked = AppInfo.DisplaySettings.SelectedLiveShowAlertZone;
 
             if (LiveAutoCheck.Checked) Properties.Settings.Default.auto_CAC = true;
 

@@ -234,7 +234,7 @@ namespace ZenlaDor
             {
                 AssignChannels(ap_ids);
                 CallSiteHost.SetCurrentRow(null);
-                if (AppInfo.DisplaySettings.GetWifiType() == "Channel Coverage")
+                if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Channel Coverage")
                     displayPanel.Repaint(false);
             }
         }
