@@ -208,11 +208,11 @@ namespace ZenlaDor
 
 		private void SetToolStripVisibility(bool surveyDointing)
 		{
-			System.Windows.Forms.ToolStripItem[] remain_items = { separatorC, toolButtonJ, toolButtonL, toolButtonM };
+			System.Windows.Forms.ToolStripItem[] remain_items = { separatorC, gridButton, snapButton, cursorButton };
 			foreach (var item in toolStrip.Items)
 			{
 				var __item = (ToolStripItem)item;
-				if (__item == toolButtonE)
+				if (__item == stopSurveyButton)
 					__item.Visible = surveyDointing;
 				else
 					__item.Visible = !surveyDointing;

@@ -159,7 +159,7 @@ namespace ZenlaDor {
                     );
                     temp_view.Table = temp_tods.RubberBand;
                     ActiveDrawable = band;
-                } else if (areaCutButton.Checked) {
+                } else if (columnButton.Checked) {
                     temp_tods.RubberBand.Rows.Clear();
                     CallSiteHost.SetCurrentRow(null);
                     var cutBand
@@ -175,7 +175,7 @@ namespace ZenlaDor {
                     );
                     temp_view.Table = temp_tods.RubberBand;
                     ActiveDrawable = cutBand;
-                } else if (toolButtonA.Checked &&
+                } else if (wallButton.Checked &&
                            cursor.X <=
                            CallSiteHost.GetCurrentFloorData().width &&
                            cursor.Y <=
@@ -536,7 +536,7 @@ namespace ZenlaDor {
                         hasMoved = true;
                         dragOrigin = cursor;
                     }
-                } else if (toolButtonA.Checked) {
+                } else if (wallButton.Checked) {
                     // dragOrigin is not advanced here, so hasMoved compares against the press
                     // point.
                     if (dragOrigin != cursor) hasMoved = true;

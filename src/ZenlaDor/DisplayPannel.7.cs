@@ -105,14 +105,14 @@ namespace ZenlaDor
                         ActiveDrawable = null;
                     }
 
-                    if (areaCutButton.Checked)
+                    if (columnButton.Checked)
                     {
                         CreateWallsFromBand((TODS.RubberBandRow)ActiveDrawable);
                         temp_view.Table.Rows.Remove(ActiveDrawable);
                     }
 
 
-                    if (toolButtonA.Checked)
+                    if (wallButton.Checked)
                     {
                         PDS.WallDataRow wallData = (PDS.WallDataRow)ActiveDrawable;
                         // A wall is discarded if it has zero length or if its second end lies
@@ -393,13 +393,13 @@ namespace ZenlaDor
             if (SelectedAccessPoints.Count > 0 && SelectedWalls.Count > 0)
                 selectAllContextMenu.ShowContextMenu(this, new Point(x, y));
             else if (SelectedCameras.Count > 0 && SelectedWalls.Count > 0)
-                gridMenu.ShowContextMenu(this, new Point(x, y));
+                cameraWallContextMenu.ShowContextMenu(this, new Point(x, y));
             else if (SelectedAccessPoints.Count > 0)
-                wallMenu.ShowContextMenu(this, new Point(x, y));
+                plannerApContextMenu.ShowContextMenu(this, new Point(x, y));
             else if (SelectedWalls.Count > 0)
                 wallContextMenu.ShowContextMenu(this, new Point(x, y));
             else if (SelectedCameras.Count > 0)
-                exportMenu.ShowContextMenu(this, new Point(x, y));
+                cameraContextMenu.ShowContextMenu(this, new Point(x, y));
         }
 
         private void ShowRightClickMenu(object item, int x, int y)
@@ -407,7 +407,7 @@ namespace ZenlaDor
             if (item is PDS.AccessPointRow)
             {
                 log.Debug("Right click, AccessPoint menu");
-                wallMenu.ShowContextMenu(this, new Point(x, y));
+                plannerApContextMenu.ShowContextMenu(this, new Point(x, y));
             }
             else if (item is PDS.WallDataRow)
             {
@@ -423,17 +423,17 @@ namespace ZenlaDor
             else if (item is PDS.RTAccessPointRow)
             {
                 log.Debug("Right click, RTAccessPoint menu");
-                zoneMenu.ShowContextMenu(this, new Point(x, y));
+                rtApContextMenu.ShowContextMenu(this, new Point(x, y));
             }
             else if (item is PDS.LiveRogueRow)
             {
                 log.Debug("Right click, LiveRogueRow menu");
-                pathMenu.ShowContextMenu(this, new Point(x, y));
+                liveRogueContextMenu.ShowContextMenu(this, new Point(x, y));
             }
             else if (item is PDS.CameraRow)
             {
                 log.Debug("Right click, Camera delete");
-                exportMenu.ShowContextMenu(this, new Point(x, y));
+                cameraContextMenu.ShowContextMenu(this, new Point(x, y));
             }
             else if (item is List<PDS.WallDataRow>)
             {
@@ -444,11 +444,11 @@ namespace ZenlaDor
             else if (item is List<PDS.AccessPointRow>)
             {
                 log.Debug("Right click, AccessPoint menu");
-                wallMenu.ShowContextMenu(this, new Point(x, y));
+                plannerApContextMenu.ShowContextMenu(this, new Point(x, y));
             }
             else if (item is List<PDS.CameraRow>)
             {
-                exportMenu.ShowContextMenu(this, new Point(x, y));
+                cameraContextMenu.ShowContextMenu(this, new Point(x, y));
             }
         }
 

@@ -512,7 +512,7 @@ namespace ZenlaDor
 
         private void OnCrossCursorRequested(object sender, EventArgs e)
         {
-            SelectTool(areaCutButton);
+            SelectTool(columnButton);
             zoomBox_MouseLeave(sender, e);
         }
 

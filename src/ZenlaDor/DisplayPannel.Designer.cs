@@ -28,32 +28,32 @@ namespace ZenlaDor
             this.warningLabel = new System.Windows.Forms.Label();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.pointerButton = new System.Windows.Forms.ToolStripButton();
-            this.toolButtonA = new System.Windows.Forms.ToolStripButton();
+            this.wallButton = new System.Windows.Forms.ToolStripButton();
             this.accessPointButton = new System.Windows.Forms.ToolStripButton();
             this.cameraButton = new System.Windows.Forms.ToolStripButton();
             this.autoPlanZoneButton = new System.Windows.Forms.ToolStripButton();
             this.surveyPointButton = new System.Windows.Forms.ToolStripButton();
-            this.toolButtonE = new System.Windows.Forms.ToolStripButton();
+            this.stopSurveyButton = new System.Windows.Forms.ToolStripButton();
             this.ScaleModeButton = new System.Windows.Forms.ToolStripButton();
             this.alertZoneButton = new System.Windows.Forms.ToolStripButton();
             this.separatorC = new System.Windows.Forms.ToolStripSeparator();
             this.measureLineButton = new System.Windows.Forms.ToolStripButton();
             this.areaSelectButton = new System.Windows.Forms.ToolStripButton();
-            this.areaCutButton = new System.Windows.Forms.ToolStripButton();
+            this.columnButton = new System.Windows.Forms.ToolStripButton();
             this.separatorA = new System.Windows.Forms.ToolStripSeparator();
-            this.toolButtonJ = new System.Windows.Forms.ToolStripButton();
+            this.gridButton = new System.Windows.Forms.ToolStripButton();
             this.showLiveAPPropagationButton = new System.Windows.Forms.ToolStripButton();
-            this.toolButtonL = new System.Windows.Forms.ToolStripButton();
-            this.toolButtonM = new System.Windows.Forms.ToolStripButton();
+            this.snapButton = new System.Windows.Forms.ToolStripButton();
+            this.cursorButton = new System.Windows.Forms.ToolStripButton();
             this.separatorB = new System.Windows.Forms.ToolStripSeparator();
-            this.toolButtonN = new System.Windows.Forms.ToolStripButton();
-            this.toolButtonO = new System.Windows.Forms.ToolStripButton();
+            this.undoButton = new System.Windows.Forms.ToolStripButton();
+            this.redoButton = new System.Windows.Forms.ToolStripButton();
             this.channelTextBox = new System.Windows.Forms.ToolStripTextBox();
-            this.wallMenu = new C1.Win.C1Command.C1ContextMenu();
+            this.plannerApContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink1 = new C1.Win.C1Command.C1CommandLink();
-            this.deleteWallCommand = new C1.Win.C1Command.C1Command();
+            this.editPlannerAPCmd = new C1.Win.C1Command.C1Command();
             this.c1CommandLink2 = new C1.Win.C1Command.C1CommandLink();
-            this.wallOrderCommand = new C1.Win.C1Command.C1Command();
+            this.deletePlannerAPCmd = new C1.Win.C1Command.C1Command();
             this.c1CommandHolder1 = new C1.Win.C1Command.C1CommandHolder();
             this.deleteWallCmd = new C1.Win.C1Command.C1Command();
             this.wallContextMenu = new C1.Win.C1Command.C1ContextMenu();
@@ -74,24 +74,24 @@ namespace ZenlaDor
             this.zoneContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink14 = new C1.Win.C1Command.C1CommandLink();
             this.debugContextMenu = new C1.Win.C1Command.C1ContextMenu();
-            this.zoneMenu = new C1.Win.C1Command.C1ContextMenu();
+            this.rtApContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink4 = new C1.Win.C1Command.C1CommandLink();
-            this.deleteZoneCommand = new C1.Win.C1Command.C1Command();
-            this.pathMenu = new C1.Win.C1Command.C1ContextMenu();
+            this.deleteRTAPCmd = new C1.Win.C1Command.C1Command();
+            this.liveRogueContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.pathLink = new C1.Win.C1Command.C1CommandLink();
-            this.pathCommand = new C1.Win.C1Command.C1Command();
+            this.liveRogueDetailsCommand = new C1.Win.C1Command.C1Command();
             this.selectAllContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink3 = new C1.Win.C1Command.C1CommandLink();
             this.c1CommandLink13 = new C1.Win.C1Command.C1CommandLink();
             this.channelContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.channelLink = new C1.Win.C1Command.C1CommandLink();
             this.channelCmd = new C1.Win.C1Command.C1Command();
-            this.exportCommand = new C1.Win.C1Command.C1Command();
-            this.exportMenu = new C1.Win.C1Command.C1ContextMenu();
+            this.deleteCameraCmd = new C1.Win.C1Command.C1Command();
+            this.cameraContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink16 = new C1.Win.C1Command.C1CommandLink();
             this.gridLinkB = new C1.Win.C1Command.C1CommandLink();
-            this.gridCommand = new C1.Win.C1Command.C1Command();
-            this.gridMenu = new C1.Win.C1Command.C1ContextMenu();
+            this.EditCamCmd = new C1.Win.C1Command.C1Command();
+            this.cameraWallContextMenu = new C1.Win.C1Command.C1ContextMenu();
             this.c1CommandLink17 = new C1.Win.C1Command.C1CommandLink();
             this.gridLinkA = new C1.Win.C1Command.C1CommandLink();
             this.resultTip = new System.Windows.Forms.ToolTip(this.Components);
@@ -188,26 +188,26 @@ namespace ZenlaDor
             this.toolStrip.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.pointerButton,
-            this.toolButtonA,
+            this.wallButton,
             this.accessPointButton,
             this.cameraButton,
             this.autoPlanZoneButton,
             this.surveyPointButton,
-            this.toolButtonE,
+            this.stopSurveyButton,
             this.ScaleModeButton,
             this.alertZoneButton,
             this.separatorC,
             this.measureLineButton,
             this.areaSelectButton,
-            this.areaCutButton,
+            this.columnButton,
             this.separatorA,
-            this.toolButtonJ,
+            this.gridButton,
             this.showLiveAPPropagationButton,
-            this.toolButtonL,
-            this.toolButtonM,
+            this.snapButton,
+            this.cursorButton,
             this.separatorB,
-            this.toolButtonN,
-            this.toolButtonO});
+            this.undoButton,
+            this.redoButton});
             this.toolStrip.Location = new System.Drawing.Point(3, 0);
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(475, 25);
@@ -228,17 +228,17 @@ namespace ZenlaDor
             this.pointerButton.ToolTipText = "Finish add and cursor back to Pointer";
             this.pointerButton.Click += new System.EventHandler(this.pointerButton_Click);
             // 
-            // toolButtonA
+            // wallButton
             // 
-            this.toolButtonA.CheckOnClick = true;
-            this.toolButtonA.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonA.Image = global::ZenlaDor.Properties.Resources.wall;
-            this.toolButtonA.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonA.Name = "wallButton";
-            this.toolButtonA.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonA.Text = "Add Wall";
-            this.toolButtonA.ToolTipText = "Add Wall";
-            this.toolButtonA.Click += new System.EventHandler(this.wallButton_Click);
+            this.wallButton.CheckOnClick = true;
+            this.wallButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.wallButton.Image = global::ZenlaDor.Properties.Resources.wall;
+            this.wallButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.wallButton.Name = "wallButton";
+            this.wallButton.Size = new System.Drawing.Size(23, 22);
+            this.wallButton.Text = "Add Wall";
+            this.wallButton.ToolTipText = "Add Wall";
+            this.wallButton.Click += new System.EventHandler(this.wallButton_Click);
             // 
             // accessPointButton
             // 
@@ -284,16 +284,16 @@ namespace ZenlaDor
             this.surveyPointButton.CheckedChanged += new System.EventHandler(this.OnSurveyPathButtonClick);
             this.surveyPointButton.Click += new System.EventHandler(this.surveyButton_Click);
             // 
-            // toolButtonE
+            // stopSurveyButton
             // 
-            this.toolButtonE.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonE.Image = global::ZenlaDor.Properties.Resources.survey_stop;
-            this.toolButtonE.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonE.Name = "stopSurveyButton";
-            this.toolButtonE.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonE.Text = "End Survey Path";
-            this.toolButtonE.Visible = false;
-            this.toolButtonE.Click += new System.EventHandler(this.OnSiteSurveyModeSelected);
+            this.stopSurveyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.stopSurveyButton.Image = global::ZenlaDor.Properties.Resources.survey_stop;
+            this.stopSurveyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.stopSurveyButton.Name = "stopSurveyButton";
+            this.stopSurveyButton.Size = new System.Drawing.Size(23, 22);
+            this.stopSurveyButton.Text = "End Survey Path";
+            this.stopSurveyButton.Visible = false;
+            this.stopSurveyButton.Click += new System.EventHandler(this.OnSiteSurveyModeSelected);
             // 
             // ScaleModeButton
             // 
@@ -344,31 +344,31 @@ namespace ZenlaDor
             this.areaSelectButton.Text = "Multi-select";
             this.areaSelectButton.Click += new System.EventHandler(this.selectButton_Click);
             // 
-            // areaCutButton
+            // columnButton
             // 
-            this.areaCutButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.areaCutButton.Image = global::ZenlaDor.Properties.Resources.zone;
-            this.areaCutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.areaCutButton.Name = "columnButton";
-            this.areaCutButton.Size = new System.Drawing.Size(23, 22);
-            this.areaCutButton.Text = "Add Column";
-            this.areaCutButton.Click += new System.EventHandler(this.OnCrossCursorRequested);
+            this.columnButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.columnButton.Image = global::ZenlaDor.Properties.Resources.zone;
+            this.columnButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.columnButton.Name = "columnButton";
+            this.columnButton.Size = new System.Drawing.Size(23, 22);
+            this.columnButton.Text = "Add Column";
+            this.columnButton.Click += new System.EventHandler(this.OnCrossCursorRequested);
             // 
             // separatorA
             // 
             this.separatorA.Name = "toolStripSeparator1";
             this.separatorA.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolButtonJ
+            // gridButton
             // 
-            this.toolButtonJ.CheckOnClick = true;
-            this.toolButtonJ.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonJ.Image = global::ZenlaDor.Properties.Resources.showgrid;
-            this.toolButtonJ.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonJ.Name = "gridButton";
-            this.toolButtonJ.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonJ.Text = "Show / Hide Grid";
-            this.toolButtonJ.Click += new System.EventHandler(this.gridButton_Click);
+            this.gridButton.CheckOnClick = true;
+            this.gridButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.gridButton.Image = global::ZenlaDor.Properties.Resources.showgrid;
+            this.gridButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.gridButton.Name = "gridButton";
+            this.gridButton.Size = new System.Drawing.Size(23, 22);
+            this.gridButton.Text = "Show / Hide Grid";
+            this.gridButton.Click += new System.EventHandler(this.gridButton_Click);
             // 
             // showLiveAPPropagationButton
             // 
@@ -381,107 +381,107 @@ namespace ZenlaDor
             this.showLiveAPPropagationButton.Text = "Show LiveAP Propagation";
             this.showLiveAPPropagationButton.Click += new System.EventHandler(this.showLiveAPPropagationButton_Click);
             // 
-            // toolButtonL
+            // snapButton
             // 
-            this.toolButtonL.Checked = true;
-            this.toolButtonL.CheckOnClick = true;
-            this.toolButtonL.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.toolButtonL.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonL.Image = global::ZenlaDor.Properties.Resources.snap2grid;
-            this.toolButtonL.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonL.Name = "snapButton";
-            this.toolButtonL.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonL.Text = "Snap to Grid";
-            this.toolButtonL.Click += new System.EventHandler(this.snapButton_Click);
+            this.snapButton.Checked = true;
+            this.snapButton.CheckOnClick = true;
+            this.snapButton.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.snapButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.snapButton.Image = global::ZenlaDor.Properties.Resources.snap2grid;
+            this.snapButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.snapButton.Name = "snapButton";
+            this.snapButton.Size = new System.Drawing.Size(23, 22);
+            this.snapButton.Text = "Snap to Grid";
+            this.snapButton.Click += new System.EventHandler(this.snapButton_Click);
             // 
-            // toolButtonM
+            // cursorButton
             // 
-            this.toolButtonM.CheckOnClick = true;
-            this.toolButtonM.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonM.Image = global::ZenlaDor.Properties.Resources.showcursor;
-            this.toolButtonM.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonM.Name = "cursorButton";
-            this.toolButtonM.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonM.Text = "Show Cursor";
-            this.toolButtonM.Click += new System.EventHandler(this.cursorButton_Click);
+            this.cursorButton.CheckOnClick = true;
+            this.cursorButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.cursorButton.Image = global::ZenlaDor.Properties.Resources.showcursor;
+            this.cursorButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cursorButton.Name = "cursorButton";
+            this.cursorButton.Size = new System.Drawing.Size(23, 22);
+            this.cursorButton.Text = "Show Cursor";
+            this.cursorButton.Click += new System.EventHandler(this.cursorButton_Click);
             // 
             // separatorB
             // 
             this.separatorB.Name = "toolStripSeparator2";
             this.separatorB.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolButtonN
+            // undoButton
             // 
-            this.toolButtonN.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonN.Enabled = false;
-            this.toolButtonN.Image = global::ZenlaDor.Properties.Resources.Edit_UndoHS;
-            this.toolButtonN.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonN.Name = "undoButton";
-            this.toolButtonN.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonN.Text = "Undo Last";
-            this.toolButtonN.Click += new System.EventHandler(this.undoButton_Click);
+            this.undoButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.undoButton.Enabled = false;
+            this.undoButton.Image = global::ZenlaDor.Properties.Resources.Edit_UndoHS;
+            this.undoButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.undoButton.Name = "undoButton";
+            this.undoButton.Size = new System.Drawing.Size(23, 22);
+            this.undoButton.Text = "Undo Last";
+            this.undoButton.Click += new System.EventHandler(this.undoButton_Click);
             // 
-            // toolButtonO
+            // redoButton
             // 
-            this.toolButtonO.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolButtonO.Enabled = false;
-            this.toolButtonO.Image = global::ZenlaDor.Properties.Resources.Edit_RedoHS;
-            this.toolButtonO.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolButtonO.Name = "redoButton";
-            this.toolButtonO.Size = new System.Drawing.Size(23, 22);
-            this.toolButtonO.Tag = "";
-            this.toolButtonO.Text = "Redo Last";
-            this.toolButtonO.Click += new System.EventHandler(this.redoButton_Click);
+            this.redoButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.redoButton.Enabled = false;
+            this.redoButton.Image = global::ZenlaDor.Properties.Resources.Edit_RedoHS;
+            this.redoButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.redoButton.Name = "redoButton";
+            this.redoButton.Size = new System.Drawing.Size(23, 22);
+            this.redoButton.Tag = "";
+            this.redoButton.Text = "Redo Last";
+            this.redoButton.Click += new System.EventHandler(this.redoButton_Click);
             // 
             // channelTextBox
             // 
             this.channelTextBox.Name = "toolStripTextBox1";
             this.channelTextBox.Size = new System.Drawing.Size(100, 23);
             // 
-            // wallMenu
+            // plannerApContextMenu
             // 
-            this.wallMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
+            this.plannerApContextMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.c1CommandLink1,
             this.c1CommandLink2});
-            this.wallMenu.Image = global::ZenlaDor.Properties.Resources.ap;
-            this.wallMenu.Name = "plannerApContextMenu";
-            this.wallMenu.ShortcutText = "";
-            this.wallMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
-            this.wallMenu.SideCaption.Text = "Access Point";
-            this.wallMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
-            this.wallMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.plannerApContextMenu.Image = global::ZenlaDor.Properties.Resources.ap;
+            this.plannerApContextMenu.Name = "plannerApContextMenu";
+            this.plannerApContextMenu.ShortcutText = "";
+            this.plannerApContextMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
+            this.plannerApContextMenu.SideCaption.Text = "Access Point";
+            this.plannerApContextMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.plannerApContextMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
             // 
             // c1CommandLink1
             // 
-            this.c1CommandLink1.Command = this.deleteWallCommand;
+            this.c1CommandLink1.Command = this.editPlannerAPCmd;
             this.c1CommandLink1.Text = "Edit";
             // 
-            // deleteWallCommand
+            // editPlannerAPCmd
             // 
-            this.deleteWallCommand.Image = ((System.Drawing.Image)(resources.GetObject("editPlannerAPCmd.Image")));
-            this.deleteWallCommand.Name = "editPlannerAPCmd";
-            this.deleteWallCommand.ShortcutText = "";
-            this.deleteWallCommand.Text = "Edit ...";
-            this.deleteWallCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnEditAccessPointClick);
+            this.editPlannerAPCmd.Image = ((System.Drawing.Image)(resources.GetObject("editPlannerAPCmd.Image")));
+            this.editPlannerAPCmd.Name = "editPlannerAPCmd";
+            this.editPlannerAPCmd.ShortcutText = "";
+            this.editPlannerAPCmd.Text = "Edit ...";
+            this.editPlannerAPCmd.Click += new C1.Win.C1Command.ClickEventHandler(this.OnEditAccessPointClick);
             // 
             // c1CommandLink2
             // 
-            this.c1CommandLink2.Command = this.wallOrderCommand;
+            this.c1CommandLink2.Command = this.deletePlannerAPCmd;
             this.c1CommandLink2.SortOrder = 1;
             // 
-            // wallOrderCommand
+            // deletePlannerAPCmd
             // 
-            this.wallOrderCommand.Image = ((System.Drawing.Image)(resources.GetObject("deletePlannerAPCmd.Image")));
-            this.wallOrderCommand.Name = "deletePlannerAPCmd";
-            this.wallOrderCommand.ShortcutText = "";
-            this.wallOrderCommand.Text = "Delete";
-            this.wallOrderCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteAccessPointClick);
+            this.deletePlannerAPCmd.Image = ((System.Drawing.Image)(resources.GetObject("deletePlannerAPCmd.Image")));
+            this.deletePlannerAPCmd.Name = "deletePlannerAPCmd";
+            this.deletePlannerAPCmd.ShortcutText = "";
+            this.deletePlannerAPCmd.Text = "Delete";
+            this.deletePlannerAPCmd.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteAccessPointClick);
             // 
             // c1CommandHolder1
             // 
-            this.c1CommandHolder1.Commands.Add(this.wallMenu);
-            this.c1CommandHolder1.Commands.Add(this.deleteWallCommand);
-            this.c1CommandHolder1.Commands.Add(this.wallOrderCommand);
+            this.c1CommandHolder1.Commands.Add(this.plannerApContextMenu);
+            this.c1CommandHolder1.Commands.Add(this.editPlannerAPCmd);
+            this.c1CommandHolder1.Commands.Add(this.deletePlannerAPCmd);
             this.c1CommandHolder1.Commands.Add(this.deleteWallCmd);
             this.c1CommandHolder1.Commands.Add(this.wallContextMenu);
             this.c1CommandHolder1.Commands.Add(this.wallMaterialMenu);
@@ -493,17 +493,17 @@ namespace ZenlaDor
             this.c1CommandHolder1.Commands.Add(this.deleteZoneCmd);
             this.c1CommandHolder1.Commands.Add(this.zoneContextMenu);
             this.c1CommandHolder1.Commands.Add(this.debugContextMenu);
-            this.c1CommandHolder1.Commands.Add(this.zoneMenu);
-            this.c1CommandHolder1.Commands.Add(this.deleteZoneCommand);
-            this.c1CommandHolder1.Commands.Add(this.pathMenu);
-            this.c1CommandHolder1.Commands.Add(this.pathCommand);
+            this.c1CommandHolder1.Commands.Add(this.rtApContextMenu);
+            this.c1CommandHolder1.Commands.Add(this.deleteRTAPCmd);
+            this.c1CommandHolder1.Commands.Add(this.liveRogueContextMenu);
+            this.c1CommandHolder1.Commands.Add(this.liveRogueDetailsCommand);
             this.c1CommandHolder1.Commands.Add(this.selectAllContextMenu);
             this.c1CommandHolder1.Commands.Add(this.channelContextMenu);
             this.c1CommandHolder1.Commands.Add(this.channelCmd);
-            this.c1CommandHolder1.Commands.Add(this.exportCommand);
-            this.c1CommandHolder1.Commands.Add(this.exportMenu);
-            this.c1CommandHolder1.Commands.Add(this.gridMenu);
-            this.c1CommandHolder1.Commands.Add(this.gridCommand);
+            this.c1CommandHolder1.Commands.Add(this.deleteCameraCmd);
+            this.c1CommandHolder1.Commands.Add(this.cameraContextMenu);
+            this.c1CommandHolder1.Commands.Add(this.cameraWallContextMenu);
+            this.c1CommandHolder1.Commands.Add(this.EditCamCmd);
             // 
             // c1CommandHolder1.Owner
             // 
@@ -640,45 +640,45 @@ namespace ZenlaDor
             this.debugContextMenu.ShortcutText = "";
             this.debugContextMenu.SideCaption.Text = "Debug Menu";
             // 
-            // zoneMenu
+            // rtApContextMenu
             // 
-            this.zoneMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
+            this.rtApContextMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.c1CommandLink4});
-            this.zoneMenu.Name = "rtApContextMenu";
-            this.zoneMenu.ShortcutText = "";
-            this.zoneMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
-            this.zoneMenu.SideCaption.Text = "Realtime Access Point";
-            this.zoneMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
-            this.zoneMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.rtApContextMenu.Name = "rtApContextMenu";
+            this.rtApContextMenu.ShortcutText = "";
+            this.rtApContextMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
+            this.rtApContextMenu.SideCaption.Text = "Realtime Access Point";
+            this.rtApContextMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.rtApContextMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
             // 
             // c1CommandLink4
             // 
-            this.c1CommandLink4.Command = this.deleteZoneCommand;
+            this.c1CommandLink4.Command = this.deleteRTAPCmd;
             // 
-            // deleteZoneCommand
+            // deleteRTAPCmd
             // 
-            this.deleteZoneCommand.Name = "deleteRTAPCmd";
-            this.deleteZoneCommand.ShortcutText = "";
-            this.deleteZoneCommand.Text = "Delete";
-            this.deleteZoneCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteAccessPointClick2);
+            this.deleteRTAPCmd.Name = "deleteRTAPCmd";
+            this.deleteRTAPCmd.ShortcutText = "";
+            this.deleteRTAPCmd.Text = "Delete";
+            this.deleteRTAPCmd.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteAccessPointClick2);
             // 
-            // pathMenu
+            // liveRogueContextMenu
             // 
-            this.pathMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
+            this.liveRogueContextMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.pathLink});
-            this.pathMenu.Name = "liveRogueContextMenu";
-            this.pathMenu.ShortcutText = "";
+            this.liveRogueContextMenu.Name = "liveRogueContextMenu";
+            this.liveRogueContextMenu.ShortcutText = "";
             // 
             // pathLink
             // 
-            this.pathLink.Command = this.pathCommand;
+            this.pathLink.Command = this.liveRogueDetailsCommand;
             // 
-            // pathCommand
+            // liveRogueDetailsCommand
             // 
-            this.pathCommand.Name = "liveRogueDetailsCommand";
-            this.pathCommand.ShortcutText = "";
-            this.pathCommand.Text = "Details...";
-            this.pathCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnShowRogueDetailsClick);
+            this.liveRogueDetailsCommand.Name = "liveRogueDetailsCommand";
+            this.liveRogueDetailsCommand.ShortcutText = "";
+            this.liveRogueDetailsCommand.Text = "Details...";
+            this.liveRogueDetailsCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnShowRogueDetailsClick);
             // 
             // selectAllContextMenu
             // 
@@ -697,7 +697,7 @@ namespace ZenlaDor
             // 
             // c1CommandLink13
             // 
-            this.c1CommandLink13.Command = this.wallMenu;
+            this.c1CommandLink13.Command = this.plannerApContextMenu;
             this.c1CommandLink13.SortOrder = 1;
             this.c1CommandLink13.Text = "AP";
             // 
@@ -719,60 +719,60 @@ namespace ZenlaDor
             this.channelCmd.ShortcutText = "";
             this.channelCmd.Text = "Channel";
             // 
-            // exportCommand
+            // deleteCameraCmd
             // 
-            this.exportCommand.Image = ((System.Drawing.Image)(resources.GetObject("deleteCameraCmd.Image")));
-            this.exportCommand.Name = "deleteCameraCmd";
-            this.exportCommand.ShortcutText = "";
-            this.exportCommand.Text = "Delete";
-            this.exportCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteCameraClicked);
+            this.deleteCameraCmd.Image = ((System.Drawing.Image)(resources.GetObject("deleteCameraCmd.Image")));
+            this.deleteCameraCmd.Name = "deleteCameraCmd";
+            this.deleteCameraCmd.ShortcutText = "";
+            this.deleteCameraCmd.Text = "Delete";
+            this.deleteCameraCmd.Click += new C1.Win.C1Command.ClickEventHandler(this.OnDeleteCameraClicked);
             // 
-            // exportMenu
+            // cameraContextMenu
             // 
-            this.exportMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
+            this.cameraContextMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.c1CommandLink16,
             this.gridLinkB});
-            this.exportMenu.Image = ((System.Drawing.Image)(resources.GetObject("cameraContextMenu.Image")));
-            this.exportMenu.Name = "cameraContextMenu";
-            this.exportMenu.ShortcutText = "";
-            this.exportMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
-            this.exportMenu.SideCaption.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
-            this.exportMenu.SideCaption.Text = "Cam";
-            this.exportMenu.Text = "Camera";
-            this.exportMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
-            this.exportMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.cameraContextMenu.Image = ((System.Drawing.Image)(resources.GetObject("cameraContextMenu.Image")));
+            this.cameraContextMenu.Name = "cameraContextMenu";
+            this.cameraContextMenu.ShortcutText = "";
+            this.cameraContextMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
+            this.cameraContextMenu.SideCaption.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
+            this.cameraContextMenu.SideCaption.Text = "Cam";
+            this.cameraContextMenu.Text = "Camera";
+            this.cameraContextMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.cameraContextMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
             // 
             // c1CommandLink16
             // 
-            this.c1CommandLink16.Command = this.exportCommand;
+            this.c1CommandLink16.Command = this.deleteCameraCmd;
             // 
             // gridLinkB
             // 
-            this.gridLinkB.Command = this.gridCommand;
+            this.gridLinkB.Command = this.EditCamCmd;
             this.gridLinkB.SortOrder = 1;
             // 
-            // gridCommand
+            // EditCamCmd
             // 
-            this.gridCommand.Name = "EditCamCmd";
-            this.gridCommand.ShortcutText = "";
-            this.gridCommand.Text = "Edit";
-            this.gridCommand.Click += new C1.Win.C1Command.ClickEventHandler(this.editCameraCmd_Click);
+            this.EditCamCmd.Name = "EditCamCmd";
+            this.EditCamCmd.ShortcutText = "";
+            this.EditCamCmd.Text = "Edit";
+            this.EditCamCmd.Click += new C1.Win.C1Command.ClickEventHandler(this.editCameraCmd_Click);
             // 
-            // gridMenu
+            // cameraWallContextMenu
             // 
-            this.gridMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
+            this.cameraWallContextMenu.CommandLinks.AddRange(new C1.Win.C1Command.C1CommandLink[] {
             this.c1CommandLink17,
             this.gridLinkA});
-            this.gridMenu.Name = "cameraWallContextMenu";
-            this.gridMenu.ShortcutText = "";
-            this.gridMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
-            this.gridMenu.SideCaption.Text = "MultiSelect";
-            this.gridMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
-            this.gridMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.cameraWallContextMenu.Name = "cameraWallContextMenu";
+            this.cameraWallContextMenu.ShortcutText = "";
+            this.cameraWallContextMenu.SideCaption.BarGradientBegin = System.Drawing.SystemColors.ActiveCaption;
+            this.cameraWallContextMenu.SideCaption.Text = "MultiSelect";
+            this.cameraWallContextMenu.VisualStyle = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
+            this.cameraWallContextMenu.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2012ColorfulMenu;
             // 
             // c1CommandLink17
             // 
-            this.c1CommandLink17.Command = this.exportMenu;
+            this.c1CommandLink17.Command = this.cameraContextMenu;
             // 
             // gridLinkA
             // 
@@ -839,15 +839,15 @@ namespace ZenlaDor
         private ToolTip resultTip;
         private Label processingLabel;
         private ToolStrip toolStrip;
-        private ToolStripButton toolButtonA;
+        private ToolStripButton wallButton;
         private ToolStripButton accessPointButton;
         private ToolStripButton ScaleModeButton;
         private ToolStripButton measureLineButton;
-        private ToolStripButton toolButtonJ;
-        private ToolStripButton toolButtonL;
-        private ToolStripButton toolButtonM;
-        private ToolStripButton toolButtonN;
-        private ToolStripButton toolButtonO;
+        private ToolStripButton gridButton;
+        private ToolStripButton snapButton;
+        private ToolStripButton cursorButton;
+        private ToolStripButton undoButton;
+        private ToolStripButton redoButton;
         private ToolStripButton pointerButton;
         private ToolStripTextBox channelTextBox;
         private ZoomBox zoomBox;
@@ -855,7 +855,7 @@ namespace ZenlaDor
         private ToolStripSeparator separatorA;
         private ToolStripButton autoPlanZoneButton;
         private ToolStripSeparator separatorC;
-        private C1.Win.C1Command.C1ContextMenu wallMenu;
+        private C1.Win.C1Command.C1ContextMenu plannerApContextMenu;
         private C1.Win.C1Command.C1CommandHolder c1CommandHolder1;
         private C1.Win.C1Command.C1Command deleteWallCmd;
         private C1.Win.C1Command.C1ContextMenu wallContextMenu;
@@ -868,9 +868,9 @@ namespace ZenlaDor
         private C1.Win.C1Command.C1Command deleteZoneCmd;
         private C1.Win.C1Command.C1ContextMenu zoneContextMenu;
         private C1.Win.C1Command.C1CommandLink c1CommandLink1;
-        private C1.Win.C1Command.C1Command deleteWallCommand;
+        private C1.Win.C1Command.C1Command editPlannerAPCmd;
         private C1.Win.C1Command.C1CommandLink c1CommandLink2;
-        private C1.Win.C1Command.C1Command wallOrderCommand;
+        private C1.Win.C1Command.C1Command deletePlannerAPCmd;
         private C1.Win.C1Command.C1CommandLink c1CommandLink7;
         private C1.Win.C1Command.C1CommandLink c1CommandLink6;
         private C1.Win.C1Command.C1CommandLink c1CommandLink11;
@@ -881,12 +881,12 @@ namespace ZenlaDor
         private C1.Win.C1Command.C1CommandLink c1CommandLink14;
         private C1.Win.C1Command.C1ContextMenu debugContextMenu;
         private ToolStripButton areaSelectButton;
-        private C1.Win.C1Command.C1ContextMenu zoneMenu;
+        private C1.Win.C1Command.C1ContextMenu rtApContextMenu;
         private C1.Win.C1Command.C1CommandLink c1CommandLink4;
-        private C1.Win.C1Command.C1Command deleteZoneCommand;
-        private C1.Win.C1Command.C1ContextMenu pathMenu;
+        private C1.Win.C1Command.C1Command deleteRTAPCmd;
+        private C1.Win.C1Command.C1ContextMenu liveRogueContextMenu;
         private C1.Win.C1Command.C1CommandLink pathLink;
-        private C1.Win.C1Command.C1Command pathCommand;
+        private C1.Win.C1Command.C1Command liveRogueDetailsCommand;
         private C1.Win.C1Command.C1ContextMenu selectAllContextMenu;
         private C1.Win.C1Command.C1CommandLink c1CommandLink3;
         private C1.Win.C1Command.C1CommandLink c1CommandLink13;
@@ -897,18 +897,18 @@ namespace ZenlaDor
         #endregion
         private ToolStripButton surveyPointButton;
         private BackgroundWorker surveyWorker;
-        private C1.Win.C1Command.C1Command exportCommand;
-        private C1.Win.C1Command.C1ContextMenu exportMenu;
+        private C1.Win.C1Command.C1Command deleteCameraCmd;
+        private C1.Win.C1Command.C1ContextMenu cameraContextMenu;
         private C1.Win.C1Command.C1CommandLink c1CommandLink16;
-        private C1.Win.C1Command.C1Command gridCommand;
+        private C1.Win.C1Command.C1Command EditCamCmd;
         private C1.Win.C1Command.C1CommandLink gridLinkB;
         private BackgroundWorker pathWorker;
-        private C1.Win.C1Command.C1ContextMenu gridMenu;
+        private C1.Win.C1Command.C1ContextMenu cameraWallContextMenu;
         private C1.Win.C1Command.C1CommandLink c1CommandLink17;
         private C1.Win.C1Command.C1CommandLink gridLinkA;
         private ToolStripButton alertZoneButton;
-        private ToolStripButton toolButtonE;
-        private ToolStripButton areaCutButton;
+        private ToolStripButton stopSurveyButton;
+        private ToolStripButton columnButton;
         private ToolStripButton showLiveAPPropagationButton;
         private ToolStripButton cameraButton;
     }

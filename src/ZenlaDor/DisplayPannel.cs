@@ -160,7 +160,7 @@ namespace ZenlaDor
                 new DataViewLayer("Alert Zones", CallSiteHost.RealtimeAlertZoneBindingSource), apLayer, clientLayer, survey_path_layer,
                 survey_point_layer, live_ap_layer, new DataViewLayer("Rogues", CallSiteHost.RealtimeRogueBindingSource), temp_layer })
                 zoomBox.AddLayer(l);
-            snapButton_Click(toolButtonL, EventArgs.Empty);
+            snapButton_Click(snapButton, EventArgs.Empty);
 
             plan_apBS.ListChanged += OnAccessPointListChanged;
             temp_view.ListChanged += OnRubberBandListChanged;
@@ -170,7 +170,7 @@ namespace ZenlaDor
             zoomBox.MouseLeave += zoomBox_MouseLeave;
             BuildMaterialsList();
 
-            ProjectStateHelper.CheckpointChanged += () => { toolButtonN.Enabled = ProjectStateHelper.HasUndo; toolButtonO.Enabled = ProjectStateHelper.HasRedo; };
+            ProjectStateHelper.CheckpointChanged += () => { undoButton.Enabled = ProjectStateHelper.HasUndo; redoButton.Enabled = ProjectStateHelper.HasRedo; };
             CallSiteHost.ModeChangedHandlers.Add(loaded => { if (loaded) { ProjectStateHelper.Reset(); ProjectStateHelper.Checkpoint(); } });
             CallSiteHost.DirtyChangedHandlers.Add(dirty => { if (!dirty) ProjectStateHelper.Checkpoint(); });
 
@@ -253,8 +253,8 @@ namespace ZenlaDor
         /// </summary>
         private void SelectTool(ToolStripButton tool)
         {
-            foreach (ToolStripButton b in new[] { pointerButton, toolButtonA, accessPointButton, cameraButton, autoPlanZoneButton, surveyPointButton,
-                ScaleModeButton, alertZoneButton, measureLineButton, areaSelectButton, areaCutButton })
+            foreach (ToolStripButton b in new[] { pointerButton, wallButton, accessPointButton, cameraButton, autoPlanZoneButton, surveyPointButton,
+                ScaleModeButton, alertZoneButton, measureLineButton, areaSelectButton, columnButton })
                 b.Checked = b == tool;
             Cursor = tool == pointerButton ? Cursors.Default : Cursors.Cross;
         }
@@ -268,7 +268,7 @@ namespace ZenlaDor
         }
 
         private void pointerButton_Click(object sender, EventArgs e) { SelectTool(pointerButton); }
-        private void wallButton_Click(object sender, EventArgs e) { ToggleTool(toolButtonA); }
+        private void wallButton_Click(object sender, EventArgs e) { ToggleTool(wallButton); }
         private void apButton_Click(object sender, EventArgs e) { ToggleTool(accessPointButton); }
         private void btCamera_Click(object sender, EventArgs e) { ToggleTool(cameraButton); }
         private void zoneButton_Click(object sender, EventArgs e) { ToggleTool(autoPlanZoneButton); }
@@ -299,7 +299,7 @@ namespace ZenlaDor
 
         private void gridButton_Click(object sender, EventArgs e)
         {
-            grid_layer.Enable = toolButtonJ.Checked;
+            grid_layer.Enable = gridButton.Checked;
             zoomBox.Invalidate();
         }
 
@@ -311,12 +311,12 @@ namespace ZenlaDor
 
         private void snapButton_Click(object sender, EventArgs e)
         {
-            zoomBox.Snap = toolButtonL.Checked ? grid_layer.GridSize() : 0;
+            zoomBox.Snap = snapButton.Checked ? grid_layer.GridSize() : 0;
         }
 
         private void cursorButton_Click(object sender, EventArgs e)
         {
-            zoomBox.show_cursor = toolButtonM.Checked;
+            zoomBox.show_cursor = cursorButton.Checked;
             zoomBox.Invalidate();
         }
 
