@@ -14,9 +14,9 @@ namespace ZenlaDor
         {
             // This stores the index, not the time, so reordering the combo items changes what a
             // saved setting restores.
-            Properties.Settings.Default.live_selected_polling_interval = PlaybackSpeedCombo.SelectedIndex;
+            Properties.Settings.Default.live_selected_polling_interval = rtPollingIntervalComboBox.SelectedIndex;
 
-            string value = PlaybackSpeedCombo.SelectedItem.Text;
+            string value = rtPollingIntervalComboBox.SelectedItem.Text;
             string[] words = value.Split(' ');
 
             // The item text must be "<number> <unit>", for example "5 Seconds" gives 5000 ms and
@@ -35,7 +35,7 @@ namespace ZenlaDor
 
             RestartPolling();
 
-            log.Debug($"Live Properties: polling interval -> {PlaybackSpeedCombo.Text}");
+            log.Debug($"Live Properties: polling interval -> {rtPollingIntervalComboBox.Text}");
         }
 
         private void OnRefreshSurveyClick(object sender, EventArgs e)
@@ -55,30 +55,30 @@ namespace ZenlaDor
         private void ToggleMainRibbonItems(object sender, EventArgs e)
         {
             // Each toggle flips on its own, so mixed states stay mixed.
-            ShowMarkersToggle.Pressed = !ShowMarkersToggle.Pressed;
-            ShowPathsToggle.Pressed = !ShowPathsToggle.Pressed;
-            ShowPointsToggle.Pressed = !ShowPointsToggle.Pressed;
-            ShowNoiseToggle.Pressed = !ShowNoiseToggle.Pressed;
+            liveAPNameButton.Pressed = !liveAPNameButton.Pressed;
+            liveAPTypeButton.Pressed = !liveAPTypeButton.Pressed;
+            liveAPOrientationButton.Pressed = !liveAPOrientationButton.Pressed;
+            liveAPDirectionButton.Pressed = !liveAPDirectionButton.Pressed;
 
-            ShowSignalToggle.Pressed = !ShowSignalToggle.Pressed;
-            ShowNamesToggle.Pressed = !ShowNamesToggle.Pressed;
-            ShowRssiToggle.Pressed = !ShowRssiToggle.Pressed;
-            ShowChannelToggle.Pressed = !ShowChannelToggle.Pressed;
+            liveAPPowerButton.Pressed = !liveAPPowerButton.Pressed;
+            liveAPClientsButton.Pressed = !liveAPClientsButton.Pressed;
+            liveAPChannelButton.Pressed = !liveAPChannelButton.Pressed;
+            liveAPWTPButton.Pressed = !liveAPWTPButton.Pressed;
         }
 
         private void ssidButton_Click(object sender, EventArgs e)
         {
-            ShowRangeToggle.Pressed = !ShowRangeToggle.Pressed;
+            liveRogueSSIDButton.Pressed = !liveRogueSSIDButton.Pressed;
             liveRogueMacButton.Pressed = !liveRogueMacButton.Pressed;
 
-            ShowGuidesToggle.Pressed = !ShowGuidesToggle.Pressed;
-            ScanToggle.Pressed = !ScanToggle.Pressed;
+            liveRogueNameButton.Pressed = !liveRogueNameButton.Pressed;
+            liveRogueAOUButton.Pressed = !liveRogueAOUButton.Pressed;
         }
 
 
         private void OnApLocationToggled(object sender, EventArgs e)
         {
-            Settings.Default.live_set_ap_location = SnapToWallsCheck.Checked;
+            Settings.Default.live_set_ap_location = setAPLocationCheckBox.Checked;
         }
 
         private void OnLiveDisplayToggleChanged(object sender, EventArgs e)

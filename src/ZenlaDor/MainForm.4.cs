@@ -11,7 +11,7 @@ namespace ZenlaDor
     public partial class MainForm : C1RibbonForm
     {
         /// <summary>
-        /// Rebuilds the channel check boxes in ExtraGroup for the current SSID and band. The group
+        /// Rebuilds the channel check boxes in channelCoverageGroup for the current SSID and band. The group
         /// is shown only on the "Channel Coverage" tab with an SSID other than "(None)", and only
         /// once at least one box is added.
         /// </summary>
@@ -21,7 +21,7 @@ namespace ZenlaDor
 
             if (AppInfo.DisplaySettings.CurrentTabSelection == "Channel Coverage" && ssidFilter != "(None)")
             {
-                ExtraGroup.Visible = false;
+                channelCoverageGroup.Visible = false;
 
                 // The query is deferred, so the joins run once for Count() and again for the
                 // foreach below.
@@ -43,7 +43,7 @@ namespace ZenlaDor
                 // collected first because removing inside the foreach would change the collection
                 // being enumerated.
                 List<RibbonItem> items_to_remove = new List<RibbonItem>();
-                foreach (RibbonItem itemx in ExtraGroup.Items)
+                foreach (RibbonItem itemx in channelCoverageGroup.Items)
                 {
                     if (itemx is C1.Win.C1Ribbon.RibbonCheckBox)
                     {
@@ -51,12 +51,12 @@ namespace ZenlaDor
                     }
                 }
                 foreach (RibbonItem z in items_to_remove)
-                    ExtraGroup.Items.Remove(z);
+                    channelCoverageGroup.Items.Remove(z);
 
                 if (tmp.Count() == 0)
                 {
                     // no data points have been measured yet
-                    ExtraGroup.Visible = false;
+                    channelCoverageGroup.Visible = false;
                 }
                 else
                 {
@@ -64,7 +64,7 @@ namespace ZenlaDor
                     {
                         if (AppInfo.DisplaySettings.SelectedBand == 2400)
                         {
-                            ExtraGroup.Text = "2.4GHz Channel Coverage Group";
+                            channelCoverageGroup.Text = "2.4GHz Channel Coverage Group";
                             // Channel 14 fails both this test and the 5 GHz one (> 14), so it
                             // never gets a box. A band other than 2400 or 5500 adds nothing and
                             // leaves the group hidden.
@@ -72,19 +72,19 @@ namespace ZenlaDor
                             {
                                 RibbonCheckBox rbut;
                                 CreateChannelCheckBox(grp.Key, out rbut);
-                                ExtraGroup.Items.Add(rbut);
-                                ExtraGroup.Visible = true;
+                                channelCoverageGroup.Items.Add(rbut);
+                                channelCoverageGroup.Visible = true;
                             }
                         }
                         else if (AppInfo.DisplaySettings.SelectedBand == 5500)
                         {
-                            ExtraGroup.Text = "5GHz Channel Coverage Group";
+                            channelCoverageGroup.Text = "5GHz Channel Coverage Group";
                             if (grp.Key > 14)
                             {
                                 RibbonCheckBox rbut;
                                 CreateChannelCheckBox(grp.Key, out rbut);
-                                ExtraGroup.Items.Add(rbut);
-                                ExtraGroup.Visible = true;
+                                channelCoverageGroup.Items.Add(rbut);
+                                channelCoverageGroup.Visible = true;
                             }
                         }
                     }
@@ -92,7 +92,7 @@ namespace ZenlaDor
             }
             else
             {
-                ExtraGroup.Visible = false;
+                channelCoverageGroup.Visible = false;
             }
         }
 
@@ -225,7 +225,7 @@ namespace ZenlaDor
         }
         private void OnSelectAllChannelsClicked(object sender, EventArgs e)
         {
-            foreach (RibbonItem item in ExtraGroup.Items)
+            foreach (RibbonItem item in channelCoverageGroup.Items)
             {
                 if (item is RibbonCheckBox)
                 {
@@ -242,7 +242,7 @@ namespace ZenlaDor
         }
         private void OnClearAllChannelsClicked(object sender, EventArgs e)
         {
-            foreach (RibbonItem item in ExtraGroup.Items)
+            foreach (RibbonItem item in channelCoverageGroup.Items)
             {
                 if (item is RibbonCheckBox)
                 {
@@ -260,7 +260,7 @@ namespace ZenlaDor
             // This list collects the unticked boxes, meaning the channels to hide; an empty list
             // hides nothing.
             List<string> selectedFilter = new List<string>();
-            foreach (RibbonItem item in ExtraGroup.Items)
+            foreach (RibbonItem item in channelCoverageGroup.Items)
             {
                 if (item is RibbonCheckBox)
                 {

@@ -45,27 +45,27 @@ namespace ZenlaDor
         private void OnPropagateFactorChanged(object sender, EventArgs e) {
             // These values go into static fields, so every SurveyEngine, including the one for the
             // coverage map, reads the new value.
-            SurveyEngine.propagateFactor = (double) MinRssiBox.Value;
+            SurveyEngine.propagateFactor = (double) propagateFactorNumericBox.Value;
             displayPanel.Repaint(false);
         }
 
         private void OnPeanutFactorChanged(object sender, EventArgs e) {
-            SurveyEngine.peanutFactor = (double) MaxRssiBox.Value;
+            SurveyEngine.peanutFactor = (double) peanutFactorNumericBox.Value;
             displayPanel.Repaint(false);
         }
 
         private void OnConfidenceThresholdChanged(object sender, EventArgs e) {
-            SurveyEngine.confidenceThreshold = (double) NoiseFloorBox.Value;
+            SurveyEngine.confidenceThreshold = (double) confidenceThresholdNumericBox.Value;
             displayPanel.Repaint(false);
         }
 
         private void OnConfidenceExponentChanged(object sender, EventArgs e) {
-            SurveyEngine.confidenceExponent = (double) MinSnrBox.Value;
+            SurveyEngine.confidenceExponent = (double) confidenceExponentNumericBox.Value;
             displayPanel.Repaint(false);
         }
 
         private void OnPeanutRateChanged(object sender, EventArgs e) {
-            SurveyEngine.peanutRate = (double) MaxSnrBox.Value;
+            SurveyEngine.peanutRate = (double) peanutRateNumericBox.Value;
             displayPanel.Repaint(false);
         }
 
@@ -75,9 +75,9 @@ namespace ZenlaDor
         /// </summary>
         private void OnToggleButtonsInverted(object sender, EventArgs e) {
             surveyPointNameButton.Pressed = !surveyPointNameButton.Pressed;
-            SurveyClearToggle.Pressed = !SurveyClearToggle.Pressed;
-            SurveyShowToggle.Pressed = !SurveyShowToggle.Pressed;
-            SurveyRecordToggle.Pressed = !SurveyRecordToggle.Pressed;
+            surveyPointRadiusButton.Pressed = !surveyPointRadiusButton.Pressed;
+            surveyPointTimeButton.Pressed = !surveyPointTimeButton.Pressed;
+            surveyPathButton.Pressed = !surveyPathButton.Pressed;
         }
         
         /// <summary>
@@ -360,16 +360,16 @@ namespace ZenlaDor
         }
 
         private void OnAbsoluteScaleChanged(object sender, EventArgs e) {
-            Properties.Settings.Default.display_gradient_absolute = AutoScaleCheck.Checked;
+            Properties.Settings.Default.display_gradient_absolute = absoluteRangeBox.Checked;
             displayPanel.Repaint(false);
-            log.Debug($"Display Properties: absolute range scale changed -> {AutoScaleCheck.Checked}");
+            log.Debug($"Display Properties: absolute range scale changed -> {absoluteRangeBox.Checked}");
         }
 
         private void OnGradientChanged(object sender, EventArgs e) {
             // Gallery indices start at 0 and the stored gradient starts at 1, so index 0 is stored
             // as 1. LoadGradient reads this setting back, so the line below must run after this
             // one.
-            Properties.Settings.Default.display_gradient = LegendGallery.SelectedIndex + 1;
+            Properties.Settings.Default.display_gradient = coverageGradientGallery.SelectedIndex + 1;
             PropConfigDlg.GradientID = AppInfo.DisplaySettings.LoadGradient();
             // Planner and live modes are signalled to recompute instead of just being repainted.
             if( displayPanel.Mode == DisplayPannel.ModeType.WIFIPLANNER )
@@ -385,28 +385,28 @@ namespace ZenlaDor
             var prop = Properties.Settings.Default;
             // Parsing comes first, so non-numeric text throws before ContourRange or the setting
             // change.
-            var intVal = int.Parse(RegulatoryDomainCombo.Text);
+            var intVal = int.Parse(contourBox.Text);
             ResultMatrix.ContourRange = intVal;
             prop.display_contour = intVal;
             displayPanel.Repaint(false);
-            log.Debug($"Display Properties: contour value changed -> {RegulatoryDomainCombo.Text}");
+            log.Debug($"Display Properties: contour value changed -> {contourBox.Text}");
         }
 
         private void OnBackgroundOpacityChanged(object sender, EventArgs e) {
-            Properties.Settings.Default.display_background_opacity = int.Parse(CountryCombo.Text);
+            Properties.Settings.Default.display_background_opacity = int.Parse(backgroundOpacityBox.Text);
             displayPanel.Repaint(false);
-            log.Debug($"Display Properties: background opacity changed -> {CountryCombo.Text}");
+            log.Debug($"Display Properties: background opacity changed -> {backgroundOpacityBox.Text}");
         }
 
         private void OnCoverageOpacityChanged(object sender, EventArgs e) {
-            Properties.Settings.Default.display_coverage_opacity = int.Parse(BandCombo.Text);
+            Properties.Settings.Default.display_coverage_opacity = int.Parse(coverageOpacityBox.Text);
             displayPanel.Repaint(false);
-            log.Debug($"Display Properties: coverage opacity changed -> {BandCombo.Text}");
+            log.Debug($"Display Properties: coverage opacity changed -> {coverageOpacityBox.Text}");
         }
 
         private void OnDisplayUnitChanged(object sender, EventArgs e) {
             // Any text other than exactly "English" selects Metric.
-            if (ToolCombo.Text == "English") {
+            if (displayUnitsComboBox.Text == "English") {
                 UnitSettings.Set(DisplayUnits.English);
             }
             else {

@@ -35,27 +35,27 @@ namespace ZenlaDor
         private void ribbonGallery2_SelectedItemChanged(object sender, System.EventArgs e)
         {
             //Toggle button group handling
-            if (ShowGridToggle.Pressed == false && ShowLabelsToggle.Pressed == false)
+            if (frequency24Button.Pressed == false && frequency50Button.Pressed == false)
             {
-                ShowGridToggle.Pressed = true;
+                frequency24Button.Pressed = true;
                 return;
             }
 
             // Only 5500 with the "Data Rate" metric may enable the two HT-mode toggles.
             // OnMetricToggled applies the same rule from the metric side.
-            if (ShowGridToggle.Pressed)
+            if (frequency24Button.Pressed)
             {
                 Settings.Default.display_frequency = 2400;
-                ShowCoverageToggle.Enabled = false;
-                ShowAntennasToggle.Enabled = false;
+                ht20Button.Enabled = false;
+                ht40Button.Enabled = false;
             }
-            else if (ShowLabelsToggle.Pressed)
+            else if (frequency50Button.Pressed)
             {
                 Settings.Default.display_frequency = 5500;
                 if (Settings.Default.display_metric == "Data Rate")
                 {
-                    ShowCoverageToggle.Enabled = true;
-                    ShowAntennasToggle.Enabled = true;
+                    ht20Button.Enabled = true;
+                    ht40Button.Enabled = true;
                 }
             }
             if ( displayPanel.Mode == DisplayPannel.ModeType.SITESURVEY )
@@ -72,30 +72,30 @@ namespace ZenlaDor
         private void OnMetricToggled(object sender, System.EventArgs e)
         {
             //Toggle button group handling
-            if (ShowHeatmapToggle.Pressed == false && ShowWallsToggle.Pressed == false && FilterInvertToggle.Pressed == false && LiveScanToggle.Pressed==false)
+            if (metricSignalLevelButton.Pressed == false && metricDataRateButton.Pressed == false && metricChannelCoverageButton.Pressed == false && metricLoctionButton.Pressed==false)
             {
-                ShowHeatmapToggle.Pressed = true;
+                metricSignalLevelButton.Pressed = true;
                 return;
             }
 
-            if (ShowHeatmapToggle.Pressed)
+            if (metricSignalLevelButton.Pressed)
             {
                 Settings.Default.display_metric = "Signal Level";
                 log.Debug("Display Properties: coverage metric type changed -> signal level");
             }
-            else if (ShowWallsToggle.Pressed)
+            else if (metricDataRateButton.Pressed)
             {
                 Settings.Default.display_metric = "Data Rate";
                 log.Debug(string.Format("Display Properties: coverage metric type changed -> data rate, {0}", Settings.Default.display_ht_mode));
             }
-            else if (FilterInvertToggle.Pressed)
+            else if (metricChannelCoverageButton.Pressed)
             {
                 Settings.Default.display_metric = "Channel Coverage";
                 if (displayPanel.Mode == DisplayPannel.ModeType.SITESURVEY )
                     GenerateChannelCoverageUI();
                 log.Debug("Display Properties: coverage metric type changed -> channel coverage");
             }
-            else if (LiveScanToggle.Pressed)
+            else if (metricLoctionButton.Pressed)
             {
                 Settings.Default.display_metric = "Location";
                 log.Debug("Display Properties: coverage metric type changed ->AP Location Readiness");
@@ -106,13 +106,13 @@ namespace ZenlaDor
             bool isDataRateMode = Settings.Default.display_metric == "Data Rate";
             if (Settings.Default.display_frequency == 5500 && Settings.Default.display_metric == "Data Rate")
             {
-                ShowAntennasToggle.Enabled = isDataRateMode;
-                ShowCoverageToggle.Enabled = isDataRateMode;
+                ht40Button.Enabled = isDataRateMode;
+                ht20Button.Enabled = isDataRateMode;
             }
             else
             {
-                ShowAntennasToggle.Enabled = false;
-                ShowCoverageToggle.Enabled = false;
+                ht40Button.Enabled = false;
+                ht20Button.Enabled = false;
             }
 
             displayPanel.Repaint(false);
@@ -122,14 +122,14 @@ namespace ZenlaDor
         private void OnHtModeToggled(object sender, EventArgs e)
         {
             //Toggle button action group
-            if (ShowAntennasToggle.Pressed == false && ShowCoverageToggle.Pressed == false)
+            if (ht40Button.Pressed == false && ht20Button.Pressed == false)
             {
-                ShowAntennasToggle.Pressed = true;
+                ht40Button.Pressed = true;
                 return;
             }
-            if (ShowAntennasToggle.Pressed)
+            if (ht40Button.Pressed)
                 Settings.Default.display_ht_mode = "HT40";
-            else if (ShowCoverageToggle.Pressed)
+            else if (ht20Button.Pressed)
                 Settings.Default.display_ht_mode = "HT20";
 
             displayPanel.Repaint(false);
@@ -141,8 +141,8 @@ namespace ZenlaDor
             //Toggle button action group
             Settings.Default.display_ht_mode = "HT40";
             // Both toggles are set explicitly so that exactly one of HT40/HT20 shows as pressed.
-            ShowAntennasToggle.Pressed = true;
-            ShowCoverageToggle.Pressed = false;
+            ht40Button.Pressed = true;
+            ht20Button.Pressed = false;
 
             displayPanel.Repaint(false);
 
@@ -153,8 +153,8 @@ namespace ZenlaDor
         {
             //Toggle button action group
             Settings.Default.display_ht_mode = "HT20";
-            ShowAntennasToggle.Pressed = false;
-            ShowCoverageToggle.Pressed = true;
+            ht40Button.Pressed = false;
+            ht20Button.Pressed = true;
 
             displayPanel.Repaint(false);
 
@@ -163,7 +163,7 @@ namespace ZenlaDor
 
         private void OnZoneChanged(object sender, EventArgs e)
         {
-            Settings.Default.autoplan_zone = GridCombo.Text;
+            Settings.Default.autoplan_zone = autoPlannerZoneBox.Text;
         }
 
         private void OnApplicationChanged(object sender, EventArgs e)
@@ -182,33 +182,33 @@ namespace ZenlaDor
 
         private void OnApSelected(object sender, EventArgs e)
         {
-            Settings.Default.planner_selected_ap = ViewGallery.SelectedIndex;
-            APPDS.deviceRow row = CallSiteHost.FindEnabledDeviceRow(ViewGallery.SelectedIndex);
+            Settings.Default.planner_selected_ap = plannerAPGallery.SelectedIndex;
+            APPDS.deviceRow row = CallSiteHost.FindEnabledDeviceRow(plannerAPGallery.SelectedIndex);
             CallSiteHost.ApplyAccessPointDefaults(row);
         }
 
         private void OnCameraSelected(object sender, EventArgs e)
         {
-            Settings.Default.camera_selected = RogueGallery.SelectedIndex;
-            APPDS.cameraRow row = CallSiteHost.FindCameraRowAt(RogueGallery.SelectedIndex);
+            Settings.Default.camera_selected = cameraGallery.SelectedIndex;
+            APPDS.cameraRow row = CallSiteHost.FindCameraRowAt(cameraGallery.SelectedIndex);
             CallSiteHost.ApplyCameraDefaults(row);
         }
 
         private void OnWallSelected(object sender, EventArgs e)
         {
-            Settings.Default.planner_selected_wall = FloorCombo.SelectedIndex;
+            Settings.Default.planner_selected_wall = wallsComboBox.SelectedIndex;
         }
 
         private void OnWaitTimeChanged(object sender, EventArgs e)
         {
-            Settings.Default.survey_wait_time = TxPowerCombo.Text;
-            log.Debug(string.Format("Survey Properties: waiting time -> {0} sec", TxPowerCombo.Text));
+            Settings.Default.survey_wait_time = waitingTimeBox.Text;
+            log.Debug(string.Format("Survey Properties: waiting time -> {0} sec", waitingTimeBox.Text));
         }
 
         private void OnWlanInterfaceChanged(object sender, EventArgs e)
         {
-            Settings.Default.survey_adapter = ChannelWidthCombo.SelectedItem.Text;
-            log.Debug(string.Format("Survey Properties: selected wlan interface -> {0}", ChannelWidthCombo.Text));
+            Settings.Default.survey_adapter = wirelessAdapterBox.SelectedItem.Text;
+            log.Debug(string.Format("Survey Properties: selected wlan interface -> {0}", wirelessAdapterBox.Text));
         }
 
         /// <summary>
@@ -217,17 +217,17 @@ namespace ZenlaDor
         /// </summary>
         private void OnWlanInterfaceDropDown(object sender, EventArgs e)
         {
-            ChannelWidthCombo.Items.Clear();
+            wirelessAdapterBox.Items.Clear();
 
             if (WlanHelper.items != null)
             {
                 foreach (string id in WlanHelper.items.Keys)
                 {
-                    ChannelWidthCombo.Items.Add(id);
+                    wirelessAdapterBox.Items.Add(id);
                 }
             }
             else
-                ChannelWidthCombo.Items.Add("None");
+                wirelessAdapterBox.Items.Add("None");
         }
 
         private void OnCustomizeWallType(object sender, EventArgs e)
@@ -251,31 +251,31 @@ namespace ZenlaDor
 
         private void OnShowRoguesChanged(object sender, EventArgs e)
         {
-            Settings.Default.live_show_rogue = LogEnabledCheck.Checked;
+            Settings.Default.live_show_rogue = showRoguesBox.Checked;
             displayPanel.Repaint(false);
-            log.Debug(string.Format("Live Service Properties: show rogues -> {0}", LogEnabledCheck.Checked));
+            log.Debug(string.Format("Live Service Properties: show rogues -> {0}", showRoguesBox.Checked));
         }
 
         private void OnShowAlertZoneChanged(object sender, EventArgs e)
         {
-            Settings.Default.live_show_alert_zone = AutoSaveCheck.Checked;
+            Settings.Default.live_show_alert_zone = showAlertZoneBox.Checked;
             displayPanel.Repaint(false);
-            log.Debug(string.Format("Live Service Properties: show alert zone -> {0}", AutoSaveCheck.Checked));
+            log.Debug(string.Format("Live Service Properties: show alert zone -> {0}", showAlertZoneBox.Checked));
         }
 
         private void OnShowAutoPlanZoneChanged(object sender, EventArgs e)
         {
-            Settings.Default.autoplan_show_zone = AutoLoadCheck.Checked;
+            Settings.Default.autoplan_show_zone = autoPlannerShowZonesBox.Checked;
             displayPanel.Repaint(false);
-            log.Debug(string.Format("Auto Planner Properties: show zone -> {0}", AutoLoadCheck.Checked));
+            log.Debug(string.Format("Auto Planner Properties: show zone -> {0}", autoPlannerShowZonesBox.Checked));
         }
 
         private void OnAutoCacChanged(object sender, EventArgs e)
         {
-            Settings.Default.auto_CAC = LiveAutoCheck.Checked;
+            Settings.Default.auto_CAC = autoCACCheckBox.Checked;
             // Turning this option on repaints at once. Turning it off only stores the setting.
-            if (LiveAutoCheck.Checked) displayPanel.Repaint(false);
-            log.Debug(string.Format("Auto Calculate Properties: show zone -> {0}", LiveAutoCheck.Checked));
+            if (autoCACCheckBox.Checked) displayPanel.Repaint(false);
+            log.Debug(string.Format("Auto Calculate Properties: show zone -> {0}", autoCACCheckBox.Checked));
         }
 
         #region Button Handler
@@ -300,12 +300,12 @@ namespace ZenlaDor
         {
             // Makes the threshold group behave like radio buttons: only the sender stays checked.
             // display_type 0, 1 and 2 follow the order of the three checks below.
-            foreach (C1.Win.C1Ribbon.RibbonCheckBox checkbox in ThresholdGroup.Items)
+            foreach (C1.Win.C1Ribbon.RibbonCheckBox checkbox in toolboxDisplayGroup.Items)
                 checkbox.Checked = (sender == checkbox);
 
-            if (sender == ThresholdEnabledCheck) Settings.Default.toolbox_display_type = 0;
-            if (sender == ThresholdAutoCheck) Settings.Default.toolbox_display_type = 1;
-            if (sender == ThresholdShowCheck) Settings.Default.toolbox_display_type = 2;
+            if (sender == toolboxDisplayCheckBox1) Settings.Default.toolbox_display_type = 0;
+            if (sender == toolboxDisplayCheckBox2) Settings.Default.toolbox_display_type = 1;
+            if (sender == toolboxDisplayCheckBox3) Settings.Default.toolbox_display_type = 2;
 
             displayPanel.UpdateToolboxDisplay();
         }
@@ -314,7 +314,7 @@ namespace ZenlaDor
         {
             bool check = ((C1.Win.C1Ribbon.RibbonCheckBox)sender).Checked;
             Settings.Default.floating_window_enable = check;
-            SurveyStopButton.Visible = check;
+            resetLayoutButton.Visible = check;
 
             // Turning the floating window off also puts the default docking layout back.
             if (!check) LoadDefaultLayout();
@@ -327,14 +327,14 @@ namespace ZenlaDor
         /// </summary>
         private void OnShowCameraToggled(object sender, EventArgs e)
         {
-            if (RogueAutoCheck.Checked)
+            if (CameraCheckBox.Checked)
             {
                 Settings.Default.FloorPlan_Setting = 1;
-                RogueEnabledCheck.Checked = false;
+                APCheckBox.Checked = false;
                 displayPanel.CoverageLayer.Enable = false;
                 displayPanel.clientLayer.Enable = false;
                 displayPanel.apLayer.Enable = true;
-                log.Debug(string.Format("Floor Plan will show Camera: -> {0}", RogueAutoCheck.Checked));
+                log.Debug(string.Format("Floor Plan will show Camera: -> {0}", CameraCheckBox.Checked));
             }
             else
             {
@@ -342,9 +342,9 @@ namespace ZenlaDor
                 displayPanel.CoverageLayer.Enable = false;
                 displayPanel.clientLayer.Enable = true;
                 displayPanel.apLayer.Enable = false;
-                RogueAutoCheck.Checked = false;
-                log.Debug(string.Format("Floor Plan will show AP: -> {0}", RogueEnabledCheck.Checked));
-                RogueEnabledCheck.Checked = true;
+                CameraCheckBox.Checked = false;
+                log.Debug(string.Format("Floor Plan will show AP: -> {0}", APCheckBox.Checked));
+                APCheckBox.Checked = true;
                 displayPanel.Repaint(true);
             }
 
@@ -352,20 +352,20 @@ namespace ZenlaDor
 
         private void OnShowApToggled(object sender, EventArgs e)
         {
-            if (RogueEnabledCheck.Checked)
+            if (APCheckBox.Checked)
             {
                 Settings.Default.FloorPlan_Setting = 0;
                 displayPanel.clientLayer.Enable = true;
                 displayPanel.apLayer.Enable = false;
                 displayPanel.CoverageLayer.Enable = false;
-                RogueAutoCheck.Checked = false;
+                CameraCheckBox.Checked = false;
 
                 displayPanel.Repaint(true);
             }
             else
             {
                 Settings.Default.FloorPlan_Setting = 1;
-                RogueAutoCheck.Checked = true;
+                CameraCheckBox.Checked = true;
                 displayPanel.CoverageLayer.Enable = false;
                 displayPanel.clientLayer.Enable = false;
                 displayPanel.apLayer.Enable = true;
@@ -381,9 +381,9 @@ namespace ZenlaDor
         /// </summary>
         private void PopulateApGallery(object sender, EventArgs e)
         {
-            string str = labelApType.Text;
+            string str = apTypeComboBox.Text;
 
-            ViewGallery.Items.Clear();
+            plannerAPGallery.Items.Clear();
 
             foreach (APPDS.deviceRow row in CallSiteHost.GetAppData().device)
             {
@@ -391,7 +391,7 @@ namespace ZenlaDor
                     continue;
                 Bitmap pic = LoadScaledThumbnail(row.picture);
                 RibbonGalleryItem item = new RibbonGalleryItem(row.name, pic);
-                // Prefix match against the text of labelApType, case-sensitive. When the filter is
+                // Prefix match against the text of apTypeComboBox, case-sensitive. When the filter is
                 // exactly the base series name, the three sub-series prefixes checked below are
                 // hidden, so only the base series shows.
                 if (row.name.StartsWith(str))
@@ -402,7 +402,7 @@ namespace ZenlaDor
                     else 
                         item.Visible = true;
                 else item.Visible = false;
-                ViewGallery.Items.Add(item); 
+                plannerAPGallery.Items.Add(item); 
             }
         }
 
@@ -448,7 +448,7 @@ namespace ZenlaDor
 
             // The appenders can only be attached after InitializeComponent has created the status
             // listener and the log view.
-            LogConfigurator.AttachAppender(statusListener);
+            LogConfigurator.AttachAppender(statusMessage);
             LogConfigurator.AttachAppender(logView);
 
             InitializeRibbon();
@@ -456,10 +456,10 @@ namespace ZenlaDor
             ApplyVersionAndLicense();
 
             rogueView.Visible = true;
-            SideDockTabs.TabPages.Remove(logPage);
+            SideDockTabs.TabPages.Remove(rogueTab);
 
 
-            SnapToWallsCheck.Visible = false;
+            setAPLocationCheckBox.Visible = false;
 
             // These two live options are cleared on every start, so they never carry over from a
             // previous session.
@@ -548,11 +548,11 @@ namespace ZenlaDor
 
             // An enterprise setting shows every tab. Otherwise Report stays hidden, and Analysis
             // and Channel each depend on their licence feature.
-            ReportTab.Visible = AppInfo.DisplaySettings.enterprise;
+            debugRibbonTab.Visible = AppInfo.DisplaySettings.enterprise;
 
 
-            AnalysisTab.Visible = LicenseMgr.SiteSurveyEnabled || AppInfo.DisplaySettings.enterprise;
-            ChannelTab.Visible = LicenseMgr.LocationServiceEnabled || AppInfo.DisplaySettings.enterprise;
+            sitesurveyRibbonTab.Visible = LicenseMgr.SiteSurveyEnabled || AppInfo.DisplaySettings.enterprise;
+            liveRibbonTab.Visible = LicenseMgr.LocationServiceEnabled || AppInfo.DisplaySettings.enterprise;
         }
 
         private void ApplyDeveloperOptions()

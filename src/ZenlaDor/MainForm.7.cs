@@ -48,19 +48,19 @@ namespace ZenlaDor
             // these has no matching item.
             for (int i = 0; i <= 100; i += 10)
             {
-                CountryCombo.Items.Add(new RibbonButton(i.ToString()));
-                BandCombo.Items.Add(new RibbonButton(i.ToString()));
+                backgroundOpacityBox.Items.Add(new RibbonButton(i.ToString()));
+                coverageOpacityBox.Items.Add(new RibbonButton(i.ToString()));
             }
 
-            CountryCombo.SelectedIndex = CountryCombo.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayBackgroundOpacity.ToString());
+            backgroundOpacityBox.SelectedIndex = backgroundOpacityBox.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayBackgroundOpacity.ToString());
 
-            BandCombo.SelectedIndex = BandCombo.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayCoverageOpacity.ToString());
+            coverageOpacityBox.SelectedIndex = coverageOpacityBox.Items.IndexOf(AppInfo.DisplaySettings.SelectedDisplayCoverageOpacity.ToString());
 
-            for (int i = 1; i <= 10; i++) RegulatoryDomainCombo.Items.Add(new RibbonButton(i.ToString()));
+            for (int i = 1; i <= 10; i++) contourBox.Items.Add(new RibbonButton(i.ToString()));
 
             // Items hold 1..10, so the saved value is one-based: 1 selects index 0 and 10 selects
             // index 9. A value outside 1..10 gives an index outside the list.
-            RegulatoryDomainCombo.SelectedIndex = AppInfo.DisplaySettings.SelectedDisplayContour - 1;
+            contourBox.SelectedIndex = AppInfo.DisplaySettings.SelectedDisplayContour - 1;
 
             // Each gradient preview is drawn at 50x35 pixels.
             Rectangle rect = new Rectangle(0, 0, 50, 35);
@@ -69,7 +69,7 @@ namespace ZenlaDor
                 Image img = PropConfigDlg.GradientBuilderDict[gid].GetGradientImage(rect);
                 RibbonGalleryItem item = new RibbonGalleryItem("", img);
                 item.Tag = gid.ToString();
-                LegendGallery.Items.Add(item);
+                coverageGradientGallery.Items.Add(item);
             }
 
             // The builders are only needed for the preview images above. After this clear,
@@ -77,7 +77,7 @@ namespace ZenlaDor
             PropConfigDlg.GradientBuilderDict.Clear();
 
             // The saved gradient index is one-based; the gallery index is one less.
-            LegendGallery.SelectedIndex = AppInfo.DisplaySettings.GetGradientIndex() - 1;
+            coverageGradientGallery.SelectedIndex = AppInfo.DisplaySettings.GetGradientIndex() - 1;
             
             foreach (Helper.Material m in Materials.MaterialCache.GetAllMaterials())
             {
@@ -89,36 +89,36 @@ namespace ZenlaDor
                 {
                     button.Text = m.ButtonText;
                 };
-                FloorCombo.Items.Add(button);
+                wallsComboBox.Items.Add(button);
             }
 
             // The saved index is reset to 0 if the material list has become shorter. Only the
             // upper bound is checked.
-            if (Properties.Settings.Default.planner_selected_wall >= FloorCombo.Items.Count)
+            if (Properties.Settings.Default.planner_selected_wall >= wallsComboBox.Items.Count)
                 Properties.Settings.Default.planner_selected_wall = 0;
 
-            FloorCombo.SelectedIndex = Properties.Settings.Default.planner_selected_wall;
+            wallsComboBox.SelectedIndex = Properties.Settings.Default.planner_selected_wall;
 
             // floorplan settings
-            if (RogueEnabledCheck.Checked)
+            if (APCheckBox.Checked)
                 Properties.Settings.Default.FloorPlan_Setting = 0;
 
-            labelApType.Items.Add("FortiAP");
-            labelApType.Items.Add("FortiAP-S");
-            labelApType.Items.Add("FortiAP-U");
-            labelApType.Items.Add("FortiAP-C");
-            labelApType.Items.Add("FortiWifi");
-            labelApType.Items.Add("MeruAP");
+            apTypeComboBox.Items.Add("FortiAP");
+            apTypeComboBox.Items.Add("FortiAP-S");
+            apTypeComboBox.Items.Add("FortiAP-U");
+            apTypeComboBox.Items.Add("FortiAP-C");
+            apTypeComboBox.Items.Add("FortiWifi");
+            apTypeComboBox.Items.Add("MeruAP");
 
-            SyncItem(labelApType);
+            SyncItem(apTypeComboBox);
 
             // This must run after SyncItem, because the device gallery is filtered by whatever
             // vendor text is current here.
-            string vendor = labelApType.Text;
+            string vendor = apTypeComboBox.Text;
 
             // reset the device gallery
-            if (ViewGallery.Items.Count > 0)
-                ViewGallery.Items.Clear();
+            if (plannerAPGallery.Items.Count > 0)
+                plannerAPGallery.Items.Clear();
 
             // fill the device gallery
             foreach (APPDS.deviceRow ap in CallSiteHost.GetAppData().device)
@@ -148,32 +148,32 @@ namespace ZenlaDor
                 }
                 else item.Visible = false;
 
-                ViewGallery.Items.Add(item);
+                plannerAPGallery.Items.Add(item);
             }
 
             // restore the selected index of the device gallery
-            if (Properties.Settings.Default.planner_selected_ap >= ViewGallery.Items.Count)
+            if (Properties.Settings.Default.planner_selected_ap >= plannerAPGallery.Items.Count)
                 Properties.Settings.Default.planner_selected_ap = 0;
-            ViewGallery.SelectedIndex = Properties.Settings.Default.planner_selected_ap;            
+            plannerAPGallery.SelectedIndex = Properties.Settings.Default.planner_selected_ap;            
 
             // fill the camera gallery
             foreach (APPDS.cameraRow row in CallSiteHost.GetAppData().camera)
             {
                 Bitmap bitmap = LoadBitmapResource(row.picture);
                 RibbonGalleryItem item = new RibbonGalleryItem(row.product_id, bitmap);
-                RogueGallery.Items.Add(item);
+                cameraGallery.Items.Add(item);
             }
 
             // restore the selected index of the camera gallery
-            if (Properties.Settings.Default.camera_selected >= RogueGallery.Items.Count)
+            if (Properties.Settings.Default.camera_selected >= cameraGallery.Items.Count)
                 Properties.Settings.Default.camera_selected = 0;
-            RogueGallery.SelectedIndex = Properties.Settings.Default.camera_selected;
+            cameraGallery.SelectedIndex = Properties.Settings.Default.camera_selected;
 
 
             foreach (object val in Enum.GetValues(typeof(CoverageType)))
-                GridCombo.Items.Add(val.ToString());
+                autoPlannerZoneBox.Items.Add(val.ToString());
 
-            SyncItem(GridCombo);
+            SyncItem(autoPlannerZoneBox);
 
             // autoplan device
             foreach (APPDS.deviceRow device in CallSiteHost.GetAppData().device)
@@ -220,9 +220,9 @@ namespace ZenlaDor
             SyncItem(ApplicationCombo);
 
             // flatten map
-            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 0) ThresholdEnabledCheck.Checked = true;
-            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 1) ThresholdAutoCheck.Checked = true;
-            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 2) ThresholdShowCheck.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 0) toolboxDisplayCheckBox1.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 1) toolboxDisplayCheckBox2.Checked = true;
+            if (AppInfo.DisplaySettings.SelectedToolboxDisplayType == 2) toolboxDisplayCheckBox3.Checked = true;
 
             displayPanel.UpdateToolboxDisplay();
 
@@ -230,94 +230,94 @@ namespace ZenlaDor
             // are.
             if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 2400)
             {
-                ShowGridToggle.Pressed = true;
-                ShowCoverageToggle.Enabled = false;
-                ShowAntennasToggle.Enabled = false;
+                frequency24Button.Pressed = true;
+                ht20Button.Enabled = false;
+                ht40Button.Enabled = false;
             }
             else if (AppInfo.DisplaySettings.SelectedDisplayFrequency == 5500)
             {
-                ShowLabelsToggle.Pressed = true;
+                frequency50Button.Pressed = true;
                 if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Data Rate")
                 {
-                    ShowCoverageToggle.Enabled = true;
-                    ShowAntennasToggle.Enabled = true;
+                    ht20Button.Enabled = true;
+                    ht40Button.Enabled = true;
                 }
             }
 
-            if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Signal Level") ShowHeatmapToggle.Pressed = true;
-            else if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Channel Coverage") FilterInvertToggle.Pressed = true;
+            if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Signal Level") metricSignalLevelButton.Pressed = true;
+            else if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Channel Coverage") metricChannelCoverageButton.Pressed = true;
             else if (AppInfo.DisplaySettings.SelectedDisplayMetric == "Data Rate")
             {
-                ShowWallsToggle.Pressed = true;
+                metricDataRateButton.Pressed = true;
             }
 
             // Called after the toggles above are restored so that it sees their final state. It
             // receives null sender and args, so it must not rely on them.
             OnMetricToggled(null, null);
 
-            if (AppInfo.DisplaySettings.SelectedDisplayHTMode == "HT20") ShowCoverageToggle.Pressed = true;
-            else ShowAntennasToggle.Pressed = true;
+            if (AppInfo.DisplaySettings.SelectedDisplayHTMode == "HT20") ht20Button.Pressed = true;
+            else ht40Button.Pressed = true;
 
-            AutoScaleCheck.Checked = AppInfo.DisplaySettings.SelectedDisplayGradientAbsolute;
-            PlaybackSpeedCombo.SelectedIndex = AppInfo.DisplaySettings.SelectedLivePollingIntervalIndex;
+            absoluteRangeBox.Checked = AppInfo.DisplaySettings.SelectedDisplayGradientAbsolute;
+            rtPollingIntervalComboBox.SelectedIndex = AppInfo.DisplaySettings.SelectedLivePollingIntervalIndex;
 
-            SnapToWallsCheck.Checked = Properties.Settings.Default.live_set_ap_location;
-            LogEnabledCheck.Checked = AppInfo.DisplaySettings.SelectedLiveShowRogues;
-            AutoLoadCheck.Checked = AppInfo.DisplaySettings.SelectedAutoPlanShowZone;
-            AutoSaveCheck.Checked = AppInfo.DisplaySettings.SelectedLiveShowAlertZone;
+            setAPLocationCheckBox.Checked = Properties.Settings.Default.live_set_ap_location;
+            showRoguesBox.Checked = AppInfo.DisplaySettings.SelectedLiveShowRogues;
+            autoPlannerShowZonesBox.Checked = AppInfo.DisplaySettings.SelectedAutoPlanShowZone;
+            showAlertZoneBox.Checked = AppInfo.DisplaySettings.SelectedLiveShowAlertZone;
 
-            if (LiveAutoCheck.Checked) Properties.Settings.Default.auto_CAC = true;
+            if (autoCACCheckBox.Checked) Properties.Settings.Default.auto_CAC = true;
 
-            AppInfo.DisplaySettings.GetToggleControls().Add(LiveShowToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(LiveLockToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(LiveHideToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(wifiNameButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(wifiTypeButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(wifiOrientationButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(DirectionButton);
-            AppInfo.DisplaySettings.GetToggleControls().Add(LiveTrackToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(wifiRadiosButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(ChannelButton);
-            AppInfo.DisplaySettings.GetToggleControls().Add(SurveyClearToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(SurveyShowToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(SurveyRecordToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowMarkersToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowPathsToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowNoiseToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowPointsToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowSignalToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowNamesToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowRssiToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowChannelToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ScanToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(surveyPointRadiusButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(surveyPointTimeButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(surveyPathButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPNameButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPTypeButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPDirectionButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPOrientationButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPPowerButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPClientsButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPChannelButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveAPWTPButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueAOUButton);
             AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueMacButton);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowGuidesToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(ShowRangeToggle);
-            AppInfo.DisplaySettings.GetToggleControls().Add(SurveyPauseToggle);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueNameButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueSSIDButton);
+            AppInfo.DisplaySettings.GetToggleControls().Add(liveRogueLastUpdateButton);
 
             // The item text is the enum name because OnBlurTypeChanged parses the text back with
             // Enum.Parse. Changing the text breaks that parse.
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Median9x9.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.GaussianBlur3x3.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.GaussianBlur5x5.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.GaussianBlur7x7.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean3x3.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean5x5.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean7x7.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean9x9.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean11x11.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Mean13x13.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Median3x3.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Median5x5.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Median7x7.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.Median11x11.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur5x5.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur5x5At135Degrees.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur5x5At45Degrees.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur7x7.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur7x7At135Degrees.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur7x7At45Degrees.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur9x9.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur9x9At135Degrees.ToString());
-            LiveBandCombo.Items.Add(ExtBitmap.BlurType.MotionBlur9x9At45Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Median9x9.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.GaussianBlur3x3.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.GaussianBlur5x5.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.GaussianBlur7x7.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean3x3.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean5x5.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean7x7.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean9x9.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean11x11.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Mean13x13.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Median3x3.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Median5x5.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Median7x7.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.Median11x11.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur5x5.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur5x5At135Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur5x5At45Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur7x7.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur7x7At135Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur7x7At45Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur9x9.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur9x9At135Degrees.ToString());
+            cmbBlurFilter.Items.Add(ExtBitmap.BlurType.MotionBlur9x9At45Degrees.ToString());
             // Selects the first entry added, Median9x9.
-            LiveBandCombo.SelectedIndex = 0;
+            cmbBlurFilter.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -408,22 +408,22 @@ namespace ZenlaDor
         /// </summary>
         private void SelectNodeForRow(DataRow row)
         {
-            if (SettingsTab.Selected || ToolsTab.Selected || ReportTab.Selected)
+            if (displayRibbonTab.Selected || reportsRibbonTab.Selected || debugRibbonTab.Selected)
                 return;
 
             if (row is ProjectDataSet.AccessPointRow || row is ProjectDataSet.AutoPlanZoneRow)
-                ViewTab.Selected = true;
+                wifiplannerRibbonTab.Selected = true;
             else if (row is ProjectDataSet.SurveyPathRow || row is ProjectDataSet.SurveyPointRow)
-                AnalysisTab.Selected = true;
+                sitesurveyRibbonTab.Selected = true;
             else if (row is ProjectDataSet.RTAccessPointRow || row is ProjectDataSet.RTAPClientRow)
-                ChannelTab.Selected = true;
+                liveRibbonTab.Selected = true;
             else if (row is ProjectDataSet.CameraRow)
-                RogueTab.Selected = true;
+                cameraTab.Selected = true;
             else if (row is ProjectDataSet.LiveRogueRow)
             {
                 ProjectDataSet.LiveRogueRow lrdRow = row as ProjectDataSet.LiveRogueRow;
                 if (lrdRow.is_located)
-                    ChannelTab.Selected = true;
+                    liveRibbonTab.Selected = true;
             }
         }
 
@@ -443,8 +443,8 @@ namespace ZenlaDor
                 MainRibbon.Enabled = !enabled;
                 projectView.Enabled = !enabled;
                 floorView.Enabled = !enabled;
-                activeSurvey.Enabled = !enabled;
-                HelpButton.Enabled = !enabled;
+                propertyWindow.Enabled = !enabled;
+                autoFitButton.Enabled = !enabled;
                 zoomTrackBar.Enabled = !enabled;
             }
         }
@@ -476,7 +476,7 @@ namespace ZenlaDor
                 this.Invoke(d, new object[] { enabled });
             }
             else
-                ChannelWidthCombo.Enabled = !enabled;
+                wirelessAdapterBox.Enabled = !enabled;
         }
 
         private void OnRefreshRequested(object sender, EventArgs e)
@@ -486,15 +486,15 @@ namespace ZenlaDor
 
         private void OnModeButtonClicked(object sender, EventArgs e)
         {
-            if (sender == HomeTab)
+            if (sender == floorplanRibbonTab)
                 displayPanel.Mode = DisplayPannel.ModeType.FLOORPLAN;
-            else if (sender == ViewTab)
+            else if (sender == wifiplannerRibbonTab)
                 displayPanel.Mode = DisplayPannel.ModeType.WIFIPLANNER;
-            else if (sender == AnalysisTab)
+            else if (sender == sitesurveyRibbonTab)
                 displayPanel.Mode = DisplayPannel.ModeType.SITESURVEY;
-            else if (sender == ChannelTab)
+            else if (sender == liveRibbonTab)
                 displayPanel.Mode = DisplayPannel.ModeType.LIVE;
-            else if (sender == RogueTab)
+            else if (sender == cameraTab)
                 displayPanel.Mode = DisplayPannel.ModeType.CAMERA;
         }
 
@@ -516,8 +516,8 @@ namespace ZenlaDor
 
         private void SwitchToResultMatrix()
         {
-            if (DisplayPage.Parent == DockTabs)
-                DockTabs.SelectedTab = DisplayPage;
+            if (floorTab.Parent == DockTabs)
+                DockTabs.SelectedTab = floorTab;
         }
 
         private void StopLiveService()
@@ -606,14 +606,14 @@ namespace ZenlaDor
         /// </summary>
         private void OnToggleAllButtons(object sender, EventArgs e)
         {
-            RogueShowToggle.Pressed = !RogueShowToggle.Pressed;
-            RogueLockToggle.Pressed = !RogueLockToggle.Pressed;
-            RogueTrackToggle.Pressed = !RogueTrackToggle.Pressed;
-            RogueAlertToggle.Pressed = !RogueAlertToggle.Pressed;
-            RogueHideToggle.Pressed = !RogueHideToggle.Pressed;
-            RogueMuteToggle.Pressed = !RogueMuteToggle.Pressed;
-            RogueFilterToggle.Pressed = !RogueFilterToggle.Pressed;
-            RogueNotifyToggle.Pressed = !RogueNotifyToggle.Pressed;
+            CamNameButton.Pressed = !CamNameButton.Pressed;
+            CamTypeButton.Pressed = !CamTypeButton.Pressed;
+            CamHeightButton.Pressed = !CamHeightButton.Pressed;
+            CamDirectionButton.Pressed = !CamDirectionButton.Pressed;
+            CamTiltButton.Pressed = !CamTiltButton.Pressed;
+            CamRatioButton.Pressed = !CamRatioButton.Pressed;
+            CamH_ViewAButton.Pressed = !CamH_ViewAButton.Pressed;
+            CamV_VAButton.Pressed = !CamV_VAButton.Pressed;
         }
 
         private void OnDisplayToggleClicked(object sender, EventArgs e)
@@ -657,7 +657,7 @@ namespace ZenlaDor
         {
             // Enum.Parse throws if the selected text is not an exact BlurType name. It also fails
             // when nothing is selected.
-            blurType = (ExtBitmap.BlurType)Enum.Parse(typeof(ExtBitmap.BlurType), LiveBandCombo.SelectedItem.Text);
+            blurType = (ExtBitmap.BlurType)Enum.Parse(typeof(ExtBitmap.BlurType), cmbBlurFilter.SelectedItem.Text);
         }
 
         protected override void Dispose(bool disposing)

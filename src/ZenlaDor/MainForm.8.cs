@@ -91,24 +91,24 @@ namespace ZenlaDor
 
 		private void SetControlsEnabled(bool enabled)
 		{
-			this.HomeTab.Enabled = enabled;
-			this.ViewTab.Enabled = enabled;
-			this.AnalysisTab.Enabled = enabled;
-			this.ChannelTab.Enabled = enabled;
-			this.ChannelTab.Enabled = enabled;
-			this.SettingsTab.Enabled = enabled;
-			this.ToolsTab.Enabled = enabled;
-			this.RogueTab.Enabled = enabled;
+			this.floorplanRibbonTab.Enabled = enabled;
+			this.wifiplannerRibbonTab.Enabled = enabled;
+			this.sitesurveyRibbonTab.Enabled = enabled;
+			this.liveRibbonTab.Enabled = enabled;
+			this.liveRibbonTab.Enabled = enabled;
+			this.displayRibbonTab.Enabled = enabled;
+			this.reportsRibbonTab.Enabled = enabled;
+			this.cameraTab.Enabled = enabled;
 
-			this.HelpButton.Enabled = enabled;
+			this.autoFitButton.Enabled = enabled;
 			this.zoomTrackBar.Enabled = enabled;
 			this.displayPanel.Enabled = enabled;
-			this.PrintButton.Enabled = enabled;
-			this.PrintPreviewButton.Enabled = enabled;
-			this.UndoButton.Enabled = enabled;
-			this.ExitButton.Enabled = enabled;
+			this.btnSaveProject.Enabled = enabled;
+			this.btnSaveProjectAs.Enabled = enabled;
+			this.btnCloseProject.Enabled = enabled;
+			this.btnExport.Enabled = enabled;
 
-			ToolCombo.Text = UnitSettings.GetCurrent().ToString();
+			displayUnitsComboBox.Text = UnitSettings.GetCurrent().ToString();
 
 			if (enabled)
 			{
@@ -212,11 +212,11 @@ namespace ZenlaDor
 									C1DockingTab.RestoreLayout(this, stream);
 								}
 							}
-							if (FloorPage.Parent == null) DockTabs.TabPages.Add(FloorPage);
-							if (DisplayPage.Parent == null) DockTabs.TabPages.Add(DisplayPage);
-							if (propertyTab.Parent == null) SurveyDockTab.TabPages.Add(propertyTab);
+							if (projectTab.Parent == null) DockTabs.TabPages.Add(projectTab);
+							if (floorTab.Parent == null) DockTabs.TabPages.Add(floorTab);
+							if (propertyTab.Parent == null) dockingTabLeftBottom.TabPages.Add(propertyTab);
 							if (LogPage.Parent == null) SideDockTabs.TabPages.Add(LogPage);
-							if (logPage.Parent == null) SideDockTabs.TabPages.Add(logPage);
+							if (rogueTab.Parent == null) SideDockTabs.TabPages.Add(rogueTab);
 					}
 					catch (Exception)
 					{

@@ -15,9 +15,9 @@ namespace ZenlaDor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.statusBar = new C1.Win.C1Ribbon.C1StatusBar();
-            this.SurveyStopButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.statusListener = new UiAppenders.RibbonStatusAppender();
-            this.HelpButton = new C1.Win.C1Ribbon.RibbonButton();
+            this.resetLayoutButton = new C1.Win.C1Ribbon.RibbonButton();
+            this.statusMessage = new UiAppenders.RibbonStatusAppender();
+            this.autoFitButton = new C1.Win.C1Ribbon.RibbonButton();
             this.zoomTextLabel = new C1.Win.C1Ribbon.RibbonLabel();
             this.zoomTrackBar = new C1.Win.C1Ribbon.RibbonTrackBar();
             this.ZoomSeparator = new C1.Win.C1Ribbon.RibbonSeparator();
@@ -27,11 +27,11 @@ namespace ZenlaDor
             this.btnNewProject = new C1.Win.C1Ribbon.RibbonButton();
             this.SaveAsButton = new C1.Win.C1Ribbon.RibbonButton();
             this.FileSeparator = new C1.Win.C1Ribbon.RibbonSeparator();
-            this.PrintButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.PrintPreviewButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.ExitButton = new C1.Win.C1Ribbon.RibbonButton();
+            this.btnSaveProject = new C1.Win.C1Ribbon.RibbonButton();
+            this.btnSaveProjectAs = new C1.Win.C1Ribbon.RibbonButton();
+            this.btnExport = new C1.Win.C1Ribbon.RibbonButton();
             this.ExitSeparator = new C1.Win.C1Ribbon.RibbonSeparator();
-            this.UndoButton = new C1.Win.C1Ribbon.RibbonButton();
+            this.btnCloseProject = new C1.Win.C1Ribbon.RibbonButton();
             this.UndoListItem = new C1.Win.C1Ribbon.RibbonListItem();
             this.RedoButton = new C1.Win.C1Ribbon.RibbonButton();
             this.RedoListItem = new C1.Win.C1Ribbon.RibbonListItem();
@@ -51,44 +51,44 @@ namespace ZenlaDor
             this.BottomToolBar = new C1.Win.C1Ribbon.RibbonBottomToolBar();
             this.QuickAccessConfig = new C1.Win.C1Ribbon.RibbonConfigToolBar();
             this.QuickAccessToolbar = new C1.Win.C1Ribbon.RibbonQat();
-            this.HomeTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.floorplanRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.FloorGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.FloorCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.wallsComboBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.AddFloorButton = new C1.Win.C1Ribbon.RibbonButton();
             this.RogueOptionsGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.RogueEnabledCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
-            this.RogueAutoCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
-            this.RogueTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.APCheckBox = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.CameraCheckBox = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.cameraTab = new C1.Win.C1Ribbon.RibbonTab();
             this.RogueGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.RogueGallery = new C1.Win.C1Ribbon.RibbonGallery();
+            this.cameraGallery = new C1.Win.C1Ribbon.RibbonGallery();
             this.RogueStopButton = new C1.Win.C1Ribbon.RibbonButton();
             this.RogueSplitButton = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.RogueShowToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueLockToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueHideToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueAlertToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueTrackToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueMuteToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueFilterToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.RogueNotifyToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ViewTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.CamNameButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamTypeButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamTiltButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamDirectionButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamHeightButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamRatioButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamH_ViewAButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.CamV_VAButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.wifiplannerRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.ViewGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ViewGallery = new C1.Win.C1Ribbon.RibbonGallery();
+            this.plannerAPGallery = new C1.Win.C1Ribbon.RibbonGallery();
             this.ViewResetButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.labelApType = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.apTypeComboBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.LiveSplitButton = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.LiveShowToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.LiveLockToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.LiveHideToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.wifiNameButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.wifiTypeButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.wifiOrientationButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.DirectionButton = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.LiveTrackToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.wifiRadiosButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.ChannelButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.ScaleGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.ApplicationCombo = new C1.Win.C1Ribbon.RibbonComboBox();
             this.DeviceCombo = new C1.Win.C1Ribbon.RibbonComboBox();
-            this.GridCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.autoPlannerZoneBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.ScaleApplyButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.AutoLoadCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.autoPlannerShowZonesBox = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.GridGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.GridSnapButton = new C1.Win.C1Ribbon.RibbonButton();
 
@@ -96,10 +96,10 @@ namespace ZenlaDor
             this.ChannelApplyButton = new C1.Win.C1Ribbon.RibbonButton();
             this.WifiAPChannelGroup = new C1.Win.C1Ribbon.RibbonGroup();
 
-            this.AnalysisTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.sitesurveyRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.AnalysisGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ChannelWidthCombo = new C1.Win.C1Ribbon.RibbonComboBox();
-            this.TxPowerCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.wirelessAdapterBox = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.waitingTimeBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.ExportReportButton = new C1.Win.C1Ribbon.RibbonButton();
             this.ImportButton = new C1.Win.C1Ribbon.RibbonButton();
             this.RefreshButton = new C1.Win.C1Ribbon.RibbonButton();
@@ -111,16 +111,16 @@ namespace ZenlaDor
             this.macBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.SurveySplitButton = new C1.Win.C1Ribbon.RibbonSplitButton();
             this.surveyPointNameButton = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.SurveyShowToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.SurveyClearToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.SurveyRecordToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ExtraGroup = new C1.Win.C1Ribbon.RibbonGroup();
+            this.surveyPointTimeButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.surveyPointRadiusButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.surveyPathButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.channelCoverageGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.ExportCsvButton = new C1.Win.C1Ribbon.RibbonButton();
             this.selectNoneButton = new C1.Win.C1Ribbon.RibbonButton();
             this.PrintLayoutButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.ChannelTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.liveRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.PlaybackGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.PlaybackSpeedCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.rtPollingIntervalComboBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.PlayButton = new C1.Win.C1Ribbon.RibbonButton();
             this.PauseButton = new C1.Win.C1Ribbon.RibbonButton();
             this.StepForwardButton = new C1.Win.C1Ribbon.RibbonButton();
@@ -129,66 +129,66 @@ namespace ZenlaDor
             this.FastForwardButton = new C1.Win.C1Ribbon.RibbonButton();
             this.SurveyStartButton = new C1.Win.C1Ribbon.RibbonButton();
             this.AutoGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.SnapToWallsCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.setAPLocationCheckBox = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.ExportSplitButton = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.ShowMarkersToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowPathsToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowPointsToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowNoiseToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowSignalToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowNamesToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowRssiToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowChannelToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPNameButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPTypeButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPOrientationButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPDirectionButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPPowerButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPClientsButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPChannelButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveAPWTPButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.SnapGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.ThresholdResetButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.LogEnabledCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.showRoguesBox = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.ScanSplitButton = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.ShowGuidesToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveRogueNameButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.liveRogueMacButton = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowRangeToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ScanToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.SurveyPauseToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveRogueSSIDButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveRogueAOUButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.liveRogueLastUpdateButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.ExportGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.AutoSaveCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.showAlertZoneBox = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.LiveAPChannelGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ToolsTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.reportsRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.ReplayGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.ViewReportsButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.SettingsTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.displayRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.SettingsGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.RegulatoryDomainCombo = new C1.Win.C1Ribbon.RibbonComboBox();
-            this.CountryCombo = new C1.Win.C1Ribbon.RibbonComboBox();
-            this.BandCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.contourBox = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.backgroundOpacityBox = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.coverageOpacityBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.ModeGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ShowGridToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowLabelsToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.frequency24Button = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.frequency50Button = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.OverlayGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ShowHeatmapToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.metricSignalLevelButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.OverlaySeparator = new C1.Win.C1Ribbon.RibbonSeparator();
-            this.ShowWallsToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowAntennasToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.ShowCoverageToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.LiveScanToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
-            this.FilterInvertToggle = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.metricDataRateButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.ht40Button = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.ht20Button = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.metricLoctionButton = new C1.Win.C1Ribbon.RibbonToggleButton();
+            this.metricChannelCoverageButton = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.LegendGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.LegendGallery = new C1.Win.C1Ribbon.RibbonGallery();
-            this.AutoScaleCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
-            this.LiveBandCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.coverageGradientGallery = new C1.Win.C1Ribbon.RibbonGallery();
+            this.absoluteRangeBox = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.cmbBlurFilter = new C1.Win.C1Ribbon.RibbonComboBox();
             this.ToolsGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ToolCombo = new C1.Win.C1Ribbon.RibbonComboBox();
+            this.displayUnitsComboBox = new C1.Win.C1Ribbon.RibbonComboBox();
             this.ToolApplyButton = new C1.Win.C1Ribbon.RibbonButton();
             this.ToolResetButton = new C1.Win.C1Ribbon.RibbonButton();
             this.SignalLevelCombo = new C1.Win.C1Ribbon.RibbonComboBox();
-            this.ThresholdGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.ThresholdEnabledCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
-            this.ThresholdAutoCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
-            this.ThresholdShowCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.toolboxDisplayGroup = new C1.Win.C1Ribbon.RibbonGroup();
+            this.toolboxDisplayCheckBox1 = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.toolboxDisplayCheckBox2 = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.toolboxDisplayCheckBox3 = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.FilterGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.floatingWindowCheckBox = new C1.Win.C1Ribbon.RibbonCheckBox();
             this.LiveOptionsGroup = new C1.Win.C1Ribbon.RibbonGroup();
-            this.LiveAutoCheck = new C1.Win.C1Ribbon.RibbonCheckBox();
+            this.autoCACCheckBox = new C1.Win.C1Ribbon.RibbonCheckBox();
 
-            this.ReportTab = new C1.Win.C1Ribbon.RibbonTab();
+            this.debugRibbonTab = new C1.Win.C1Ribbon.RibbonTab();
             this.ReportGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.PreviewReportButton = new C1.Win.C1Ribbon.RibbonButton();
             this.PrintReportButton = new C1.Win.C1Ribbon.RibbonButton();
@@ -204,11 +204,11 @@ namespace ZenlaDor
             this.ShowProjectButton = new C1.Win.C1Ribbon.RibbonButton();
             this.ShowFloorButton = new C1.Win.C1Ribbon.RibbonButton();
             this.SurveyResetButton = new C1.Win.C1Ribbon.RibbonButton();
-            this.MinRssiBox = new C1.Win.C1Ribbon.RibbonNumericBox();
-            this.MaxRssiBox = new C1.Win.C1Ribbon.RibbonNumericBox();
-            this.MaxSnrBox = new C1.Win.C1Ribbon.RibbonNumericBox();
-            this.NoiseFloorBox = new C1.Win.C1Ribbon.RibbonNumericBox();
-            this.MinSnrBox = new C1.Win.C1Ribbon.RibbonNumericBox();
+            this.propagateFactorNumericBox = new C1.Win.C1Ribbon.RibbonNumericBox();
+            this.peanutFactorNumericBox = new C1.Win.C1Ribbon.RibbonNumericBox();
+            this.peanutRateNumericBox = new C1.Win.C1Ribbon.RibbonNumericBox();
+            this.confidenceThresholdNumericBox = new C1.Win.C1Ribbon.RibbonNumericBox();
+            this.confidenceExponentNumericBox = new C1.Win.C1Ribbon.RibbonNumericBox();
             this.LoggingGroup = new C1.Win.C1Ribbon.RibbonGroup();
             this.ZoomFitButton = new C1.Win.C1Ribbon.RibbonButton();
             this.ScanNowButton = new C1.Win.C1Ribbon.RibbonButton();
@@ -222,18 +222,18 @@ namespace ZenlaDor
             this.StopScanButton = new C1.Win.C1Ribbon.RibbonButton();
             this.LeftDock = new C1.Win.C1Command.C1CommandDock();
             this.DockTabs = new C1.Win.C1Command.C1DockingTab();
-            this.FloorPage = new C1.Win.C1Command.C1DockingTabPage();
+            this.projectTab = new C1.Win.C1Command.C1DockingTabPage();
             this.projectView = new ProjectWindow();
-            this.DisplayPage = new C1.Win.C1Command.C1DockingTabPage();
+            this.floorTab = new C1.Win.C1Command.C1DockingTabPage();
             this.floorView = new FloorWindow();
-            this.SurveyDockTab = new C1.Win.C1Command.C1DockingTab();
+            this.dockingTabLeftBottom = new C1.Win.C1Command.C1DockingTab();
             this.propertyTab = new C1.Win.C1Command.C1DockingTabPage();
-            this.activeSurvey = new PropertyGridHost.CameraPropertyGrid();
+            this.propertyWindow = new PropertyGridHost.CameraPropertyGrid();
             this.BottomDock = new C1.Win.C1Command.C1CommandDock();
             this.SideDockTabs = new C1.Win.C1Command.C1DockingTab();
             this.LogPage = new C1.Win.C1Command.C1DockingTabPage();
             this.logView = new LogWindow();
-            this.logPage = new C1.Win.C1Command.C1DockingTabPage();
+            this.rogueTab = new C1.Win.C1Command.C1DockingTabPage();
             this.rogueView = new RogueWindow();
             this.displayPanel = new DisplayPannel();
             ((System.ComponentModel.ISupportInitialize)(this.statusBar)).BeginInit();
@@ -242,29 +242,29 @@ namespace ZenlaDor
             this.LeftDock.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DockTabs)).BeginInit();
             this.DockTabs.SuspendLayout();
-            this.FloorPage.SuspendLayout();
-            this.DisplayPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.SurveyDockTab)).BeginInit();
-            this.SurveyDockTab.SuspendLayout();
+            this.projectTab.SuspendLayout();
+            this.floorTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dockingTabLeftBottom)).BeginInit();
+            this.dockingTabLeftBottom.SuspendLayout();
             this.propertyTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BottomDock)).BeginInit();
             this.BottomDock.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SideDockTabs)).BeginInit();
             this.SideDockTabs.SuspendLayout();
             this.LogPage.SuspendLayout();
-            this.logPage.SuspendLayout();
+            this.rogueTab.SuspendLayout();
             this.SuspendLayout();
             // 
             // statusBar
             // 
             this.statusBar.AutoSizeElement = C1.Framework.AutoSizeElement.Height;
-            this.statusBar.LeftPaneItems.Add(this.SurveyStopButton);
-            this.statusBar.LeftPaneItems.Add(this.statusListener);
+            this.statusBar.LeftPaneItems.Add(this.resetLayoutButton);
+            this.statusBar.LeftPaneItems.Add(this.statusMessage);
             this.statusBar.Location = new System.Drawing.Point(0, 885);
             this.statusBar.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.statusBar.Name = "statusBar";
 
-            this.statusBar.RightPaneItems.Add(this.HelpButton);
+            this.statusBar.RightPaneItems.Add(this.autoFitButton);
             // zoom in and out
             this.statusBar.RightPaneItems.Add(this.zoomTextLabel);
             this.statusBar.RightPaneItems.Add(this.zoomTrackBar);
@@ -274,23 +274,23 @@ namespace ZenlaDor
             // 
             // resetLayoutButton
             // 
-            this.SurveyStopButton.Name = "resetLayoutButton";
-            this.SurveyStopButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("resetLayoutButton.SmallImage")));
-            this.SurveyStopButton.Visible = Properties.Settings.Default.floating_window_enable;
-            this.SurveyStopButton.Click += new System.EventHandler(this.OnRefreshRequested);
+            this.resetLayoutButton.Name = "resetLayoutButton";
+            this.resetLayoutButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("resetLayoutButton.SmallImage")));
+            this.resetLayoutButton.Visible = Properties.Settings.Default.floating_window_enable;
+            this.resetLayoutButton.Click += new System.EventHandler(this.OnRefreshRequested);
             // 
             // statusMessage
             // 
-            this.statusListener.MaxTextWidth = 1000;
-            this.statusListener.Name = "statusMessage";
-            this.statusListener.SmallImage = ((System.Drawing.Image)(resources.GetObject("statusMessage.SmallImage")));
-            this.statusListener.Text = "Select a new Project or open an existing one";
+            this.statusMessage.MaxTextWidth = 1000;
+            this.statusMessage.Name = "statusMessage";
+            this.statusMessage.SmallImage = ((System.Drawing.Image)(resources.GetObject("statusMessage.SmallImage")));
+            this.statusMessage.Text = "Select a new Project or open an existing one";
             // 
             // autoFitButton
             // 
-            this.HelpButton.Name = "autoFitButton";
-            this.HelpButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("autoFitButton.SmallImage")));
-            this.HelpButton.Click += new System.EventHandler(this.zoomFitButton_Click);
+            this.autoFitButton.Name = "autoFitButton";
+            this.autoFitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("autoFitButton.SmallImage")));
+            this.autoFitButton.Click += new System.EventHandler(this.zoomFitButton_Click);
 
             // 
             // zoomTextLabel
@@ -330,14 +330,14 @@ namespace ZenlaDor
 
             //////Ribbon Items//////
 
-            this.MainRibbon.Tabs.Add(this.HomeTab);
-            this.MainRibbon.Tabs.Add(this.RogueTab);
-            this.MainRibbon.Tabs.Add(this.ViewTab);
-            this.MainRibbon.Tabs.Add(this.AnalysisTab);
-            this.MainRibbon.Tabs.Add(this.ChannelTab);
-            this.MainRibbon.Tabs.Add(this.ToolsTab);
-            this.MainRibbon.Tabs.Add(this.SettingsTab);
-            this.MainRibbon.Tabs.Add(this.ReportTab);
+            this.MainRibbon.Tabs.Add(this.floorplanRibbonTab);
+            this.MainRibbon.Tabs.Add(this.cameraTab);
+            this.MainRibbon.Tabs.Add(this.wifiplannerRibbonTab);
+            this.MainRibbon.Tabs.Add(this.sitesurveyRibbonTab);
+            this.MainRibbon.Tabs.Add(this.liveRibbonTab);
+            this.MainRibbon.Tabs.Add(this.reportsRibbonTab);
+            this.MainRibbon.Tabs.Add(this.displayRibbonTab);
+            this.MainRibbon.Tabs.Add(this.debugRibbonTab);
 
             this.MainRibbon.ToolTipSettings.AutomaticDelay = 1000;
             this.MainRibbon.ToolTipSettings.HitTestVisible = true;
@@ -351,11 +351,11 @@ namespace ZenlaDor
             this.AppMenu.LeftPaneItems.Add(this.btnNewProject);
             this.AppMenu.LeftPaneItems.Add(this.SaveAsButton);
             this.AppMenu.LeftPaneItems.Add(this.FileSeparator);
-            this.AppMenu.LeftPaneItems.Add(this.PrintButton);
-            this.AppMenu.LeftPaneItems.Add(this.PrintPreviewButton);
-            this.AppMenu.LeftPaneItems.Add(this.ExitButton);
+            this.AppMenu.LeftPaneItems.Add(this.btnSaveProject);
+            this.AppMenu.LeftPaneItems.Add(this.btnSaveProjectAs);
+            this.AppMenu.LeftPaneItems.Add(this.btnExport);
             this.AppMenu.LeftPaneItems.Add(this.ExitSeparator);
-            this.AppMenu.LeftPaneItems.Add(this.UndoButton);
+            this.AppMenu.LeftPaneItems.Add(this.btnCloseProject);
             this.AppMenu.Name = "ribbonApplicationMenu";
             this.AppMenu.RightPaneItems.Add(this.UndoListItem);
             this.AppMenu.RightPaneItems.Add(this.RedoListItem);
@@ -395,24 +395,24 @@ namespace ZenlaDor
             // 
             // btnSaveProject
             // 
-            this.PrintButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnSaveProject.LargeImage")));
-            this.PrintButton.Name = "btnSaveProject";
-            this.PrintButton.Text = "Save";
-            this.PrintButton.Click += new System.EventHandler(this.saveProjectMenuButton_Click);
+            this.btnSaveProject.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnSaveProject.LargeImage")));
+            this.btnSaveProject.Name = "btnSaveProject";
+            this.btnSaveProject.Text = "Save";
+            this.btnSaveProject.Click += new System.EventHandler(this.saveProjectMenuButton_Click);
             // 
             // btnSaveProjectAs
             // 
-            this.PrintPreviewButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnSaveProjectAs.LargeImage")));
-            this.PrintPreviewButton.Name = "btnSaveProjectAs";
-            this.PrintPreviewButton.Text = "Save As...";
-            this.PrintPreviewButton.Click += new System.EventHandler(this.saveProjectAsMenuButton_Click);
+            this.btnSaveProjectAs.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnSaveProjectAs.LargeImage")));
+            this.btnSaveProjectAs.Name = "btnSaveProjectAs";
+            this.btnSaveProjectAs.Text = "Save As...";
+            this.btnSaveProjectAs.Click += new System.EventHandler(this.saveProjectAsMenuButton_Click);
             // 
             // btnExport
             // 
-            this.ExitButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnExport.LargeImage")));
-            this.ExitButton.Name = "btnExport";
-            this.ExitButton.Text = "Export...";
-            this.ExitButton.Click += new System.EventHandler(this.btnExport_Click);
+            this.btnExport.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnExport.LargeImage")));
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Text = "Export...";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // ribbonSeparator2
             // 
@@ -420,10 +420,10 @@ namespace ZenlaDor
             // 
             // btnCloseProject
             // 
-            this.UndoButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnCloseProject.LargeImage")));
-            this.UndoButton.Name = "btnCloseProject";
-            this.UndoButton.Text = "Close";
-            this.UndoButton.Click += new System.EventHandler(this.closeProjectMenuButton_Click);
+            this.btnCloseProject.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnCloseProject.LargeImage")));
+            this.btnCloseProject.Name = "btnCloseProject";
+            this.btnCloseProject.Text = "Close";
+            this.btnCloseProject.Click += new System.EventHandler(this.closeProjectMenuButton_Click);
             // 
             // rlitemUserGuide
             // 
@@ -535,18 +535,18 @@ namespace ZenlaDor
             // floorplanRibbonTab
             // 
 
-            this.HomeTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Green;
-            this.HomeTab.Groups.Add(this.FloorGroup);
-            this.HomeTab.Groups.Add(this.RogueOptionsGroup);
-            this.HomeTab.Name = "floorplanRibbonTab";
-            this.HomeTab.Text = "Floor Plan";
-            this.HomeTab.ToolTip = "<b>Edit Project Floor Plans</b>";
-            this.HomeTab.Select += new System.EventHandler(this.OnModeButtonClicked);
+            this.floorplanRibbonTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Green;
+            this.floorplanRibbonTab.Groups.Add(this.FloorGroup);
+            this.floorplanRibbonTab.Groups.Add(this.RogueOptionsGroup);
+            this.floorplanRibbonTab.Name = "floorplanRibbonTab";
+            this.floorplanRibbonTab.Text = "Floor Plan";
+            this.floorplanRibbonTab.ToolTip = "<b>Edit Project Floor Plans</b>";
+            this.floorplanRibbonTab.Select += new System.EventHandler(this.OnModeButtonClicked);
             // 
             // ribbonGroup41
             // 
 
-            this.FloorGroup.Items.Add(this.FloorCombo);
+            this.FloorGroup.Items.Add(this.wallsComboBox);
             this.FloorGroup.Items.Add(this.AddFloorButton);
             this.FloorGroup.LauncherToolTip = "Building Material Confiuration";
             this.FloorGroup.Name = "ribbonGroup41";
@@ -554,12 +554,12 @@ namespace ZenlaDor
             // 
             // wallsComboBox
             // 
-            this.FloorCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.FloorCombo.Label = "Wall Type";
-            this.FloorCombo.Name = "wallsComboBox";
-            this.FloorCombo.TextAreaWidth = 150;
-            this.FloorCombo.ToolTip = "<b>Select floorplan wall material to place</b>";
-            this.FloorCombo.SelectedIndexChanged += new System.EventHandler(this.OnWallSelected);
+            this.wallsComboBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.wallsComboBox.Label = "Wall Type";
+            this.wallsComboBox.Name = "wallsComboBox";
+            this.wallsComboBox.TextAreaWidth = 150;
+            this.wallsComboBox.ToolTip = "<b>Select floorplan wall material to place</b>";
+            this.wallsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnWallSelected);
             // 
             // customizeWallTypeButton
             // 
@@ -573,56 +573,56 @@ namespace ZenlaDor
             //
             
             this.RogueOptionsGroup.HasLauncherButton = true;
-            this.RogueOptionsGroup.Items.Add(this.RogueEnabledCheck);
-            this.RogueOptionsGroup.Items.Add(this.RogueAutoCheck);
+            this.RogueOptionsGroup.Items.Add(this.APCheckBox);
+            this.RogueOptionsGroup.Items.Add(this.CameraCheckBox);
             this.RogueOptionsGroup.Name = "dispFloorPlan";
             this.RogueOptionsGroup.Text = "Display Setting";
            
             // 
             // APCheckBox
             // 
-            this.RogueEnabledCheck.Checked = true;
-            this.RogueEnabledCheck.Name = "APCheckBox";
-            this.RogueEnabledCheck.Text = "Access Point";
-            this.RogueEnabledCheck.ToolTip = "<b>Check to show placed APs</b>";
-            this.RogueEnabledCheck.CheckedChanged += new System.EventHandler(this.OnShowApToggled);
+            this.APCheckBox.Checked = true;
+            this.APCheckBox.Name = "APCheckBox";
+            this.APCheckBox.Text = "Access Point";
+            this.APCheckBox.ToolTip = "<b>Check to show placed APs</b>";
+            this.APCheckBox.CheckedChanged += new System.EventHandler(this.OnShowApToggled);
             // 
             // CameraCheckBox
             // 
-            this.RogueAutoCheck.Name = "CameraCheckBox";
-            this.RogueAutoCheck.Text = "Camera";
-            this.RogueAutoCheck.ToolTip = "<b>Check to show placed cameras</b>";
-            this.RogueAutoCheck.CheckedChanged += new System.EventHandler(this.OnShowCameraToggled);
+            this.CameraCheckBox.Name = "CameraCheckBox";
+            this.CameraCheckBox.Text = "Camera";
+            this.CameraCheckBox.ToolTip = "<b>Check to show placed cameras</b>";
+            this.CameraCheckBox.CheckedChanged += new System.EventHandler(this.OnShowCameraToggled);
 
             //
             // cameraTab
             // 
-            this.RogueTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Purple;
-            this.RogueTab.Groups.Add(this.RogueGroup);
-            this.RogueTab.Name = "cameraTab";
-            this.RogueTab.Text = "GaldaviaCamera";
-            this.RogueTab.ToolTip = "<b>Add and Configure Cameras</b>";
-            this.RogueTab.Select += new System.EventHandler(this.OnModeButtonClicked);
+            this.cameraTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Purple;
+            this.cameraTab.Groups.Add(this.RogueGroup);
+            this.cameraTab.Name = "cameraTab";
+            this.cameraTab.Text = "GaldaviaCamera";
+            this.cameraTab.ToolTip = "<b>Add and Configure Cameras</b>";
+            this.cameraTab.Select += new System.EventHandler(this.OnModeButtonClicked);
             // 
             // ribbonGroup3
             // 
 
             this.RogueGroup.CanBeAddedToQat = false;
             this.RogueGroup.HasLauncherButton = true;
-            this.RogueGroup.Items.Add(this.RogueGallery);
+            this.RogueGroup.Items.Add(this.cameraGallery);
             this.RogueGroup.Items.Add(this.RogueSplitButton);
             this.RogueGroup.Name = "ribbonGroup3";
             this.RogueGroup.Text = "Camera Devices";
             // 
             // cameraGallery
             // 
-            this.RogueGallery.Font = new System.Drawing.Font("Arial", 6.75F);
-            this.RogueGallery.MenuItems.Add(this.RogueStopButton);
-            this.RogueGallery.Name = "cameraGallery";
-            this.RogueGallery.Text = "Gallery";
-            this.RogueGallery.ToolTip = "<b>Choose camera type for manual placement</b>";
-            this.RogueGallery.VisibleItems = 4;
-            this.RogueGallery.SelectedIndexChanged += new System.EventHandler(this.OnCameraSelected);
+            this.cameraGallery.Font = new System.Drawing.Font("Arial", 6.75F);
+            this.cameraGallery.MenuItems.Add(this.RogueStopButton);
+            this.cameraGallery.Name = "cameraGallery";
+            this.cameraGallery.Text = "Gallery";
+            this.cameraGallery.ToolTip = "<b>Choose camera type for manual placement</b>";
+            this.cameraGallery.VisibleItems = 4;
+            this.cameraGallery.SelectedIndexChanged += new System.EventHandler(this.OnCameraSelected);
             // 
             // btGalleryEditCamera
             // 
@@ -634,14 +634,14 @@ namespace ZenlaDor
             // 
             // CamLableButton
             // 
-            this.RogueSplitButton.Items.Add(this.RogueShowToggle);
-            this.RogueSplitButton.Items.Add(this.RogueLockToggle);
-            this.RogueSplitButton.Items.Add(this.RogueHideToggle);
-            this.RogueSplitButton.Items.Add(this.RogueAlertToggle);
-            this.RogueSplitButton.Items.Add(this.RogueTrackToggle);
-            this.RogueSplitButton.Items.Add(this.RogueMuteToggle);
-            this.RogueSplitButton.Items.Add(this.RogueFilterToggle);
-            this.RogueSplitButton.Items.Add(this.RogueNotifyToggle);
+            this.RogueSplitButton.Items.Add(this.CamNameButton);
+            this.RogueSplitButton.Items.Add(this.CamTypeButton);
+            this.RogueSplitButton.Items.Add(this.CamTiltButton);
+            this.RogueSplitButton.Items.Add(this.CamDirectionButton);
+            this.RogueSplitButton.Items.Add(this.CamHeightButton);
+            this.RogueSplitButton.Items.Add(this.CamRatioButton);
+            this.RogueSplitButton.Items.Add(this.CamH_ViewAButton);
+            this.RogueSplitButton.Items.Add(this.CamV_VAButton);
             //
             this.RogueSplitButton.Name = "CamLableButton";
             this.RogueSplitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("CamLableButton.SmallImage")));
@@ -653,86 +653,86 @@ namespace ZenlaDor
             //
             // CamNameButton
             //
-            this.RogueShowToggle.Name = "CamNameButton";
-            this.RogueShowToggle.Text = "Name";
-            this.RogueShowToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamNameButton.Name = "CamNameButton";
+            this.CamNameButton.Text = "Name";
+            this.CamNameButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamTypeButton
             //
-            this.RogueLockToggle.Name = "CamTypeButton";
-            this.RogueLockToggle.Text = "Model";
-            this.RogueLockToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamTypeButton.Name = "CamTypeButton";
+            this.CamTypeButton.Text = "Model";
+            this.CamTypeButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamTiltButton
             //
-            this.RogueHideToggle.Name = "CamTiltButton";
-            this.RogueHideToggle.Text = "Tile Angle";
-            this.RogueHideToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamTiltButton.Name = "CamTiltButton";
+            this.CamTiltButton.Text = "Tile Angle";
+            this.CamTiltButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamDirectionButton
             //
-            this.RogueAlertToggle.Name = "CamDirectionButton";
-            this.RogueAlertToggle.Text = "Direction";
-            this.RogueAlertToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamDirectionButton.Name = "CamDirectionButton";
+            this.CamDirectionButton.Text = "Direction";
+            this.CamDirectionButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamHeightButton
             //
-            this.RogueTrackToggle.Name = "CamHeightButton";
-            this.RogueTrackToggle.Text = "Install Height(m)";
-            this.RogueTrackToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamHeightButton.Name = "CamHeightButton";
+            this.CamHeightButton.Text = "Install Height(m)";
+            this.CamHeightButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamRatioButton
             //
-            this.RogueMuteToggle.Name = "CamRatioButton";
-            this.RogueMuteToggle.Text = "Ratio";
-            this.RogueMuteToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamRatioButton.Name = "CamRatioButton";
+            this.CamRatioButton.Text = "Ratio";
+            this.CamRatioButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamH_ViewAButton
             //
-            this.RogueFilterToggle.Name = "CamH_ViewAButton";
-            this.RogueFilterToggle.Text = "H_ViewAngle";
-            this.RogueFilterToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamH_ViewAButton.Name = "CamH_ViewAButton";
+            this.CamH_ViewAButton.Text = "H_ViewAngle";
+            this.CamH_ViewAButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
             //
             // CamV_VAButton
             //
-            this.RogueNotifyToggle.Name = "CamV_VAButton";
-            this.RogueNotifyToggle.Text = "V_ViewAngle";
-            this.RogueNotifyToggle.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
+            this.CamV_VAButton.Name = "CamV_VAButton";
+            this.CamV_VAButton.Text = "V_ViewAngle";
+            this.CamV_VAButton.PressedChanged += new System.EventHandler(this.OnDisplayToggleClicked);
 
             // wifiplannerRibbonTab
             //
 
-            this.ViewTab.Color = C1.Win.C1Ribbon.RibbonTabColor.OrangeYellow;
-            this.ViewTab.Groups.Add(this.ViewGroup);
-            this.ViewTab.Groups.Add(this.ScaleGroup);
-            this.ViewTab.Groups.Add(this.GridGroup);
-            this.ViewTab.Groups.Add(this.ChannelSettingsGroup);
-            this.ViewTab.Groups.Add(this.WifiAPChannelGroup);
+            this.wifiplannerRibbonTab.Color = C1.Win.C1Ribbon.RibbonTabColor.OrangeYellow;
+            this.wifiplannerRibbonTab.Groups.Add(this.ViewGroup);
+            this.wifiplannerRibbonTab.Groups.Add(this.ScaleGroup);
+            this.wifiplannerRibbonTab.Groups.Add(this.GridGroup);
+            this.wifiplannerRibbonTab.Groups.Add(this.ChannelSettingsGroup);
+            this.wifiplannerRibbonTab.Groups.Add(this.WifiAPChannelGroup);
 
-            this.ViewTab.Name = "wifiplannerRibbonTab";
-            this.ViewTab.Text = "WiFi Planner";
-            this.ViewTab.ToolTip = "<b>Add and Confiure APs</b>";
-            this.ViewTab.Select += new System.EventHandler(this.OnModeButtonClicked);
+            this.wifiplannerRibbonTab.Name = "wifiplannerRibbonTab";
+            this.wifiplannerRibbonTab.Text = "WiFi Planner";
+            this.wifiplannerRibbonTab.ToolTip = "<b>Add and Confiure APs</b>";
+            this.wifiplannerRibbonTab.Select += new System.EventHandler(this.OnModeButtonClicked);
             // 
             // ribbonGroup8
             // 
 
             this.ViewGroup.CanBeAddedToQat = false;
-            this.ViewGroup.Items.Add(this.ViewGallery);
-            this.ViewGroup.Items.Add(this.labelApType);
+            this.ViewGroup.Items.Add(this.plannerAPGallery);
+            this.ViewGroup.Items.Add(this.apTypeComboBox);
             this.ViewGroup.Items.Add(this.LiveSplitButton);
             this.ViewGroup.Name = "ribbonGroup8";
             this.ViewGroup.Text = "Wifi Devices";
             // 
             // plannerAPGallery
             // 
-            this.ViewGallery.Font = new System.Drawing.Font("Arial", 6.75F);
-            this.ViewGallery.ItemSize = new System.Drawing.Size(85, 60);
-            this.ViewGallery.MenuItems.Add(this.ViewResetButton);
-            this.ViewGallery.Name = "plannerAPGallery";
-            this.ViewGallery.ToolTip = "<b>Choose Wifi AP model for manual placement</b>";
-            this.ViewGallery.VisibleItems = 4;
-            this.ViewGallery.SelectedIndexChanged += new System.EventHandler(this.OnApSelected);
+            this.plannerAPGallery.Font = new System.Drawing.Font("Arial", 6.75F);
+            this.plannerAPGallery.ItemSize = new System.Drawing.Size(85, 60);
+            this.plannerAPGallery.MenuItems.Add(this.ViewResetButton);
+            this.plannerAPGallery.Name = "plannerAPGallery";
+            this.plannerAPGallery.ToolTip = "<b>Choose Wifi AP model for manual placement</b>";
+            this.plannerAPGallery.VisibleItems = 4;
+            this.plannerAPGallery.SelectedIndexChanged += new System.EventHandler(this.OnApSelected);
 
             //
             // editAccessPointGalleryButton
@@ -745,21 +745,21 @@ namespace ZenlaDor
             //
             // apTypeComboBox
             //
-            this.labelApType.Label = "AP Type";
-            this.labelApType.Name = "apTypeComboBox";
-            this.labelApType.TextAreaWidth = 60;
-            this.labelApType.ToolTip = "<b>AP Image icon Categories</b>";
-            this.labelApType.SelectedIndexChanged += new System.EventHandler(this.PopulateApGallery);
+            this.apTypeComboBox.Label = "AP Type";
+            this.apTypeComboBox.Name = "apTypeComboBox";
+            this.apTypeComboBox.TextAreaWidth = 60;
+            this.apTypeComboBox.ToolTip = "<b>AP Image icon Categories</b>";
+            this.apTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.PopulateApGallery);
 
             // 
             // wifiLabelsButton
             // 
 
-            this.LiveSplitButton.Items.Add(this.LiveShowToggle);
-            this.LiveSplitButton.Items.Add(this.LiveLockToggle);
-            this.LiveSplitButton.Items.Add(this.LiveHideToggle);
+            this.LiveSplitButton.Items.Add(this.wifiNameButton);
+            this.LiveSplitButton.Items.Add(this.wifiTypeButton);
+            this.LiveSplitButton.Items.Add(this.wifiOrientationButton);
             this.LiveSplitButton.Items.Add(this.DirectionButton);
-            this.LiveSplitButton.Items.Add(this.LiveTrackToggle);
+            this.LiveSplitButton.Items.Add(this.wifiRadiosButton);
             this.LiveSplitButton.Items.Add(this.ChannelButton);
             this.LiveSplitButton.Name = "wifiLabelsButton";
 
@@ -767,21 +767,21 @@ namespace ZenlaDor
             this.LiveSplitButton.Text = "Labels";
             this.LiveSplitButton.ToolTip = "<b>Check to show AP label option</b>";
 
-            this.LiveShowToggle.Name = "wifiNameButton";
-            this.LiveShowToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiNameButton.SmallImage")));
-            this.LiveShowToggle.Text = "Name";
-            this.LiveLockToggle.Name = "wifiTypeButton";
-            this.LiveLockToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiTypeButton.SmallImage")));
-            this.LiveLockToggle.Text = "Model";
-            this.LiveHideToggle.Name = "wifiOrientationButton";
-            this.LiveHideToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiOrientationButton.SmallImage")));
-            this.LiveHideToggle.Text = "Orientation";
+            this.wifiNameButton.Name = "wifiNameButton";
+            this.wifiNameButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiNameButton.SmallImage")));
+            this.wifiNameButton.Text = "Name";
+            this.wifiTypeButton.Name = "wifiTypeButton";
+            this.wifiTypeButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiTypeButton.SmallImage")));
+            this.wifiTypeButton.Text = "Model";
+            this.wifiOrientationButton.Name = "wifiOrientationButton";
+            this.wifiOrientationButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiOrientationButton.SmallImage")));
+            this.wifiOrientationButton.Text = "Orientation";
             this.DirectionButton.Name = "wifiDirectionButton";
             this.DirectionButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiDirectionButton.SmallImage")));
             this.DirectionButton.Text = "Direction";
-            this.LiveTrackToggle.Name = "wifiRadiosButton";
-            this.LiveTrackToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiRadiosButton.SmallImage")));
-            this.LiveTrackToggle.Text = "Radios";
+            this.wifiRadiosButton.Name = "wifiRadiosButton";
+            this.wifiRadiosButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("wifiRadiosButton.SmallImage")));
+            this.wifiRadiosButton.Text = "Radios";
             this.ChannelButton.Name = "wifiChannelButton";
             this.ChannelButton.Text = "Channel";
             // 
@@ -791,9 +791,9 @@ namespace ZenlaDor
             this.ScaleGroup.CanBeAddedToQat = false;
             this.ScaleGroup.Items.Add(this.ApplicationCombo);
             this.ScaleGroup.Items.Add(this.DeviceCombo);
-            this.ScaleGroup.Items.Add(this.GridCombo);
+            this.ScaleGroup.Items.Add(this.autoPlannerZoneBox);
             this.ScaleGroup.Items.Add(this.ScaleApplyButton);
-            this.ScaleGroup.Items.Add(this.AutoLoadCheck);
+            this.ScaleGroup.Items.Add(this.autoPlannerShowZonesBox);
             this.ScaleGroup.Name = "ribbonGroup11";
             this.ScaleGroup.Text = "Auto Planner Configuration";
             // 
@@ -825,13 +825,13 @@ namespace ZenlaDor
             //
             // autoPlannerZoneBox
             //
-            this.GridCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.GridCombo.Label = "Coverage Zone";
-            this.GridCombo.Name = "autoPlannerZoneBox";
-            this.GridCombo.Text = Properties.Settings.Default.autoplan_zone;
-            this.GridCombo.TextAreaWidth = 155;
-            this.GridCombo.ToolTip = "<b>Select coverage zone type</b>";
-            this.GridCombo.SelectedIndexChanged += new System.EventHandler(this.OnZoneChanged);
+            this.autoPlannerZoneBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.autoPlannerZoneBox.Label = "Coverage Zone";
+            this.autoPlannerZoneBox.Name = "autoPlannerZoneBox";
+            this.autoPlannerZoneBox.Text = Properties.Settings.Default.autoplan_zone;
+            this.autoPlannerZoneBox.TextAreaWidth = 155;
+            this.autoPlannerZoneBox.ToolTip = "<b>Select coverage zone type</b>";
+            this.autoPlannerZoneBox.SelectedIndexChanged += new System.EventHandler(this.OnZoneChanged);
 
             this.ScaleApplyButton.Name = "autoPlannerAPButton";
             this.ScaleApplyButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("autoPlannerAPButton.SmallImage")));
@@ -839,11 +839,11 @@ namespace ZenlaDor
             this.ScaleApplyButton.ToolTip = resources.GetString("autoPlannerAPButton.ToolTip");
             this.ScaleApplyButton.Click += new System.EventHandler(this.OpenAutoPlannerConfig);
 
-            this.AutoLoadCheck.Checked = true;
-            this.AutoLoadCheck.Name = "autoPlannerShowZonesBox";
-            this.AutoLoadCheck.Text = "Show Zones ";
-            this.AutoLoadCheck.ToolTip = "<b>Check to show coverage zone</b>";
-            this.AutoLoadCheck.CheckedChanged += new System.EventHandler(this.OnShowAutoPlanZoneChanged);
+            this.autoPlannerShowZonesBox.Checked = true;
+            this.autoPlannerShowZonesBox.Name = "autoPlannerShowZonesBox";
+            this.autoPlannerShowZonesBox.Text = "Show Zones ";
+            this.autoPlannerShowZonesBox.ToolTip = "<b>Check to show coverage zone</b>";
+            this.autoPlannerShowZonesBox.CheckedChanged += new System.EventHandler(this.OnShowAutoPlanZoneChanged);
 
             // ribbonGroup71
             //
@@ -887,55 +887,55 @@ namespace ZenlaDor
             // sitesurveyRibbonTab
             // 
 
-            this.AnalysisTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Blue;
-            this.AnalysisTab.Groups.Add(this.AnalysisGroup);
-            this.AnalysisTab.Groups.Add(this.ChannelGroup);
-            this.AnalysisTab.Groups.Add(this.ExtraGroup);
-            this.AnalysisTab.Name = "sitesurveyRibbonTab";
-            this.AnalysisTab.Text = "Site Survey";
-            this.AnalysisTab.ToolTip = "<b>Perform a Site Survey</b>";
-            this.AnalysisTab.Select += new System.EventHandler(this.OnModeButtonClicked);
+            this.sitesurveyRibbonTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Blue;
+            this.sitesurveyRibbonTab.Groups.Add(this.AnalysisGroup);
+            this.sitesurveyRibbonTab.Groups.Add(this.ChannelGroup);
+            this.sitesurveyRibbonTab.Groups.Add(this.channelCoverageGroup);
+            this.sitesurveyRibbonTab.Name = "sitesurveyRibbonTab";
+            this.sitesurveyRibbonTab.Text = "Site Survey";
+            this.sitesurveyRibbonTab.ToolTip = "<b>Perform a Site Survey</b>";
+            this.sitesurveyRibbonTab.Select += new System.EventHandler(this.OnModeButtonClicked);
             // 
             // ribbonGroup2
             // 
 
-            this.AnalysisGroup.Items.Add(this.ChannelWidthCombo);
-            this.AnalysisGroup.Items.Add(this.TxPowerCombo);
+            this.AnalysisGroup.Items.Add(this.wirelessAdapterBox);
+            this.AnalysisGroup.Items.Add(this.waitingTimeBox);
             this.AnalysisGroup.Name = "ribbonGroup2";
             this.AnalysisGroup.Text = "Configuration";
             // 
             // wirelessAdapterBox
             // 
 
-            this.ChannelWidthCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.ChannelWidthCombo.GripHandleVisible = true;
-            this.ChannelWidthCombo.Label = "Wireless Adapter";
-            this.ChannelWidthCombo.LabelWidth = 111;
-            this.ChannelWidthCombo.Name = "wirelessAdapterBox";
-            this.ChannelWidthCombo.SmallImage = ((System.Drawing.Image)(resources.GetObject("wirelessAdapterBox.SmallImage")));
-            this.ChannelWidthCombo.TextAreaWidth = 200;
-            this.ChannelWidthCombo.Visible = false;
-            this.ChannelWidthCombo.SelectedIndexChanged += new System.EventHandler(this.OnWlanInterfaceChanged);
-            this.ChannelWidthCombo.DropDown += new System.EventHandler(this.OnWlanInterfaceDropDown);
+            this.wirelessAdapterBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.wirelessAdapterBox.GripHandleVisible = true;
+            this.wirelessAdapterBox.Label = "Wireless Adapter";
+            this.wirelessAdapterBox.LabelWidth = 111;
+            this.wirelessAdapterBox.Name = "wirelessAdapterBox";
+            this.wirelessAdapterBox.SmallImage = ((System.Drawing.Image)(resources.GetObject("wirelessAdapterBox.SmallImage")));
+            this.wirelessAdapterBox.TextAreaWidth = 200;
+            this.wirelessAdapterBox.Visible = false;
+            this.wirelessAdapterBox.SelectedIndexChanged += new System.EventHandler(this.OnWlanInterfaceChanged);
+            this.wirelessAdapterBox.DropDown += new System.EventHandler(this.OnWlanInterfaceDropDown);
 
             // 
             // waitingTimeBox
             // 
 
-            this.TxPowerCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.TxPowerCombo.Items.Add(this.ExportReportButton);
-            this.TxPowerCombo.Items.Add(this.ImportButton);
-            this.TxPowerCombo.Items.Add(this.RefreshButton);
-            this.TxPowerCombo.Items.Add(this.ClearButton);
-            this.TxPowerCombo.Items.Add(this.HelpLinkButton);
-            this.TxPowerCombo.Label = "Waiting Time (sec)";
-            this.TxPowerCombo.LabelWidth = 111;
-            this.TxPowerCombo.Name = "waitingTimeBox";
-            this.TxPowerCombo.SmallImage = ((System.Drawing.Image)(resources.GetObject("waitingTimeBox.SmallImage")));
-            this.TxPowerCombo.Text = Properties.Settings.Default.survey_wait_time;
-            this.TxPowerCombo.TextAreaWidth = 30;
-            this.TxPowerCombo.ToolTip = "<b>Set up  Scanning available networks time selection, more time will detect more networks, suggest: 30 seconds</b>";
-            this.TxPowerCombo.SelectedIndexChanged += new System.EventHandler(this.OnWaitTimeChanged);
+            this.waitingTimeBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.waitingTimeBox.Items.Add(this.ExportReportButton);
+            this.waitingTimeBox.Items.Add(this.ImportButton);
+            this.waitingTimeBox.Items.Add(this.RefreshButton);
+            this.waitingTimeBox.Items.Add(this.ClearButton);
+            this.waitingTimeBox.Items.Add(this.HelpLinkButton);
+            this.waitingTimeBox.Label = "Waiting Time (sec)";
+            this.waitingTimeBox.LabelWidth = 111;
+            this.waitingTimeBox.Name = "waitingTimeBox";
+            this.waitingTimeBox.SmallImage = ((System.Drawing.Image)(resources.GetObject("waitingTimeBox.SmallImage")));
+            this.waitingTimeBox.Text = Properties.Settings.Default.survey_wait_time;
+            this.waitingTimeBox.TextAreaWidth = 30;
+            this.waitingTimeBox.ToolTip = "<b>Set up  Scanning available networks time selection, more time will detect more networks, suggest: 30 seconds</b>";
+            this.waitingTimeBox.SelectedIndexChanged += new System.EventHandler(this.OnWaitTimeChanged);
             // 
             // ribbonButton6
             // 
@@ -1009,9 +1009,9 @@ namespace ZenlaDor
             // 
 
             this.SurveySplitButton.Items.Add(this.surveyPointNameButton);
-            this.SurveySplitButton.Items.Add(this.SurveyShowToggle);
-            this.SurveySplitButton.Items.Add(this.SurveyClearToggle);
-            this.SurveySplitButton.Items.Add(this.SurveyRecordToggle);
+            this.SurveySplitButton.Items.Add(this.surveyPointTimeButton);
+            this.SurveySplitButton.Items.Add(this.surveyPointRadiusButton);
+            this.SurveySplitButton.Items.Add(this.surveyPathButton);
             this.SurveySplitButton.Name = "surveyLabelsButton";
             this.SurveySplitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyLabelsButton.SmallImage")));
             this.SurveySplitButton.Text = "Survey Path";
@@ -1027,35 +1027,35 @@ namespace ZenlaDor
             // 
             // surveyPointTimeButton
             // 
-            this.SurveyShowToggle.Name = "surveyPointTimeButton";
-            this.SurveyShowToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPointTimeButton.SmallImage")));
-            this.SurveyShowToggle.Text = "Point Time stamp";
-            this.SurveyShowToggle.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
+            this.surveyPointTimeButton.Name = "surveyPointTimeButton";
+            this.surveyPointTimeButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPointTimeButton.SmallImage")));
+            this.surveyPointTimeButton.Text = "Point Time stamp";
+            this.surveyPointTimeButton.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
             // 
             // surveyPointRadiusButton
             // 
-            this.SurveyClearToggle.Name = "surveyPointRadiusButton";
-            this.SurveyClearToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPointRadiusButton.SmallImage")));
-            this.SurveyClearToggle.Text = "Point Radius";
-            this.SurveyClearToggle.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
+            this.surveyPointRadiusButton.Name = "surveyPointRadiusButton";
+            this.surveyPointRadiusButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPointRadiusButton.SmallImage")));
+            this.surveyPointRadiusButton.Text = "Point Radius";
+            this.surveyPointRadiusButton.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
             // 
             // surveyPathButton
             // 
-            this.SurveyRecordToggle.Name = "surveyPathButton";
-            this.SurveyRecordToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPathButton.SmallImage")));
-            this.SurveyRecordToggle.Text = "Path Connector";
-            this.SurveyRecordToggle.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
+            this.surveyPathButton.Name = "surveyPathButton";
+            this.surveyPathButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("surveyPathButton.SmallImage")));
+            this.surveyPathButton.Text = "Path Connector";
+            this.surveyPathButton.PressedChanged += new System.EventHandler(this.OnRibbonToggleClicked);
 
             // 
             // channelCoverageGroup
             // 
 
-            this.ExtraGroup.Items.Add(this.ExportCsvButton);
-            this.ExtraGroup.Items.Add(this.selectNoneButton);
-            this.ExtraGroup.Items.Add(this.PrintLayoutButton);
-            this.ExtraGroup.Name = "channelCoverageGroup";
-            this.ExtraGroup.Text = "Channel Coverage";
-            this.ExtraGroup.Visible = false;
+            this.channelCoverageGroup.Items.Add(this.ExportCsvButton);
+            this.channelCoverageGroup.Items.Add(this.selectNoneButton);
+            this.channelCoverageGroup.Items.Add(this.PrintLayoutButton);
+            this.channelCoverageGroup.Name = "channelCoverageGroup";
+            this.channelCoverageGroup.Text = "Channel Coverage";
+            this.channelCoverageGroup.Visible = false;
 
             // ribbonButton1
             // 
@@ -1077,41 +1077,41 @@ namespace ZenlaDor
             // liveRibbonTab
             // 
 
-            this.ChannelTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Teal;
+            this.liveRibbonTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Teal;
 
-            this.ChannelTab.Groups.Add(this.PlaybackGroup);
-            this.ChannelTab.Groups.Add(this.AutoGroup);
-            this.ChannelTab.Groups.Add(this.SnapGroup);
-            this.ChannelTab.Groups.Add(this.ExportGroup);
-            this.ChannelTab.Groups.Add(this.LiveAPChannelGroup);
+            this.liveRibbonTab.Groups.Add(this.PlaybackGroup);
+            this.liveRibbonTab.Groups.Add(this.AutoGroup);
+            this.liveRibbonTab.Groups.Add(this.SnapGroup);
+            this.liveRibbonTab.Groups.Add(this.ExportGroup);
+            this.liveRibbonTab.Groups.Add(this.LiveAPChannelGroup);
 
-            this.ChannelTab.Name = "liveRibbonTab";
-            this.ChannelTab.Text = "Live Services";
-            this.ChannelTab.ToolTip = "<b>Access to Live Survey of FG and APs</b>";
-            this.ChannelTab.Select += new System.EventHandler(this.OnModeButtonClicked);
+            this.liveRibbonTab.Name = "liveRibbonTab";
+            this.liveRibbonTab.Text = "Live Services";
+            this.liveRibbonTab.ToolTip = "<b>Access to Live Survey of FG and APs</b>";
+            this.liveRibbonTab.Select += new System.EventHandler(this.OnModeButtonClicked);
             // 
             // ribbonGroup161
             // 
 
-            this.PlaybackGroup.Items.Add(this.PlaybackSpeedCombo);
+            this.PlaybackGroup.Items.Add(this.rtPollingIntervalComboBox);
             this.PlaybackGroup.Items.Add(this.SurveyStartButton);
             
             this.PlaybackGroup.Name = "ribbonGroup161";
             this.PlaybackGroup.Text = "Fortigate";
 
-            this.PlaybackSpeedCombo.Items.Add(this.PlayButton);
-            this.PlaybackSpeedCombo.Items.Add(this.PauseButton);
-            this.PlaybackSpeedCombo.Items.Add(this.StepForwardButton);
-            this.PlaybackSpeedCombo.Items.Add(this.StepBackButton);
-            this.PlaybackSpeedCombo.Items.Add(this.RewindButton);
-            this.PlaybackSpeedCombo.Items.Add(this.FastForwardButton);
-            this.PlaybackSpeedCombo.Label = "Refresh Interval";
-            this.PlaybackSpeedCombo.LabelWidth = 75;
-            this.PlaybackSpeedCombo.MaxLength = 100;
-            this.PlaybackSpeedCombo.Name = "rtPollingIntervalComboBox";
-            this.PlaybackSpeedCombo.TextAreaWidth = 60;
-            this.PlaybackSpeedCombo.ToolTip = "<b>Set up refresh interval time (minute) for calling GaldaviaGate and refresh live APs, Client and Rogue AP! Suggest longer time (5-15 minutes)</b>";
-            this.PlaybackSpeedCombo.SelectedIndexChanged += new System.EventHandler(this.OnPollingIntervalChanged);
+            this.rtPollingIntervalComboBox.Items.Add(this.PlayButton);
+            this.rtPollingIntervalComboBox.Items.Add(this.PauseButton);
+            this.rtPollingIntervalComboBox.Items.Add(this.StepForwardButton);
+            this.rtPollingIntervalComboBox.Items.Add(this.StepBackButton);
+            this.rtPollingIntervalComboBox.Items.Add(this.RewindButton);
+            this.rtPollingIntervalComboBox.Items.Add(this.FastForwardButton);
+            this.rtPollingIntervalComboBox.Label = "Refresh Interval";
+            this.rtPollingIntervalComboBox.LabelWidth = 75;
+            this.rtPollingIntervalComboBox.MaxLength = 100;
+            this.rtPollingIntervalComboBox.Name = "rtPollingIntervalComboBox";
+            this.rtPollingIntervalComboBox.TextAreaWidth = 60;
+            this.rtPollingIntervalComboBox.ToolTip = "<b>Set up refresh interval time (minute) for calling GaldaviaGate and refresh live APs, Client and Rogue AP! Suggest longer time (5-15 minutes)</b>";
+            this.rtPollingIntervalComboBox.SelectedIndexChanged += new System.EventHandler(this.OnPollingIntervalChanged);
 
             //
             // ribbonButton22
@@ -1156,29 +1156,29 @@ namespace ZenlaDor
             // apGroup
             //
              
-            this.AutoGroup.Items.Add(this.SnapToWallsCheck);
+            this.AutoGroup.Items.Add(this.setAPLocationCheckBox);
             this.AutoGroup.Items.Add(this.ExportSplitButton);
             this.AutoGroup.Name = "apGroup";
             this.AutoGroup.Text = "Access Points";
             // 
             // setAPLocationCheckBox
             //
-            this.SnapToWallsCheck.Name = "setAPLocationCheckBox";
-            this.SnapToWallsCheck.Text = "Update Location";
-            this.SnapToWallsCheck.CheckedChanged += new System.EventHandler(this.OnApLocationToggled);
+            this.setAPLocationCheckBox.Name = "setAPLocationCheckBox";
+            this.setAPLocationCheckBox.Text = "Update Location";
+            this.setAPLocationCheckBox.CheckedChanged += new System.EventHandler(this.OnApLocationToggled);
 
             // 
             // liveAPLabelsButton
             // 
 
-            this.ExportSplitButton.Items.Add(this.ShowMarkersToggle);
-            this.ExportSplitButton.Items.Add(this.ShowPathsToggle);
-            this.ExportSplitButton.Items.Add(this.ShowPointsToggle);
-            this.ExportSplitButton.Items.Add(this.ShowNoiseToggle);
-            this.ExportSplitButton.Items.Add(this.ShowSignalToggle);
-            this.ExportSplitButton.Items.Add(this.ShowNamesToggle);
-            this.ExportSplitButton.Items.Add(this.ShowRssiToggle);
-            this.ExportSplitButton.Items.Add(this.ShowChannelToggle);
+            this.ExportSplitButton.Items.Add(this.liveAPNameButton);
+            this.ExportSplitButton.Items.Add(this.liveAPTypeButton);
+            this.ExportSplitButton.Items.Add(this.liveAPOrientationButton);
+            this.ExportSplitButton.Items.Add(this.liveAPDirectionButton);
+            this.ExportSplitButton.Items.Add(this.liveAPPowerButton);
+            this.ExportSplitButton.Items.Add(this.liveAPClientsButton);
+            this.ExportSplitButton.Items.Add(this.liveAPChannelButton);
+            this.ExportSplitButton.Items.Add(this.liveAPWTPButton);
             this.ExportSplitButton.Name = "liveAPLabelsButton";
             this.ExportSplitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPLabelsButton.SmallImage")));
             this.ExportSplitButton.Text = "Labels";
@@ -1188,65 +1188,65 @@ namespace ZenlaDor
             // 
             // liveAPNameButton
             // 
-            this.ShowMarkersToggle.Name = "liveAPNameButton";
-            this.ShowMarkersToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPNameButton.SmallImage")));
-            this.ShowMarkersToggle.Text = "Name";
-            this.ShowMarkersToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPNameButton.Name = "liveAPNameButton";
+            this.liveAPNameButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPNameButton.SmallImage")));
+            this.liveAPNameButton.Text = "Name";
+            this.liveAPNameButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveAPTypeButton
             // 
-            this.ShowPathsToggle.Name = "liveAPTypeButton";
-            this.ShowPathsToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPTypeButton.SmallImage")));
-            this.ShowPathsToggle.Text = "Model";
-            this.ShowPathsToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPTypeButton.Name = "liveAPTypeButton";
+            this.liveAPTypeButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPTypeButton.SmallImage")));
+            this.liveAPTypeButton.Text = "Model";
+            this.liveAPTypeButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             
             // liveAPOrientationButton
             // 
-            this.ShowPointsToggle.Name = "liveAPOrientationButton";
-            this.ShowPointsToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPOrientationButton.SmallImage")));
-            this.ShowPointsToggle.Text = "Orientation";
-            this.ShowPointsToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPOrientationButton.Name = "liveAPOrientationButton";
+            this.liveAPOrientationButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPOrientationButton.SmallImage")));
+            this.liveAPOrientationButton.Text = "Orientation";
+            this.liveAPOrientationButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveAPDirectionButton
             // 
-            this.ShowNoiseToggle.Name = "liveAPDirectionButton";
-            this.ShowNoiseToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPDirectionButton.SmallImage")));
-            this.ShowNoiseToggle.Text = "Direction";
-            this.ShowNoiseToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPDirectionButton.Name = "liveAPDirectionButton";
+            this.liveAPDirectionButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPDirectionButton.SmallImage")));
+            this.liveAPDirectionButton.Text = "Direction";
+            this.liveAPDirectionButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
            
             // liveAPPowerButton
             // 
-            this.ShowSignalToggle.Name = "liveAPPowerButton";
-            this.ShowSignalToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPPowerButton.SmallImage")));
-            this.ShowSignalToggle.Text = "Power Level";
-            this.ShowSignalToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPPowerButton.Name = "liveAPPowerButton";
+            this.liveAPPowerButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPPowerButton.SmallImage")));
+            this.liveAPPowerButton.Text = "Power Level";
+            this.liveAPPowerButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveAPClientsButton
             // 
-            this.ShowNamesToggle.Name = "liveAPClientsButton";
-            this.ShowNamesToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPClientsButton.SmallImage")));
-            this.ShowNamesToggle.Text = "Connected Clients";
-            this.ShowNamesToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPClientsButton.Name = "liveAPClientsButton";
+            this.liveAPClientsButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPClientsButton.SmallImage")));
+            this.liveAPClientsButton.Text = "Connected Clients";
+            this.liveAPClientsButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveAPChannelButton
             // 
-            this.ShowRssiToggle.Name = "liveAPChannelButton";
-            this.ShowRssiToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPChannelButton.SmallImage")));
-            this.ShowRssiToggle.Text = "Channel";
-            this.ShowRssiToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPChannelButton.Name = "liveAPChannelButton";
+            this.liveAPChannelButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPChannelButton.SmallImage")));
+            this.liveAPChannelButton.Text = "Channel";
+            this.liveAPChannelButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveAPWTPButton
             //
-            this.ShowChannelToggle.Name = "liveAPWTPButton";
-            this.ShowChannelToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPWTPButton.SmallImage")));
-            this.ShowChannelToggle.Text = "WTP Identifier";
-            this.ShowChannelToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveAPWTPButton.Name = "liveAPWTPButton";
+            this.liveAPWTPButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveAPWTPButton.SmallImage")));
+            this.liveAPWTPButton.Text = "WTP Identifier";
+            this.liveAPWTPButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
 
             // 
             // roguesGroup
             // 
             this.SnapGroup.Items.Add(this.ThresholdResetButton);
-            this.SnapGroup.Items.Add(this.LogEnabledCheck);
+            this.SnapGroup.Items.Add(this.showRoguesBox);
             this.SnapGroup.Items.Add(this.ScanSplitButton);
             this.SnapGroup.Name = "roguesGroup";
             this.SnapGroup.Text = "Rogues";
@@ -1262,19 +1262,19 @@ namespace ZenlaDor
             // 
             // showRoguesBox
             //
-            this.LogEnabledCheck.Checked = true;
-            this.LogEnabledCheck.Name = "showRoguesBox";
-            this.LogEnabledCheck.Text = "Track Location";
-            this.LogEnabledCheck.CheckedChanged += new System.EventHandler(this.OnShowRoguesChanged);
+            this.showRoguesBox.Checked = true;
+            this.showRoguesBox.Name = "showRoguesBox";
+            this.showRoguesBox.Text = "Track Location";
+            this.showRoguesBox.CheckedChanged += new System.EventHandler(this.OnShowRoguesChanged);
 
             // 
             // liveRogueLabelsButton
             // 
-            this.ScanSplitButton.Items.Add(this.ShowGuidesToggle);
+            this.ScanSplitButton.Items.Add(this.liveRogueNameButton);
             this.ScanSplitButton.Items.Add(this.liveRogueMacButton);
-            this.ScanSplitButton.Items.Add(this.ShowRangeToggle);
-            this.ScanSplitButton.Items.Add(this.ScanToggle);
-            this.ScanSplitButton.Items.Add(this.SurveyPauseToggle);
+            this.ScanSplitButton.Items.Add(this.liveRogueSSIDButton);
+            this.ScanSplitButton.Items.Add(this.liveRogueAOUButton);
+            this.ScanSplitButton.Items.Add(this.liveRogueLastUpdateButton);
             this.ScanSplitButton.Name = "liveRogueLabelsButton";
             this.ScanSplitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueLabelsButton.SmallImage")));
             this.ScanSplitButton.Text = "Labels";
@@ -1282,10 +1282,10 @@ namespace ZenlaDor
             // 
             // liveRogueNameButton
             // 
-            this.ShowGuidesToggle.Name = "liveRogueNameButton";
-            this.ShowGuidesToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueNameButton.SmallImage")));
-            this.ShowGuidesToggle.Text = "Name";
-            this.ShowGuidesToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveRogueNameButton.Name = "liveRogueNameButton";
+            this.liveRogueNameButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueNameButton.SmallImage")));
+            this.liveRogueNameButton.Text = "Name";
+            this.liveRogueNameButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveRogueMacButton
             // 
@@ -1296,41 +1296,41 @@ namespace ZenlaDor
             // 
             // liveRogueSSIDButton
             //
-            this.ShowRangeToggle.Name = "liveRogueSSIDButton";
-            this.ShowRangeToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueSSIDButton.SmallImage")));
-            this.ShowRangeToggle.Text = "SSID";
-            this.ShowRangeToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveRogueSSIDButton.Name = "liveRogueSSIDButton";
+            this.liveRogueSSIDButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueSSIDButton.SmallImage")));
+            this.liveRogueSSIDButton.Text = "SSID";
+            this.liveRogueSSIDButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveRogueAOUButton
             // 
-            this.ScanToggle.Name = "liveRogueAOUButton";
-            this.ScanToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueAOUButton.SmallImage")));
-            this.ScanToggle.Text = "AOU";
-            this.ScanToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveRogueAOUButton.Name = "liveRogueAOUButton";
+            this.liveRogueAOUButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueAOUButton.SmallImage")));
+            this.liveRogueAOUButton.Text = "AOU";
+            this.liveRogueAOUButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
             // 
             // liveRogueLastUpdateButton
             // 
-            this.SurveyPauseToggle.Name = "liveRogueLastUpdateButton";
-            this.SurveyPauseToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueLastUpdateButton.SmallImage")));
-            this.SurveyPauseToggle.Text = "Last Update";
-            this.SurveyPauseToggle.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
+            this.liveRogueLastUpdateButton.Name = "liveRogueLastUpdateButton";
+            this.liveRogueLastUpdateButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("liveRogueLastUpdateButton.SmallImage")));
+            this.liveRogueLastUpdateButton.Text = "Last Update";
+            this.liveRogueLastUpdateButton.PressedChanged += new System.EventHandler(this.OnLiveDisplayToggleChanged);
 
             // 
             // liveDisplayGroup
             // 
 
             this.ExportGroup.CanBeAddedToQat = false;
-            this.ExportGroup.Items.Add(this.AutoSaveCheck);
+            this.ExportGroup.Items.Add(this.showAlertZoneBox);
             this.ExportGroup.Name = "liveDisplayGroup";
             this.ExportGroup.Text = "Display";
             this.ExportGroup.Visible = false;
             // 
             // showAlertZoneBox
             // 
-            this.AutoSaveCheck.Checked = true;
-            this.AutoSaveCheck.Name = "showAlertZoneBox";
-            this.AutoSaveCheck.Text = "Show Alert Zones";
-            this.AutoSaveCheck.CheckedChanged += new System.EventHandler(this.OnShowAlertZoneChanged);
+            this.showAlertZoneBox.Checked = true;
+            this.showAlertZoneBox.Name = "showAlertZoneBox";
+            this.showAlertZoneBox.Text = "Show Alert Zones";
+            this.showAlertZoneBox.CheckedChanged += new System.EventHandler(this.OnShowAlertZoneChanged);
 
             //
             // LiveAPChannelGroup
@@ -1342,11 +1342,11 @@ namespace ZenlaDor
             // 
             // reportsRibbonTab
             // 
-            this.ToolsTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Red;
-            this.ToolsTab.Groups.Add(this.ReplayGroup);
-            this.ToolsTab.Name = "reportsRibbonTab";
-            this.ToolsTab.Text = "Reports";
-            this.ToolsTab.ToolTip = "<b>Create and Configure Site Detail Reports</b>";
+            this.reportsRibbonTab.Color = C1.Win.C1Ribbon.RibbonTabColor.Red;
+            this.reportsRibbonTab.Groups.Add(this.ReplayGroup);
+            this.reportsRibbonTab.Name = "reportsRibbonTab";
+            this.reportsRibbonTab.Text = "Reports";
+            this.reportsRibbonTab.ToolTip = "<b>Create and Configure Site Detail Reports</b>";
             // 
             // ribbonGroup6
             // 
@@ -1365,114 +1365,114 @@ namespace ZenlaDor
             // 
             // displayRibbonTab
             // 
-            this.SettingsTab.Groups.Add(this.SettingsGroup);
-            this.SettingsTab.Groups.Add(this.ModeGroup);
-            this.SettingsTab.Groups.Add(this.OverlayGroup);
-            this.SettingsTab.Groups.Add(this.LegendGroup);
-            this.SettingsTab.Groups.Add(this.ToolsGroup);
-            this.SettingsTab.Groups.Add(this.ThresholdGroup);
-            this.SettingsTab.Groups.Add(this.FilterGroup);
-            this.SettingsTab.Groups.Add(this.LiveOptionsGroup);
-            this.SettingsTab.Name = "displayRibbonTab";
-            this.SettingsTab.Text = "Display Properties";
-            this.SettingsTab.ToolTip = "<b>Configure important display options like gradient and units</b>";
+            this.displayRibbonTab.Groups.Add(this.SettingsGroup);
+            this.displayRibbonTab.Groups.Add(this.ModeGroup);
+            this.displayRibbonTab.Groups.Add(this.OverlayGroup);
+            this.displayRibbonTab.Groups.Add(this.LegendGroup);
+            this.displayRibbonTab.Groups.Add(this.ToolsGroup);
+            this.displayRibbonTab.Groups.Add(this.toolboxDisplayGroup);
+            this.displayRibbonTab.Groups.Add(this.FilterGroup);
+            this.displayRibbonTab.Groups.Add(this.LiveOptionsGroup);
+            this.displayRibbonTab.Name = "displayRibbonTab";
+            this.displayRibbonTab.Text = "Display Properties";
+            this.displayRibbonTab.ToolTip = "<b>Configure important display options like gradient and units</b>";
             // 
             // ribbonGroup111
             // 
             this.SettingsGroup.CanBeAddedToQat = false;
-            this.SettingsGroup.Items.Add(this.RegulatoryDomainCombo);
-            this.SettingsGroup.Items.Add(this.CountryCombo);
-            this.SettingsGroup.Items.Add(this.BandCombo);
+            this.SettingsGroup.Items.Add(this.contourBox);
+            this.SettingsGroup.Items.Add(this.backgroundOpacityBox);
+            this.SettingsGroup.Items.Add(this.coverageOpacityBox);
             this.SettingsGroup.Name = "ribbonGroup111";
             this.SettingsGroup.Text = "View";
             // 
             // contourBox
             //
-            this.RegulatoryDomainCombo.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
-            this.RegulatoryDomainCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.RegulatoryDomainCombo.Label = "Contour (dBm)";
-            this.RegulatoryDomainCombo.LabelWidth = 100;
-            this.RegulatoryDomainCombo.MaxLength = 100;
-            this.RegulatoryDomainCombo.Name = "contourBox";
-            this.RegulatoryDomainCombo.TextAreaWidth = 35;
-            this.RegulatoryDomainCombo.ToolTip = "<b>Adjust coverage contour display</b>";
-            this.RegulatoryDomainCombo.SelectedIndexChanged += new System.EventHandler(this.OnContourChanged);
+            this.contourBox.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
+            this.contourBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.contourBox.Label = "Contour (dBm)";
+            this.contourBox.LabelWidth = 100;
+            this.contourBox.MaxLength = 100;
+            this.contourBox.Name = "contourBox";
+            this.contourBox.TextAreaWidth = 35;
+            this.contourBox.ToolTip = "<b>Adjust coverage contour display</b>";
+            this.contourBox.SelectedIndexChanged += new System.EventHandler(this.OnContourChanged);
             // 
             // backgroundOpacityBox
             //
-            this.CountryCombo.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
-            this.CountryCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.CountryCombo.Label = "Background Opacity";
-            this.CountryCombo.LabelWidth = 100;
-            this.CountryCombo.MaxLength = 100;
-            this.CountryCombo.Name = "backgroundOpacityBox";
-            this.CountryCombo.TextAreaWidth = 35;
-            this.CountryCombo.ToolTip = "<b>Adjust floorplan background opacity</b>";
-            this.CountryCombo.SelectedIndexChanged += new System.EventHandler(this.OnBackgroundOpacityChanged);
+            this.backgroundOpacityBox.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
+            this.backgroundOpacityBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.backgroundOpacityBox.Label = "Background Opacity";
+            this.backgroundOpacityBox.LabelWidth = 100;
+            this.backgroundOpacityBox.MaxLength = 100;
+            this.backgroundOpacityBox.Name = "backgroundOpacityBox";
+            this.backgroundOpacityBox.TextAreaWidth = 35;
+            this.backgroundOpacityBox.ToolTip = "<b>Adjust floorplan background opacity</b>";
+            this.backgroundOpacityBox.SelectedIndexChanged += new System.EventHandler(this.OnBackgroundOpacityChanged);
             // 
             // coverageOpacityBox
             //
-            this.BandCombo.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
-            this.BandCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.BandCombo.Label = "Coverage Opacity";
-            this.BandCombo.LabelWidth = 100;
-            this.BandCombo.MaxLength = 100;
-            this.BandCombo.Name = "coverageOpacityBox";
-            this.BandCombo.TextAreaWidth = 35;
-            this.BandCombo.ToolTip = "<b>Adjust AP coverage opacity</b>";
-            this.BandCombo.SelectedIndexChanged += new System.EventHandler(this.OnCoverageOpacityChanged);
+            this.coverageOpacityBox.AutoCompleteMode = C1.Win.C1Ribbon.ComboBoxAutoCompleteMode.None;
+            this.coverageOpacityBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.coverageOpacityBox.Label = "Coverage Opacity";
+            this.coverageOpacityBox.LabelWidth = 100;
+            this.coverageOpacityBox.MaxLength = 100;
+            this.coverageOpacityBox.Name = "coverageOpacityBox";
+            this.coverageOpacityBox.TextAreaWidth = 35;
+            this.coverageOpacityBox.ToolTip = "<b>Adjust AP coverage opacity</b>";
+            this.coverageOpacityBox.SelectedIndexChanged += new System.EventHandler(this.OnCoverageOpacityChanged);
             // 
             // ribbonGroup91
             // 
             this.ModeGroup.CanBeAddedToQat = false;
-            this.ModeGroup.Items.Add(this.ShowGridToggle);
-            this.ModeGroup.Items.Add(this.ShowLabelsToggle);
+            this.ModeGroup.Items.Add(this.frequency24Button);
+            this.ModeGroup.Items.Add(this.frequency50Button);
             this.ModeGroup.Name = "ribbonGroup91";
             this.ModeGroup.Text = "Frequency Band";
             // 
             // frequency24Button
             // 
-            this.ShowGridToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("frequency24Button.LargeImage")));
-            this.ShowGridToggle.Name = "frequency24Button";
-            this.ShowGridToggle.Pressed = true;
-            this.ShowGridToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("frequency24Button.SmallImage")));
-            this.ShowGridToggle.Text = "2.4 GHz";
-            this.ShowGridToggle.ToggleGroupName = "Frequency";
-            this.ShowGridToggle.ToolTip = "<b>Show coverage for 2.4 Ghz radio</b>";
-            this.ShowGridToggle.PressedChanged += new System.EventHandler(this.ribbonGallery2_SelectedItemChanged);
+            this.frequency24Button.LargeImage = ((System.Drawing.Image)(resources.GetObject("frequency24Button.LargeImage")));
+            this.frequency24Button.Name = "frequency24Button";
+            this.frequency24Button.Pressed = true;
+            this.frequency24Button.SmallImage = ((System.Drawing.Image)(resources.GetObject("frequency24Button.SmallImage")));
+            this.frequency24Button.Text = "2.4 GHz";
+            this.frequency24Button.ToggleGroupName = "Frequency";
+            this.frequency24Button.ToolTip = "<b>Show coverage for 2.4 Ghz radio</b>";
+            this.frequency24Button.PressedChanged += new System.EventHandler(this.ribbonGallery2_SelectedItemChanged);
             // 
             // frequency50Button
             // 
-            this.ShowLabelsToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("frequency50Button.LargeImage")));
-            this.ShowLabelsToggle.Name = "frequency50Button";
-            this.ShowLabelsToggle.Text = "5.0 GHz";
-            this.ShowLabelsToggle.ToggleGroupName = "Frequency";
-            this.ShowLabelsToggle.ToolTip = "<b>Show coverage for 5.0 Ghz radio</b>";
+            this.frequency50Button.LargeImage = ((System.Drawing.Image)(resources.GetObject("frequency50Button.LargeImage")));
+            this.frequency50Button.Name = "frequency50Button";
+            this.frequency50Button.Text = "5.0 GHz";
+            this.frequency50Button.ToggleGroupName = "Frequency";
+            this.frequency50Button.ToolTip = "<b>Show coverage for 5.0 Ghz radio</b>";
             // 
             // ribbonGroup101
             // 
             this.OverlayGroup.CanBeAddedToQat = false;
-            this.OverlayGroup.Items.Add(this.ShowHeatmapToggle);
+            this.OverlayGroup.Items.Add(this.metricSignalLevelButton);
             this.OverlayGroup.Items.Add(this.OverlaySeparator); 
-            this.OverlayGroup.Items.Add(this.ShowWallsToggle);
-            this.OverlayGroup.Items.Add(this.ShowAntennasToggle);
-            this.OverlayGroup.Items.Add(this.ShowCoverageToggle);
-            this.OverlayGroup.Items.Add(this.LiveScanToggle);
-            this.OverlayGroup.Items.Add(this.FilterInvertToggle);
+            this.OverlayGroup.Items.Add(this.metricDataRateButton);
+            this.OverlayGroup.Items.Add(this.ht40Button);
+            this.OverlayGroup.Items.Add(this.ht20Button);
+            this.OverlayGroup.Items.Add(this.metricLoctionButton);
+            this.OverlayGroup.Items.Add(this.metricChannelCoverageButton);
 
             this.OverlayGroup.Name = "ribbonGroup101";
             this.OverlayGroup.Text = "Wifi Coverage Metrics";
             // 
             // metricSignalLevelButton
             // 
-            this.ShowHeatmapToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricSignalLevelButton.LargeImage")));
-            this.ShowHeatmapToggle.Name = "metricSignalLevelButton";
-            this.ShowHeatmapToggle.Pressed = true;
-            this.ShowHeatmapToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricSignalLevelButton.SmallImage")));
-            this.ShowHeatmapToggle.Text = "Signal Level";
-            this.ShowHeatmapToggle.ToggleGroupName = "CoverageMetric";
-            this.ShowHeatmapToggle.ToolTip = "<b>Show coverage signal level</b>";
-            this.ShowHeatmapToggle.PressedButtonChanged += new System.EventHandler(this.OnMetricToggled);
+            this.metricSignalLevelButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricSignalLevelButton.LargeImage")));
+            this.metricSignalLevelButton.Name = "metricSignalLevelButton";
+            this.metricSignalLevelButton.Pressed = true;
+            this.metricSignalLevelButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricSignalLevelButton.SmallImage")));
+            this.metricSignalLevelButton.Text = "Signal Level";
+            this.metricSignalLevelButton.ToggleGroupName = "CoverageMetric";
+            this.metricSignalLevelButton.ToolTip = "<b>Show coverage signal level</b>";
+            this.metricSignalLevelButton.PressedButtonChanged += new System.EventHandler(this.OnMetricToggled);
             //
             // ribbonSeparator10
             //
@@ -1481,106 +1481,106 @@ namespace ZenlaDor
             //
             // metricDataRateButton
             // 
-            this.ShowWallsToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricDataRateButton.LargeImage")));
-            this.ShowWallsToggle.Name = "metricDataRateButton";
-            this.ShowWallsToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricDataRateButton.SmallImage")));
-            this.ShowWallsToggle.Text = "Data Rate";
-            this.ShowWallsToggle.ToggleGroupName = "CoverageMetric";
-            this.ShowWallsToggle.ToolTip = "<b>Show coverage data rates on floor plan for Wifi AP</b>";
+            this.metricDataRateButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricDataRateButton.LargeImage")));
+            this.metricDataRateButton.Name = "metricDataRateButton";
+            this.metricDataRateButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricDataRateButton.SmallImage")));
+            this.metricDataRateButton.Text = "Data Rate";
+            this.metricDataRateButton.ToggleGroupName = "CoverageMetric";
+            this.metricDataRateButton.ToolTip = "<b>Show coverage data rates on floor plan for Wifi AP</b>";
 
             // ht40Button
             // 
-            this.ShowAntennasToggle.Enabled = false;
-            this.ShowAntennasToggle.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
-            this.ShowAntennasToggle.Name = "ht40Button";
-            this.ShowAntennasToggle.Text = "HT40";
-            this.ShowAntennasToggle.ToggleGroupName = "HTMode";
-            this.ShowAntennasToggle.ToolTip = "<b>802.11n HT40 for 5.0GHz radio</b>";
-            this.ShowAntennasToggle.Click+=new System.EventHandler(this.OnHt40Selected);
+            this.ht40Button.Enabled = false;
+            this.ht40Button.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.ht40Button.Name = "ht40Button";
+            this.ht40Button.Text = "HT40";
+            this.ht40Button.ToggleGroupName = "HTMode";
+            this.ht40Button.ToolTip = "<b>802.11n HT40 for 5.0GHz radio</b>";
+            this.ht40Button.Click+=new System.EventHandler(this.OnHt40Selected);
 
             // ht20Button
             // 
-            this.ShowCoverageToggle.Enabled = false;
-            this.ShowCoverageToggle.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
-            this.ShowCoverageToggle.Name = "ht20Button";
-            this.ShowCoverageToggle.Text = "HT20";
-            this.ShowCoverageToggle.ToggleGroupName = "HTMode";
-            this.ShowCoverageToggle.ToolTip = "<b>802.11n HT20 for 5.0GHz radio</b>";
-            this.ShowCoverageToggle.Click += new System.EventHandler(this.OnHt20Selected);
+            this.ht20Button.Enabled = false;
+            this.ht20Button.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.ht20Button.Name = "ht20Button";
+            this.ht20Button.Text = "HT20";
+            this.ht20Button.ToggleGroupName = "HTMode";
+            this.ht20Button.ToolTip = "<b>802.11n HT20 for 5.0GHz radio</b>";
+            this.ht20Button.Click += new System.EventHandler(this.OnHt20Selected);
 
             // metricLoctionButton
             // 
-            this.LiveScanToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricLoctionButton.LargeImage")));
-            this.LiveScanToggle.Name = "metricLoctionButton";
-            this.LiveScanToggle.Text = "AP Location Readiness";
-            this.LiveScanToggle.ToggleGroupName = "CoverageMetric";
-            this.LiveScanToggle.ToolTip = "<b>Show ability to calculate number of AP placement for that location: only for wifi planner and Live service</b>";
+            this.metricLoctionButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricLoctionButton.LargeImage")));
+            this.metricLoctionButton.Name = "metricLoctionButton";
+            this.metricLoctionButton.Text = "AP Location Readiness";
+            this.metricLoctionButton.ToggleGroupName = "CoverageMetric";
+            this.metricLoctionButton.ToolTip = "<b>Show ability to calculate number of AP placement for that location: only for wifi planner and Live service</b>";
 
             // metricChannelCoverageButton
             // 
-            this.FilterInvertToggle.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricChannelCoverageButton.LargeImage")));
-            this.FilterInvertToggle.Name = "metricChannelCoverageButton";
-            this.FilterInvertToggle.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricChannelCoverageButton.SmallImage")));
-            this.FilterInvertToggle.Text = "Channel Coverage";
-            this.FilterInvertToggle.ToggleGroupName = "CoverageMetric";
-            this.FilterInvertToggle.ToolTip = "<b>Show channels coverage on floor plan!</b>";
+            this.metricChannelCoverageButton.LargeImage = ((System.Drawing.Image)(resources.GetObject("metricChannelCoverageButton.LargeImage")));
+            this.metricChannelCoverageButton.Name = "metricChannelCoverageButton";
+            this.metricChannelCoverageButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("metricChannelCoverageButton.SmallImage")));
+            this.metricChannelCoverageButton.Text = "Channel Coverage";
+            this.metricChannelCoverageButton.ToggleGroupName = "CoverageMetric";
+            this.metricChannelCoverageButton.ToolTip = "<b>Show channels coverage on floor plan!</b>";
             
             // 
             // ribbonGroup51
             // 
             this.LegendGroup.CanBeAddedToQat = false;
-            this.LegendGroup.Items.Add(this.LegendGallery);
-            this.LegendGroup.Items.Add(this.AutoScaleCheck);
-            this.LegendGroup.Items.Add(this.LiveBandCombo);
+            this.LegendGroup.Items.Add(this.coverageGradientGallery);
+            this.LegendGroup.Items.Add(this.absoluteRangeBox);
+            this.LegendGroup.Items.Add(this.cmbBlurFilter);
             this.LegendGroup.Name = "ribbonGroup51";
             this.LegendGroup.Text = "Gradient";
             // 
             // coverageGradientGallery
             // 
-            this.LegendGallery.Name = "coverageGradientGallery";
-            this.LegendGallery.SmallImage = ((System.Drawing.Image)(resources.GetObject("coverageGradientGallery.SmallImage")));
-            this.LegendGallery.ToolTip = "<b>Select coverage display gradient</b>";
-            this.LegendGallery.VisibleItems = 4;
-            this.LegendGallery.SelectedIndexChanged += new System.EventHandler(this.OnGradientChanged);
+            this.coverageGradientGallery.Name = "coverageGradientGallery";
+            this.coverageGradientGallery.SmallImage = ((System.Drawing.Image)(resources.GetObject("coverageGradientGallery.SmallImage")));
+            this.coverageGradientGallery.ToolTip = "<b>Select coverage display gradient</b>";
+            this.coverageGradientGallery.VisibleItems = 4;
+            this.coverageGradientGallery.SelectedIndexChanged += new System.EventHandler(this.OnGradientChanged);
             // 
             // absoluteRangeBox
             // 
-            this.AutoScaleCheck.Checked = true;
-            this.AutoScaleCheck.Name = "absoluteRangeBox";
-            this.AutoScaleCheck.Text = "Absolute Range Scale";
-            this.AutoScaleCheck.ToolTip = "<b>Use fixed or Min/Max scale</b>";
-            this.AutoScaleCheck.CheckedChanged += new System.EventHandler(this.OnAbsoluteScaleChanged);
+            this.absoluteRangeBox.Checked = true;
+            this.absoluteRangeBox.Name = "absoluteRangeBox";
+            this.absoluteRangeBox.Text = "Absolute Range Scale";
+            this.absoluteRangeBox.ToolTip = "<b>Use fixed or Min/Max scale</b>";
+            this.absoluteRangeBox.CheckedChanged += new System.EventHandler(this.OnAbsoluteScaleChanged);
 
             // 
             // cmbBlurFilter
             //
-            this.LiveBandCombo.Label = "Blur Filter";
-            this.LiveBandCombo.MaxDropDownItems = 30;
-            this.LiveBandCombo.Name = "cmbBlurFilter";
-            this.LiveBandCombo.Visible = false;
-            this.LiveBandCombo.SelectedIndexChanged += new System.EventHandler(this.OnBlurTypeChanged);
+            this.cmbBlurFilter.Label = "Blur Filter";
+            this.cmbBlurFilter.MaxDropDownItems = 30;
+            this.cmbBlurFilter.Name = "cmbBlurFilter";
+            this.cmbBlurFilter.Visible = false;
+            this.cmbBlurFilter.SelectedIndexChanged += new System.EventHandler(this.OnBlurTypeChanged);
 
             // 
             // ribbonGroup61
             // 
 
             this.ToolsGroup.CanBeAddedToQat = false;
-            this.ToolsGroup.Items.Add(this.ToolCombo);
+            this.ToolsGroup.Items.Add(this.displayUnitsComboBox);
             this.ToolsGroup.Items.Add(this.SignalLevelCombo);
             this.ToolsGroup.Name = "ribbonGroup61";
             this.ToolsGroup.Text = "Settings";
             // 
             // displayUnitsComboBox
             // 
-            this.ToolCombo.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
-            this.ToolCombo.Items.Add(this.ToolApplyButton);
-            this.ToolCombo.Items.Add(this.ToolResetButton);
-            this.ToolCombo.Label = "Display Units";
-            this.ToolCombo.LabelWidth = 90;
-            this.ToolCombo.Name = "displayUnitsComboBox";
-            this.ToolCombo.TextAreaWidth = 40;
-            this.ToolCombo.ToolTip = "<b>Set up floor map display unit: user can select either Metric or English!</b>";
-            this.ToolCombo.SelectedIndexChanged += new System.EventHandler(this.OnDisplayUnitChanged);
+            this.displayUnitsComboBox.DropDownStyle = C1.Win.C1Ribbon.RibbonComboBoxStyle.DropDownList;
+            this.displayUnitsComboBox.Items.Add(this.ToolApplyButton);
+            this.displayUnitsComboBox.Items.Add(this.ToolResetButton);
+            this.displayUnitsComboBox.Label = "Display Units";
+            this.displayUnitsComboBox.LabelWidth = 90;
+            this.displayUnitsComboBox.Name = "displayUnitsComboBox";
+            this.displayUnitsComboBox.TextAreaWidth = 40;
+            this.displayUnitsComboBox.ToolTip = "<b>Set up floor map display unit: user can select either Metric or English!</b>";
+            this.displayUnitsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnDisplayUnitChanged);
 
             // 
             // ribbonButton2
@@ -1609,32 +1609,32 @@ namespace ZenlaDor
             // 
             // toolboxDisplayGroup
             // 
-            this.ThresholdGroup.Items.Add(this.ThresholdEnabledCheck);
-            this.ThresholdGroup.Items.Add(this.ThresholdAutoCheck);
-            this.ThresholdGroup.Items.Add(this.ThresholdShowCheck);
-            this.ThresholdGroup.Name = "toolboxDisplayGroup";
-            this.ThresholdGroup.Text = "Toolbox";
+            this.toolboxDisplayGroup.Items.Add(this.toolboxDisplayCheckBox1);
+            this.toolboxDisplayGroup.Items.Add(this.toolboxDisplayCheckBox2);
+            this.toolboxDisplayGroup.Items.Add(this.toolboxDisplayCheckBox3);
+            this.toolboxDisplayGroup.Name = "toolboxDisplayGroup";
+            this.toolboxDisplayGroup.Text = "Toolbox";
             // 
             // toolboxDisplayCheckBox1
             // 
-            this.ThresholdEnabledCheck.Name = "toolboxDisplayCheckBox1";
-            this.ThresholdEnabledCheck.Text = "Icon and Text";
-            this.ThresholdEnabledCheck.ToolTip = "<b>Click to show Icon and Text </b>";
-            this.ThresholdEnabledCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
+            this.toolboxDisplayCheckBox1.Name = "toolboxDisplayCheckBox1";
+            this.toolboxDisplayCheckBox1.Text = "Icon and Text";
+            this.toolboxDisplayCheckBox1.ToolTip = "<b>Click to show Icon and Text </b>";
+            this.toolboxDisplayCheckBox1.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
             // 
             // toolboxDisplayCheckBox2
             // 
-            this.ThresholdAutoCheck.Name = "toolboxDisplayCheckBox2";
-            this.ThresholdAutoCheck.Text = "Icon only";
-            this.ThresholdAutoCheck.ToolTip = "<b>Show Icon only</b>";
-            this.ThresholdAutoCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
+            this.toolboxDisplayCheckBox2.Name = "toolboxDisplayCheckBox2";
+            this.toolboxDisplayCheckBox2.Text = "Icon only";
+            this.toolboxDisplayCheckBox2.ToolTip = "<b>Show Icon only</b>";
+            this.toolboxDisplayCheckBox2.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
             // 
             // toolboxDisplayCheckBox3
             // 
-            this.ThresholdShowCheck.Name = "toolboxDisplayCheckBox3";
-            this.ThresholdShowCheck.Text = "Text only";
-            this.ThresholdShowCheck.ToolTip = "<b>Show Text only</b>";
-            this.ThresholdShowCheck.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
+            this.toolboxDisplayCheckBox3.Name = "toolboxDisplayCheckBox3";
+            this.toolboxDisplayCheckBox3.Text = "Text only";
+            this.toolboxDisplayCheckBox3.ToolTip = "<b>Show Text only</b>";
+            this.toolboxDisplayCheckBox3.Click += new System.EventHandler(this.ToolboxButton_CheckedChanged);
 
             // 
             // floatingWindowGroup
@@ -1654,30 +1654,30 @@ namespace ZenlaDor
             //
             // autoCacGroup
             // 
-            this.LiveOptionsGroup.Items.Add(this.LiveAutoCheck);
+            this.LiveOptionsGroup.Items.Add(this.autoCACCheckBox);
             this.LiveOptionsGroup.Name = "autoCacGroup";
             this.LiveOptionsGroup.Text = "Auto Calculate";
             //
             // autoCACCheckBox
             // 
-            this.LiveAutoCheck.Checked = true;
-            this.LiveAutoCheck.Name = "autoCACCheckBox";
-            this.LiveAutoCheck.Text = "Auto Calculate";
-            this.LiveAutoCheck.CheckedChanged += new System.EventHandler(this.OnAutoCacChanged);
+            this.autoCACCheckBox.Checked = true;
+            this.autoCACCheckBox.Name = "autoCACCheckBox";
+            this.autoCACCheckBox.Text = "Auto Calculate";
+            this.autoCACCheckBox.CheckedChanged += new System.EventHandler(this.OnAutoCacChanged);
             
             // 
             // debugRibbonTab
             // 
 
-            this.ReportTab.Groups.Add(this.ReportGroup);
-            this.ReportTab.Groups.Add(this.ProjectGroup);
-            this.ReportTab.Groups.Add(this.DataGroup);
-            this.ReportTab.Groups.Add(this.WindowGroup);
-            this.ReportTab.Groups.Add(this.LoggingGroup);
-            this.ReportTab.Groups.Add(this.SurveyGroup);
+            this.debugRibbonTab.Groups.Add(this.ReportGroup);
+            this.debugRibbonTab.Groups.Add(this.ProjectGroup);
+            this.debugRibbonTab.Groups.Add(this.DataGroup);
+            this.debugRibbonTab.Groups.Add(this.WindowGroup);
+            this.debugRibbonTab.Groups.Add(this.LoggingGroup);
+            this.debugRibbonTab.Groups.Add(this.SurveyGroup);
 
-            this.ReportTab.Name = "debugRibbonTab";
-            this.ReportTab.Text = "Debug";
+            this.debugRibbonTab.Name = "debugRibbonTab";
+            this.debugRibbonTab.Text = "Debug";
             // 
             // ribbonGroup1
             // 
@@ -1763,11 +1763,11 @@ namespace ZenlaDor
             this.WindowGroup.Items.Add(this.ShowProjectButton);
             this.WindowGroup.Items.Add(this.ShowFloorButton);
             this.WindowGroup.Items.Add(this.SurveyResetButton);
-            this.WindowGroup.Items.Add(this.MinRssiBox);
-            this.WindowGroup.Items.Add(this.MaxRssiBox);
-            this.WindowGroup.Items.Add(this.MaxSnrBox);
-            this.WindowGroup.Items.Add(this.NoiseFloorBox);
-            this.WindowGroup.Items.Add(this.MinSnrBox);
+            this.WindowGroup.Items.Add(this.propagateFactorNumericBox);
+            this.WindowGroup.Items.Add(this.peanutFactorNumericBox);
+            this.WindowGroup.Items.Add(this.peanutRateNumericBox);
+            this.WindowGroup.Items.Add(this.confidenceThresholdNumericBox);
+            this.WindowGroup.Items.Add(this.confidenceExponentNumericBox);
 
             this.WindowGroup.Name = "ribbonGroup19";
             this.WindowGroup.Text = "Survey";
@@ -1795,33 +1795,33 @@ namespace ZenlaDor
             // 
             // propagateFactorNumericBox
             // 
-            this.MinRssiBox.Label = "Propagate Factor";
-            this.MinRssiBox.Name = "propagateFactorNumericBox";
-            this.MinRssiBox.ValueChanged += new System.EventHandler(this.OnPropagateFactorChanged);
+            this.propagateFactorNumericBox.Label = "Propagate Factor";
+            this.propagateFactorNumericBox.Name = "propagateFactorNumericBox";
+            this.propagateFactorNumericBox.ValueChanged += new System.EventHandler(this.OnPropagateFactorChanged);
             // 
             // peanutFactorNumericBox
             // 
-            this.MaxRssiBox.Label = "Peanut Factor";
-            this.MaxRssiBox.Name = "peanutFactorNumericBox";
-            this.MaxRssiBox.ValueChanged += new System.EventHandler(this.OnPeanutFactorChanged);
+            this.peanutFactorNumericBox.Label = "Peanut Factor";
+            this.peanutFactorNumericBox.Name = "peanutFactorNumericBox";
+            this.peanutFactorNumericBox.ValueChanged += new System.EventHandler(this.OnPeanutFactorChanged);
             // 
             // peanutRateNumericBox
             //
-            this.MaxSnrBox.Label = "Peanut Rate";
-            this.MaxSnrBox.Name = "peanutRateNumericBox";
-            this.MaxSnrBox.ValueChanged += new System.EventHandler(this.OnPeanutRateChanged);
+            this.peanutRateNumericBox.Label = "Peanut Rate";
+            this.peanutRateNumericBox.Name = "peanutRateNumericBox";
+            this.peanutRateNumericBox.ValueChanged += new System.EventHandler(this.OnPeanutRateChanged);
             // 
             // confidenceThresholdNumericBox
             //
-            this.NoiseFloorBox.Label = "Confidence Threshold";
-            this.NoiseFloorBox.Name = "confidenceThresholdNumericBox";
-            this.NoiseFloorBox.ValueChanged += new System.EventHandler(this.OnConfidenceThresholdChanged);
+            this.confidenceThresholdNumericBox.Label = "Confidence Threshold";
+            this.confidenceThresholdNumericBox.Name = "confidenceThresholdNumericBox";
+            this.confidenceThresholdNumericBox.ValueChanged += new System.EventHandler(this.OnConfidenceThresholdChanged);
             // 
             // confidenceExponentNumericBox
             // 
-            this.MinSnrBox.Label = "Confidence Exponent";
-            this.MinSnrBox.Name = "confidenceExponentNumericBox";
-            this.MinSnrBox.ValueChanged += new System.EventHandler(this.OnConfidenceExponentChanged);
+            this.confidenceExponentNumericBox.Label = "Confidence Exponent";
+            this.confidenceExponentNumericBox.Name = "confidenceExponentNumericBox";
+            this.confidenceExponentNumericBox.ValueChanged += new System.EventHandler(this.OnConfidenceExponentChanged);
             // 
             // liveRibbonGroup
             // 
@@ -1892,7 +1892,7 @@ namespace ZenlaDor
             // 
             this.LeftDock.AllowFloat = Properties.Settings.Default.floating_window_enable;
             this.LeftDock.Controls.Add(this.DockTabs);
-            this.LeftDock.Controls.Add(this.SurveyDockTab);
+            this.LeftDock.Controls.Add(this.dockingTabLeftBottom);
             this.LeftDock.DataBindings.Add(new System.Windows.Forms.Binding("AllowFloat", global::ZenlaDor.Properties.Settings.Default, "floating_window_enable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.LeftDock.Dock = System.Windows.Forms.DockStyle.Left;
             this.LeftDock.DockingStyle = C1.Win.C1Command.DockingStyle.Left;
@@ -1907,8 +1907,8 @@ namespace ZenlaDor
             this.DockTabs.Alignment = System.Windows.Forms.TabAlignment.Bottom;
             this.DockTabs.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.DockTabs.CanAutoHide = true;
-            this.DockTabs.Controls.Add(this.FloorPage);
-            this.DockTabs.Controls.Add(this.DisplayPage);
+            this.DockTabs.Controls.Add(this.projectTab);
+            this.DockTabs.Controls.Add(this.floorTab);
             this.DockTabs.Location = new System.Drawing.Point(0, 0);
             this.DockTabs.Margin = new System.Windows.Forms.Padding(0);
             this.DockTabs.Name = "dockingTabLeftTop";
@@ -1924,15 +1924,15 @@ namespace ZenlaDor
             // 
             // projectTab
             // 
-            this.FloorPage.CaptionVisible = true;
-            this.FloorPage.Controls.Add(this.projectView);
-            this.FloorPage.Location = new System.Drawing.Point(0, 0);
-            this.FloorPage.Margin = new System.Windows.Forms.Padding(0);
-            this.FloorPage.Name = "projectTab";
-            this.FloorPage.Size = new System.Drawing.Size(329, 382);
-            this.FloorPage.TabIndex = 5;
-            this.FloorPage.Text = "Project";
-            this.FloorPage.ToolTipText = "Show project information";
+            this.projectTab.CaptionVisible = true;
+            this.projectTab.Controls.Add(this.projectView);
+            this.projectTab.Location = new System.Drawing.Point(0, 0);
+            this.projectTab.Margin = new System.Windows.Forms.Padding(0);
+            this.projectTab.Name = "projectTab";
+            this.projectTab.Size = new System.Drawing.Size(329, 382);
+            this.projectTab.TabIndex = 5;
+            this.projectTab.Text = "Project";
+            this.projectTab.ToolTipText = "Show project information";
             // 
             // projectWindow
             // 
@@ -1947,15 +1947,15 @@ namespace ZenlaDor
             // 
             // floorTab
             // 
-            this.DisplayPage.CaptionVisible = true;
-            this.DisplayPage.Controls.Add(this.floorView);
-            this.DisplayPage.Location = new System.Drawing.Point(0, 0);
-            this.DisplayPage.Margin = new System.Windows.Forms.Padding(0);
-            this.DisplayPage.Name = "floorTab";
-            this.DisplayPage.Size = new System.Drawing.Size(329, 382);
-            this.DisplayPage.TabIndex = 4;
-            this.DisplayPage.Text = "Floor";
-            this.DisplayPage.ToolTipText = "Show all the floor information";
+            this.floorTab.CaptionVisible = true;
+            this.floorTab.Controls.Add(this.floorView);
+            this.floorTab.Location = new System.Drawing.Point(0, 0);
+            this.floorTab.Margin = new System.Windows.Forms.Padding(0);
+            this.floorTab.Name = "floorTab";
+            this.floorTab.Size = new System.Drawing.Size(329, 382);
+            this.floorTab.TabIndex = 4;
+            this.floorTab.Text = "Floor";
+            this.floorTab.ToolTipText = "Show all the floor information";
             // 
             // floorWindow
             // 
@@ -1969,28 +1969,28 @@ namespace ZenlaDor
             // 
             // dockingTabLeftBottom
             // 
-            this.SurveyDockTab.Alignment = System.Windows.Forms.TabAlignment.Bottom;
-            this.SurveyDockTab.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.SurveyDockTab.CanAutoHide = true;
-            this.SurveyDockTab.Controls.Add(this.propertyTab);
-            this.SurveyDockTab.Location = new System.Drawing.Point(0, 411);
-            this.SurveyDockTab.Margin = new System.Windows.Forms.Padding(0);
-            this.SurveyDockTab.Name = "dockingTabLeftBottom";
-            this.SurveyDockTab.SelectedTabBold = true;
+            this.dockingTabLeftBottom.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.dockingTabLeftBottom.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dockingTabLeftBottom.CanAutoHide = true;
+            this.dockingTabLeftBottom.Controls.Add(this.propertyTab);
+            this.dockingTabLeftBottom.Location = new System.Drawing.Point(0, 411);
+            this.dockingTabLeftBottom.Margin = new System.Windows.Forms.Padding(0);
+            this.dockingTabLeftBottom.Name = "dockingTabLeftBottom";
+            this.dockingTabLeftBottom.SelectedTabBold = true;
 
-            this.SurveyDockTab.ShowCaption = true;
-            this.SurveyDockTab.Size = new System.Drawing.Size(332, 282);
-            this.SurveyDockTab.TabIndex = 8;
-            this.SurveyDockTab.TabSizeMode = C1.Win.C1Command.TabSizeModeEnum.FitLabels;
-            this.SurveyDockTab.TabsSpacing = 5;
-            this.SurveyDockTab.TabStyle = C1.Win.C1Command.TabStyleEnum.VisualStudio2013;
-            this.SurveyDockTab.VisualStyle = C1.Win.C1Command.VisualStyle.Office2010Silver;
-            this.SurveyDockTab.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2010Silver;
+            this.dockingTabLeftBottom.ShowCaption = true;
+            this.dockingTabLeftBottom.Size = new System.Drawing.Size(332, 282);
+            this.dockingTabLeftBottom.TabIndex = 8;
+            this.dockingTabLeftBottom.TabSizeMode = C1.Win.C1Command.TabSizeModeEnum.FitLabels;
+            this.dockingTabLeftBottom.TabsSpacing = 5;
+            this.dockingTabLeftBottom.TabStyle = C1.Win.C1Command.TabStyleEnum.VisualStudio2013;
+            this.dockingTabLeftBottom.VisualStyle = C1.Win.C1Command.VisualStyle.Office2010Silver;
+            this.dockingTabLeftBottom.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2010Silver;
             // 
             // propertyTab
             // 
             this.propertyTab.CaptionVisible = true;
-            this.propertyTab.Controls.Add(this.activeSurvey);
+            this.propertyTab.Controls.Add(this.propertyWindow);
             this.propertyTab.Location = new System.Drawing.Point(0, 3);
             this.propertyTab.Name = "propertyTab";
             this.propertyTab.Size = new System.Drawing.Size(329, 253);
@@ -1999,17 +1999,17 @@ namespace ZenlaDor
             //
             // propertyWindow
             //
-            this.activeSurvey.BrowsableProperties = null;
-            this.activeSurvey.CategoryForeColor = System.Drawing.SystemColors.InactiveCaptionText;
-            this.activeSurvey.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.activeSurvey.HelpVisible = false;
-            this.activeSurvey.HiddenAttributes = null;
-            this.activeSurvey.HiddenProperties = null;
-            this.activeSurvey.Location = new System.Drawing.Point(0, 26);
-            this.activeSurvey.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.activeSurvey.Name = "propertyWindow";
-            this.activeSurvey.Size = new System.Drawing.Size(329, 227);
-            this.activeSurvey.TabIndex = 3;
+            this.propertyWindow.BrowsableProperties = null;
+            this.propertyWindow.CategoryForeColor = System.Drawing.SystemColors.InactiveCaptionText;
+            this.propertyWindow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyWindow.HelpVisible = false;
+            this.propertyWindow.HiddenAttributes = null;
+            this.propertyWindow.HiddenProperties = null;
+            this.propertyWindow.Location = new System.Drawing.Point(0, 26);
+            this.propertyWindow.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.propertyWindow.Name = "propertyWindow";
+            this.propertyWindow.Size = new System.Drawing.Size(329, 227);
+            this.propertyWindow.TabIndex = 3;
 
             // 
             // commandDockBottom
@@ -2031,7 +2031,7 @@ namespace ZenlaDor
             this.SideDockTabs.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.SideDockTabs.CanAutoHide = true;
             this.SideDockTabs.Controls.Add(this.LogPage);
-            this.SideDockTabs.Controls.Add(this.logPage);
+            this.SideDockTabs.Controls.Add(this.rogueTab);
             this.SideDockTabs.Location = new System.Drawing.Point(0, 0);
             this.SideDockTabs.Margin = new System.Windows.Forms.Padding(0);
             this.SideDockTabs.Name = "dockingTabBottom";
@@ -2071,14 +2071,14 @@ namespace ZenlaDor
             // 
             // rogueTab
             // 
-            this.logPage.CaptionVisible = true;
-            this.logPage.Controls.Add(this.rogueView);
-            this.logPage.Location = new System.Drawing.Point(0, 3);
-            this.logPage.Name = "rogueTab";
-            this.logPage.Size = new System.Drawing.Size(1491, 275);
-            this.logPage.TabIndex = 1;
-            this.logPage.Text = "Rogue AP";
-            this.logPage.ToolTipText = "Click Rogue AP Tab will show log information window!";
+            this.rogueTab.CaptionVisible = true;
+            this.rogueTab.Controls.Add(this.rogueView);
+            this.rogueTab.Location = new System.Drawing.Point(0, 3);
+            this.rogueTab.Name = "rogueTab";
+            this.rogueTab.Size = new System.Drawing.Size(1491, 275);
+            this.rogueTab.TabIndex = 1;
+            this.rogueTab.Text = "Rogue AP";
+            this.rogueTab.ToolTipText = "Click Rogue AP Tab will show log information window!";
             // 
             // rogueWindow
             // 
@@ -2135,10 +2135,10 @@ namespace ZenlaDor
             this.LeftDock.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.DockTabs)).EndInit();
             this.DockTabs.ResumeLayout(false);
-            this.FloorPage.ResumeLayout(false);
-            this.DisplayPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.SurveyDockTab)).EndInit();
-            this.SurveyDockTab.ResumeLayout(false);
+            this.projectTab.ResumeLayout(false);
+            this.floorTab.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dockingTabLeftBottom)).EndInit();
+            this.dockingTabLeftBottom.ResumeLayout(false);
             this.propertyTab.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.BottomDock)).EndInit();
             this.BottomDock.ResumeLayout(false);
@@ -2147,15 +2147,15 @@ namespace ZenlaDor
             this.LogPage.ResumeLayout(false);
             this.LogPage.PerformLayout();
 
-            this.logPage.ResumeLayout(false);
+            this.rogueTab.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }   
 
         private C1.Win.C1Ribbon.C1StatusBar statusBar;
-        private C1.Win.C1Ribbon.RibbonButton SurveyStopButton;
-        private UiAppenders.RibbonStatusAppender statusListener;
-        private C1.Win.C1Ribbon.RibbonButton HelpButton;
+        private C1.Win.C1Ribbon.RibbonButton resetLayoutButton;
+        private UiAppenders.RibbonStatusAppender statusMessage;
+        private C1.Win.C1Ribbon.RibbonButton autoFitButton;
         internal C1.Win.C1Ribbon.RibbonLabel zoomTextLabel;
         internal C1.Win.C1Ribbon.RibbonTrackBar zoomTrackBar;
         private C1.Win.C1Ribbon.RibbonSeparator ZoomSeparator;
@@ -2165,11 +2165,11 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonButton btnNewProject;
         private C1.Win.C1Ribbon.RibbonButton SaveAsButton;
         private C1.Win.C1Ribbon.RibbonSeparator FileSeparator;
-        private C1.Win.C1Ribbon.RibbonButton PrintButton;
-        private C1.Win.C1Ribbon.RibbonButton PrintPreviewButton;
-        private C1.Win.C1Ribbon.RibbonButton ExitButton;
+        private C1.Win.C1Ribbon.RibbonButton btnSaveProject;
+        private C1.Win.C1Ribbon.RibbonButton btnSaveProjectAs;
+        private C1.Win.C1Ribbon.RibbonButton btnExport;
         private C1.Win.C1Ribbon.RibbonSeparator ExitSeparator;
-        private C1.Win.C1Ribbon.RibbonButton UndoButton;
+        private C1.Win.C1Ribbon.RibbonButton btnCloseProject;
         private C1.Win.C1Ribbon.RibbonListItem UndoListItem;
         private C1.Win.C1Ribbon.RibbonButton RedoButton;
         private C1.Win.C1Ribbon.RibbonListItem RedoListItem;
@@ -2189,53 +2189,53 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonBottomToolBar BottomToolBar;
         private C1.Win.C1Ribbon.RibbonConfigToolBar QuickAccessConfig;
         private C1.Win.C1Ribbon.RibbonQat QuickAccessToolbar;
-        private C1.Win.C1Ribbon.RibbonTab HomeTab;
+        private C1.Win.C1Ribbon.RibbonTab floorplanRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup FloorGroup;
-        private C1.Win.C1Ribbon.RibbonComboBox FloorCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox wallsComboBox;
         private C1.Win.C1Ribbon.RibbonButton AddFloorButton;
         private C1.Win.C1Ribbon.RibbonGroup RogueOptionsGroup;
-        private C1.Win.C1Ribbon.RibbonCheckBox RogueEnabledCheck;
-        private C1.Win.C1Ribbon.RibbonCheckBox RogueAutoCheck;
-        private C1.Win.C1Ribbon.RibbonTab RogueTab;
+        private C1.Win.C1Ribbon.RibbonCheckBox APCheckBox;
+        private C1.Win.C1Ribbon.RibbonCheckBox CameraCheckBox;
+        private C1.Win.C1Ribbon.RibbonTab cameraTab;
         private C1.Win.C1Ribbon.RibbonGroup RogueGroup;
-        private C1.Win.C1Ribbon.RibbonGallery RogueGallery;
+        private C1.Win.C1Ribbon.RibbonGallery cameraGallery;
         private C1.Win.C1Ribbon.RibbonButton RogueStopButton;
         private C1.Win.C1Ribbon.RibbonSplitButton RogueSplitButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueShowToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueLockToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueHideToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueAlertToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueTrackToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueMuteToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueFilterToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton RogueNotifyToggle;
-        private C1.Win.C1Ribbon.RibbonTab ViewTab;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamNameButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamTypeButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamTiltButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamDirectionButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamHeightButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamRatioButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamH_ViewAButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton CamV_VAButton;
+        private C1.Win.C1Ribbon.RibbonTab wifiplannerRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup ViewGroup;
-        private C1.Win.C1Ribbon.RibbonGallery ViewGallery;
+        private C1.Win.C1Ribbon.RibbonGallery plannerAPGallery;
         private C1.Win.C1Ribbon.RibbonButton ViewResetButton;
-        private C1.Win.C1Ribbon.RibbonComboBox labelApType;
+        private C1.Win.C1Ribbon.RibbonComboBox apTypeComboBox;
         private C1.Win.C1Ribbon.RibbonSplitButton LiveSplitButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton LiveShowToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton LiveLockToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton LiveHideToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton wifiNameButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton wifiTypeButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton wifiOrientationButton;
         private C1.Win.C1Ribbon.RibbonToggleButton DirectionButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton LiveTrackToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton wifiRadiosButton;
         private C1.Win.C1Ribbon.RibbonToggleButton ChannelButton;
         private C1.Win.C1Ribbon.RibbonGroup ScaleGroup;
         private C1.Win.C1Ribbon.RibbonComboBox ApplicationCombo;
         private C1.Win.C1Ribbon.RibbonComboBox DeviceCombo;
-        private C1.Win.C1Ribbon.RibbonComboBox GridCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox autoPlannerZoneBox;
         private C1.Win.C1Ribbon.RibbonButton ScaleApplyButton;
-        private C1.Win.C1Ribbon.RibbonCheckBox AutoLoadCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox autoPlannerShowZonesBox;
         private C1.Win.C1Ribbon.RibbonGroup GridGroup;
         private C1.Win.C1Ribbon.RibbonButton GridSnapButton;
         private C1.Win.C1Ribbon.RibbonGroup ChannelSettingsGroup;
         private C1.Win.C1Ribbon.RibbonButton ChannelApplyButton;
         internal C1.Win.C1Ribbon.RibbonGroup WifiAPChannelGroup;
-        private C1.Win.C1Ribbon.RibbonTab AnalysisTab;
+        private C1.Win.C1Ribbon.RibbonTab sitesurveyRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup AnalysisGroup;
-        private C1.Win.C1Ribbon.RibbonComboBox ChannelWidthCombo;
-        private C1.Win.C1Ribbon.RibbonComboBox TxPowerCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox wirelessAdapterBox;
+        private C1.Win.C1Ribbon.RibbonComboBox waitingTimeBox;
         private C1.Win.C1Ribbon.RibbonButton ExportReportButton;
         private C1.Win.C1Ribbon.RibbonButton ImportButton;
         private C1.Win.C1Ribbon.RibbonButton RefreshButton;
@@ -2247,16 +2247,16 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonComboBox macBox;
         private C1.Win.C1Ribbon.RibbonSplitButton SurveySplitButton;
         private C1.Win.C1Ribbon.RibbonToggleButton surveyPointNameButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton SurveyShowToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton SurveyClearToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton SurveyRecordToggle;
-        private C1.Win.C1Ribbon.RibbonGroup ExtraGroup;
+        private C1.Win.C1Ribbon.RibbonToggleButton surveyPointTimeButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton surveyPointRadiusButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton surveyPathButton;
+        private C1.Win.C1Ribbon.RibbonGroup channelCoverageGroup;
         private C1.Win.C1Ribbon.RibbonButton ExportCsvButton;
         private C1.Win.C1Ribbon.RibbonButton selectNoneButton;
         private C1.Win.C1Ribbon.RibbonButton PrintLayoutButton;
-        private C1.Win.C1Ribbon.RibbonTab ChannelTab;
+        private C1.Win.C1Ribbon.RibbonTab liveRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup PlaybackGroup;
-        private C1.Win.C1Ribbon.RibbonComboBox PlaybackSpeedCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox rtPollingIntervalComboBox;
         private C1.Win.C1Ribbon.RibbonButton PlayButton;
         private C1.Win.C1Ribbon.RibbonButton PauseButton;
         private C1.Win.C1Ribbon.RibbonButton StepForwardButton;
@@ -2265,65 +2265,65 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonButton FastForwardButton;
         private C1.Win.C1Ribbon.RibbonButton SurveyStartButton;
         private C1.Win.C1Ribbon.RibbonGroup AutoGroup;
-        private C1.Win.C1Ribbon.RibbonCheckBox SnapToWallsCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox setAPLocationCheckBox;
         private C1.Win.C1Ribbon.RibbonSplitButton ExportSplitButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowMarkersToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowPathsToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowPointsToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowNoiseToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowSignalToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowNamesToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowRssiToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowChannelToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPNameButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPTypeButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPOrientationButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPDirectionButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPPowerButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPClientsButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPChannelButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveAPWTPButton;
         private C1.Win.C1Ribbon.RibbonGroup SnapGroup;
         private C1.Win.C1Ribbon.RibbonButton ThresholdResetButton;
-        private C1.Win.C1Ribbon.RibbonCheckBox LogEnabledCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox showRoguesBox;
         private C1.Win.C1Ribbon.RibbonSplitButton ScanSplitButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowGuidesToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveRogueNameButton;
         private C1.Win.C1Ribbon.RibbonToggleButton liveRogueMacButton;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowRangeToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ScanToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton SurveyPauseToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveRogueSSIDButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveRogueAOUButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton liveRogueLastUpdateButton;
         private C1.Win.C1Ribbon.RibbonGroup ExportGroup;
-        private C1.Win.C1Ribbon.RibbonCheckBox AutoSaveCheck;
+        private C1.Win.C1Ribbon.RibbonCheckBox showAlertZoneBox;
         internal C1.Win.C1Ribbon.RibbonGroup LiveAPChannelGroup;
-        private C1.Win.C1Ribbon.RibbonTab ToolsTab;
+        private C1.Win.C1Ribbon.RibbonTab reportsRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup ReplayGroup;
         private C1.Win.C1Ribbon.RibbonButton ViewReportsButton;
-        private C1.Win.C1Ribbon.RibbonTab SettingsTab;
+        private C1.Win.C1Ribbon.RibbonTab displayRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup SettingsGroup;
-        private C1.Win.C1Ribbon.RibbonComboBox RegulatoryDomainCombo;
-        private C1.Win.C1Ribbon.RibbonComboBox CountryCombo;
-        private C1.Win.C1Ribbon.RibbonComboBox BandCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox contourBox;
+        private C1.Win.C1Ribbon.RibbonComboBox backgroundOpacityBox;
+        private C1.Win.C1Ribbon.RibbonComboBox coverageOpacityBox;
         private C1.Win.C1Ribbon.RibbonGroup ModeGroup;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowGridToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowLabelsToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton frequency24Button;
+        private C1.Win.C1Ribbon.RibbonToggleButton frequency50Button;
         private C1.Win.C1Ribbon.RibbonGroup OverlayGroup;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowHeatmapToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton metricSignalLevelButton;
         private C1.Win.C1Ribbon.RibbonSeparator OverlaySeparator;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowWallsToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowAntennasToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton ShowCoverageToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton LiveScanToggle;
-        private C1.Win.C1Ribbon.RibbonToggleButton FilterInvertToggle;
+        private C1.Win.C1Ribbon.RibbonToggleButton metricDataRateButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton ht40Button;
+        private C1.Win.C1Ribbon.RibbonToggleButton ht20Button;
+        private C1.Win.C1Ribbon.RibbonToggleButton metricLoctionButton;
+        private C1.Win.C1Ribbon.RibbonToggleButton metricChannelCoverageButton;
         private C1.Win.C1Ribbon.RibbonGroup LegendGroup;
-        private C1.Win.C1Ribbon.RibbonGallery LegendGallery;
-        private C1.Win.C1Ribbon.RibbonCheckBox AutoScaleCheck;
-        private C1.Win.C1Ribbon.RibbonComboBox LiveBandCombo;
+        private C1.Win.C1Ribbon.RibbonGallery coverageGradientGallery;
+        private C1.Win.C1Ribbon.RibbonCheckBox absoluteRangeBox;
+        private C1.Win.C1Ribbon.RibbonComboBox cmbBlurFilter;
         private C1.Win.C1Ribbon.RibbonGroup ToolsGroup;
-        private C1.Win.C1Ribbon.RibbonComboBox ToolCombo;
+        private C1.Win.C1Ribbon.RibbonComboBox displayUnitsComboBox;
         private C1.Win.C1Ribbon.RibbonButton ToolApplyButton;
         private C1.Win.C1Ribbon.RibbonButton ToolResetButton;
         private C1.Win.C1Ribbon.RibbonComboBox SignalLevelCombo;
-        private C1.Win.C1Ribbon.RibbonGroup ThresholdGroup;
-        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdEnabledCheck;
-        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdAutoCheck;
-        private C1.Win.C1Ribbon.RibbonCheckBox ThresholdShowCheck;
+        private C1.Win.C1Ribbon.RibbonGroup toolboxDisplayGroup;
+        private C1.Win.C1Ribbon.RibbonCheckBox toolboxDisplayCheckBox1;
+        private C1.Win.C1Ribbon.RibbonCheckBox toolboxDisplayCheckBox2;
+        private C1.Win.C1Ribbon.RibbonCheckBox toolboxDisplayCheckBox3;
         private C1.Win.C1Ribbon.RibbonGroup FilterGroup;
         private C1.Win.C1Ribbon.RibbonCheckBox floatingWindowCheckBox;
         private C1.Win.C1Ribbon.RibbonGroup LiveOptionsGroup;
-        private C1.Win.C1Ribbon.RibbonCheckBox LiveAutoCheck;
-        private C1.Win.C1Ribbon.RibbonTab ReportTab;
+        private C1.Win.C1Ribbon.RibbonCheckBox autoCACCheckBox;
+        private C1.Win.C1Ribbon.RibbonTab debugRibbonTab;
         private C1.Win.C1Ribbon.RibbonGroup ReportGroup;
         private C1.Win.C1Ribbon.RibbonButton PreviewReportButton;
         private C1.Win.C1Ribbon.RibbonButton PrintReportButton;
@@ -2339,11 +2339,11 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonButton ShowProjectButton;
         private C1.Win.C1Ribbon.RibbonButton ShowFloorButton;
         private C1.Win.C1Ribbon.RibbonButton SurveyResetButton;
-        private C1.Win.C1Ribbon.RibbonNumericBox MinRssiBox;
-        private C1.Win.C1Ribbon.RibbonNumericBox MaxRssiBox;
-        private C1.Win.C1Ribbon.RibbonNumericBox MaxSnrBox;
-        private C1.Win.C1Ribbon.RibbonNumericBox NoiseFloorBox;
-        private C1.Win.C1Ribbon.RibbonNumericBox MinSnrBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox propagateFactorNumericBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox peanutFactorNumericBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox peanutRateNumericBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox confidenceThresholdNumericBox;
+        private C1.Win.C1Ribbon.RibbonNumericBox confidenceExponentNumericBox;
         private C1.Win.C1Ribbon.RibbonGroup LoggingGroup;
         private C1.Win.C1Ribbon.RibbonButton ZoomFitButton;
         private C1.Win.C1Ribbon.RibbonButton ScanNowButton;
@@ -2356,18 +2356,18 @@ namespace ZenlaDor
         private C1.Win.C1Ribbon.RibbonButton StopScanButton;
         private C1.Win.C1Command.C1CommandDock LeftDock;
         private C1.Win.C1Command.C1DockingTab DockTabs;
-        private C1.Win.C1Command.C1DockingTabPage FloorPage;
+        private C1.Win.C1Command.C1DockingTabPage projectTab;
         private ProjectWindow projectView;
-        private C1.Win.C1Command.C1DockingTabPage DisplayPage;
+        private C1.Win.C1Command.C1DockingTabPage floorTab;
         private FloorWindow floorView;
-        private C1.Win.C1Command.C1DockingTab SurveyDockTab;
+        private C1.Win.C1Command.C1DockingTab dockingTabLeftBottom;
         private C1.Win.C1Command.C1DockingTabPage propertyTab;
-        private PropertyGridHost.CameraPropertyGrid activeSurvey;
+        private PropertyGridHost.CameraPropertyGrid propertyWindow;
         private C1.Win.C1Command.C1CommandDock BottomDock;
         private C1.Win.C1Command.C1DockingTab SideDockTabs;
         private C1.Win.C1Command.C1DockingTabPage LogPage;
         private LogWindow logView;
-        private C1.Win.C1Command.C1DockingTabPage logPage;
+        private C1.Win.C1Command.C1DockingTabPage rogueTab;
         private RogueWindow rogueView;
         private DisplayPannel displayPanel;
     }

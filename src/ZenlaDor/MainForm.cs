@@ -422,11 +422,11 @@ namespace ZenlaDor
         {
             // Each toggle flips on its own, so buttons that start in mixed states stay mixed
             // rather than all turning on or off.
-            LiveShowToggle.Pressed = !LiveShowToggle.Pressed;
-            LiveLockToggle.Pressed = !LiveLockToggle.Pressed;
-            LiveHideToggle.Pressed = !LiveHideToggle.Pressed;
+            wifiNameButton.Pressed = !wifiNameButton.Pressed;
+            wifiTypeButton.Pressed = !wifiTypeButton.Pressed;
+            wifiOrientationButton.Pressed = !wifiOrientationButton.Pressed;
             DirectionButton.Pressed = !DirectionButton.Pressed;
-            LiveTrackToggle.Pressed = !LiveTrackToggle.Pressed;
+            wifiRadiosButton.Pressed = !wifiRadiosButton.Pressed;
             ChannelButton.Pressed = !ChannelButton.Pressed;
         }
 

@@ -83,7 +83,7 @@ namespace ZenlaDor.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                ((RibbonTab)typeof(MainForm).GetField("ViewTab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Selected = true;
+                ((RibbonTab)typeof(MainForm).GetField("wifiplannerRibbonTab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Selected = true;
                 Assert.Equal(new[] { "1", "6" }, form.WifiAPChannelGroup.Items.OfType<RibbonCheckBox>().Select(c => c.Text));
             }
             finally

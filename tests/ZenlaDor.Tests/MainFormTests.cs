@@ -75,15 +75,15 @@ namespace ZenlaDor.Tests
             WithSite(form =>
             {
                 DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
-                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                Field<RibbonTab>(form, "wifiplannerRibbonTab").Selected = true;
                 Assert.Equal(DisplayPannel.ModeType.WIFIPLANNER, canvas.Mode);
-                Field<RibbonTab>(form, "HomeTab").Selected = true;
+                Field<RibbonTab>(form, "floorplanRibbonTab").Selected = true;
                 Assert.Equal(DisplayPannel.ModeType.FLOORPLAN, canvas.Mode);
 
                 form.zoomTrackBar.Value = 20;
                 Field<EventHandler>(form.zoomTrackBar, "Scroll")(form.zoomTrackBar, EventArgs.Empty);
                 Assert.Equal(5f, canvas.Zoom);
-                typeof(RibbonItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<RibbonButton>(form, "HelpButton"), new object[] { EventArgs.Empty });
+                typeof(RibbonItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<RibbonButton>(form, "autoFitButton"), new object[] { EventArgs.Empty });
                 Assert.True(canvas.Zoom < 5f);
                 Assert.Equal(Math.Max(25, (int)(canvas.Zoom * 100)) + "%", form.zoomTextLabel.Text);
             });
@@ -125,7 +125,7 @@ namespace ZenlaDor.Tests
         {
             WithSite(form =>
             {
-                Field<RibbonTab>(form, "ViewTab").Selected = true;
+                Field<RibbonTab>(form, "wifiplannerRibbonTab").Selected = true;
                 DisplayPannel canvas = Field<DisplayPannel>(form, "displayPanel");
                 ZoomBox box = Field<ZoomBox>(canvas, "zoomBox");
                 Field<ToolStrip>(canvas, "toolStrip").Items["selectButton"].PerformClick();
@@ -160,7 +160,7 @@ namespace ZenlaDor.Tests
             var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root;
             var detach = Task.Run(() =>
             {
-                foreach (string appender in new[] { "statusListener", "logView" })
+                foreach (string appender in new[] { "statusMessage", "logView" })
                     root.RemoveAppender(Field<log4net.Appender.IAppender>(form, appender));
             });
             while (!detach.IsCompleted) Application.DoEvents();
