@@ -100,16 +100,16 @@ namespace ZenlaDor
 
         private void PropConfigForm_Load(object sender, EventArgs e)
         {
-            snrFloorBox.Value = (object)Propagation.CoverageCalculator.MinimumSignal;
-            snrMaxBox.Value = (object)Propagation.CoverageCalculator.DiffractionLossDb;
-            maxReflectBox.Value = (object)Propagation.CoverageCalculator.MaxDepth;
-            rayStepBox.Value = (object)Propagation.CoverageCalculator.AngularStep;
-            inPLCBox.Value = (object)Propagation.CoverageCalculator.PathLossExponent;
-            outPLCBox.Value = (object)Propagation.CoverageCalculator.ReflectionLossDb;
-            pixilateBox.Value = (object)ResultMatrix.PixilateSize;
+            snrFloorBox.Value = Propagation.CoverageCalculator.MinimumSignal;
+            snrMaxBox.Value = Propagation.CoverageCalculator.DiffractionLossDb;
+            maxReflectBox.Value = Propagation.CoverageCalculator.MaxDepth;
+            rayStepBox.Value = Propagation.CoverageCalculator.AngularStep;
+            inPLCBox.Value = Propagation.CoverageCalculator.PathLossExponent;
+            outPLCBox.Value = Propagation.CoverageCalculator.ReflectionLossDb;
+            pixilateBox.Value = ResultMatrix.PixilateSize;
             pixAverageButton.Checked = ResultMatrix.PixilateAverage;
             pixMaxButton.Checked = !ResultMatrix.PixilateAverage;
-            contourBox.Value = (object)ResultMatrix.ContourRange;
+            contourBox.Value = ResultMatrix.ContourRange;
             // snrMaxBox has no ValueChanged handler wired, so maxLabel is only refreshed here;
             // both calls also cover loaded values equal to the defaults, which raise no change
             // event.
@@ -361,18 +361,18 @@ namespace ZenlaDor
             // 
             // propEngineGroupBox
             // 
-            this.propEngineGroupBox.Controls.Add((Control)this.outPLCBox);
-            this.propEngineGroupBox.Controls.Add((Control)label14);
-            this.propEngineGroupBox.Controls.Add((Control)this.snrMaxBox);
-            this.propEngineGroupBox.Controls.Add((Control)label15);
-            this.propEngineGroupBox.Controls.Add((Control)this.rayStepBox);
-            this.propEngineGroupBox.Controls.Add((Control)this.maxReflectBox);
-            this.propEngineGroupBox.Controls.Add((Control)this.snrFloorBox);
-            this.propEngineGroupBox.Controls.Add((Control)label13);
-            this.propEngineGroupBox.Controls.Add((Control)this.inPLCBox);
-            this.propEngineGroupBox.Controls.Add((Control)label17);
-            this.propEngineGroupBox.Controls.Add((Control)label16);
-            this.propEngineGroupBox.Controls.Add((Control)label3);
+            this.propEngineGroupBox.Controls.Add(this.outPLCBox);
+            this.propEngineGroupBox.Controls.Add(label14);
+            this.propEngineGroupBox.Controls.Add(this.snrMaxBox);
+            this.propEngineGroupBox.Controls.Add(label15);
+            this.propEngineGroupBox.Controls.Add(this.rayStepBox);
+            this.propEngineGroupBox.Controls.Add(this.maxReflectBox);
+            this.propEngineGroupBox.Controls.Add(this.snrFloorBox);
+            this.propEngineGroupBox.Controls.Add(label13);
+            this.propEngineGroupBox.Controls.Add(this.inPLCBox);
+            this.propEngineGroupBox.Controls.Add(label17);
+            this.propEngineGroupBox.Controls.Add(label16);
+            this.propEngineGroupBox.Controls.Add(label3);
             this.propEngineGroupBox.Location = new Point(12, 12);
             this.propEngineGroupBox.Name = "groupBox1";
             this.propEngineGroupBox.Size = new Size(195, 196);
@@ -387,7 +387,7 @@ namespace ZenlaDor
             this.outPLCBox.Name = "outPLCBox";
             this.outPLCBox.Size = new Size(63, 18);
             this.outPLCBox.TabIndex = 17;
-            this.outPLCBox.Tag = (object)null;
+            this.outPLCBox.Tag = null;
             // 
             // snrMaxBox
             // 
@@ -396,7 +396,7 @@ namespace ZenlaDor
             this.snrMaxBox.Name = "snrMaxBox";
             this.snrMaxBox.Size = new Size(63, 18);
             this.snrMaxBox.TabIndex = 15;
-            this.snrMaxBox.Tag = (object)null;
+            this.snrMaxBox.Tag = null;
             // 
             // rayStepBox
             // 
@@ -405,7 +405,7 @@ namespace ZenlaDor
             this.rayStepBox.Name = "rayStepBox";
             this.rayStepBox.Size = new Size(63, 18);
             this.rayStepBox.TabIndex = 8;
-            this.rayStepBox.Tag = (object)null;
+            this.rayStepBox.Tag = null;
             // 
             // maxReflectBox
             // 
@@ -414,7 +414,7 @@ namespace ZenlaDor
             this.maxReflectBox.Name = "maxReflectBox";
             this.maxReflectBox.Size = new Size(63, 18);
             this.maxReflectBox.TabIndex = 7;
-            this.maxReflectBox.Tag = (object)null;
+            this.maxReflectBox.Tag = null;
             // 
             // snrFloorBox
             // 
@@ -423,7 +423,7 @@ namespace ZenlaDor
             this.snrFloorBox.Name = "snrFloorBox";
             this.snrFloorBox.Size = new Size(63, 18);
             this.snrFloorBox.TabIndex = 6;
-            this.snrFloorBox.Tag = (object)null;
+            this.snrFloorBox.Tag = null;
             this.snrFloorBox.ValueChanged += new EventHandler(this.floor_Changed);
             // 
             // inPLCBox
@@ -433,27 +433,27 @@ namespace ZenlaDor
             this.inPLCBox.Name = "inPLCBox";
             this.inPLCBox.Size = new Size(63, 18);
             this.inPLCBox.TabIndex = 13;
-            this.inPLCBox.Tag = (object)null;
+            this.inPLCBox.Tag = null;
             // 
             // pixilateBox
             // 
             this.pixilateBox.DataType = typeof(int);
             this.pixilateBox.Location = new Point(61, 24);
             this.pixilateBox.Name = "pixilateBox";
-            this.pixilateBox.PostValidation.Intervals.AddRange(new C1.Win.C1Input.ValueInterval[1] { new C1.Win.C1Input.ValueInterval((object)1, (object)200, true, true) });
+            this.pixilateBox.PostValidation.Intervals.AddRange(new C1.Win.C1Input.ValueInterval[1] { new C1.Win.C1Input.ValueInterval(1, 200, true, true) });
             this.pixilateBox.Size = new Size(63, 18);
             this.pixilateBox.TabIndex = 16;
-            this.pixilateBox.Tag = (object)null;
-            this.pixilateBox.Value = (object)0;
+            this.pixilateBox.Tag = null;
+            this.pixilateBox.Value = 0;
             // 
             // debugBox
             // 
-            this.debugBox.Controls.Add((Control)this.contourBox);
-            this.debugBox.Controls.Add((Control)label18);
-            this.debugBox.Controls.Add((Control)this.pixMaxButton);
-            this.debugBox.Controls.Add((Control)this.pixAverageButton);
-            this.debugBox.Controls.Add((Control)this.pixilateBox);
-            this.debugBox.Controls.Add((Control)label6);
+            this.debugBox.Controls.Add(this.contourBox);
+            this.debugBox.Controls.Add(label18);
+            this.debugBox.Controls.Add(this.pixMaxButton);
+            this.debugBox.Controls.Add(this.pixAverageButton);
+            this.debugBox.Controls.Add(this.pixilateBox);
+            this.debugBox.Controls.Add(label6);
             this.debugBox.Location = new Point(213, 20);
             this.debugBox.Name = "debugBox";
             this.debugBox.Size = new Size(133, 188);
@@ -466,11 +466,11 @@ namespace ZenlaDor
             this.contourBox.DataType = typeof(int);
             this.contourBox.Location = new Point(61, 90);
             this.contourBox.Name = "contourBox";
-            this.contourBox.PostValidation.Intervals.AddRange(new C1.Win.C1Input.ValueInterval[1] { new C1.Win.C1Input.ValueInterval((object)1, (object)50, true, true) });
+            this.contourBox.PostValidation.Intervals.AddRange(new C1.Win.C1Input.ValueInterval[1] { new C1.Win.C1Input.ValueInterval(1, 50, true, true) });
             this.contourBox.Size = new Size(63, 18);
             this.contourBox.TabIndex = 21;
-            this.contourBox.Tag = (object)null;
-            this.contourBox.Value = (object)0;
+            this.contourBox.Tag = null;
+            this.contourBox.Value = 0;
             // 
             // pixMaxButton
             // 
@@ -553,13 +553,13 @@ namespace ZenlaDor
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(586, 350);
-            this.Controls.Add((Control)this.okButton);
-            this.Controls.Add((Control)this.minLabel);
-            this.Controls.Add((Control)this.maxLabel);
-            this.Controls.Add((Control)this.gradientEditor);
-            this.Controls.Add((Control)this.cancelButton);
-            this.Controls.Add((Control)this.debugBox);
-            this.Controls.Add((Control)this.propEngineGroupBox);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.minLabel);
+            this.Controls.Add(this.maxLabel);
+            this.Controls.Add(this.gradientEditor);
+            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.debugBox);
+            this.Controls.Add(this.propEngineGroupBox);
             this.Name = "PropagationConfiguraitonForm";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Propagation Configuraiton";
