@@ -184,7 +184,6 @@ namespace ZenlaDor
         }
         private void RunLiveCoverageEngine(object sender, DoWorkEventArgs e)
         {
-            PDS_RowHolder:;
             ProjectDataSet.RTAccessPointRow rtAccessPoint = null;
             CoverageCalculator propEngine = new CoverageCalculator();
             while (true)
