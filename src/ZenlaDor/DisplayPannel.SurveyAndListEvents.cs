@@ -138,8 +138,7 @@ namespace ZenlaDor
 						currentResult = new ResultMatrix(CallSiteHost.GetCurrentFloorData().width, CallSiteHost.GetCurrentFloorData().height);
 						if ( AppInfo.DisplaySettings.GetDisplayedType() == "Channel Coverage")
 						{
-							CoverageLayer.Image = null;
-							zoomBox.Invalidate();
+							UpdateResultDisplay(null);
 							if (surveyEngine.channelMatrixs != null && surveyEngine.channelMatrixs.Count() != 0)
 							{
 								coverageGrid = currentResult.ComposeRSSI( surveyEngine.channelMatrixs.ToList()

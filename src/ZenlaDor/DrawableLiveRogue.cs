@@ -117,13 +117,13 @@ namespace ZenlaDor
 
             if (show_aou && _aou_radius > 0)
             {
-                // The ellipse uses _aou_radius as its full width and height, centred on the
-                // marker; 40 gives a 40-pixel circle.
-                int _half_width = (int)_aou_radius / 2;
+                // The ellipse is centred on the marker with _aou_radius as its radius; 40 gives
+                // an 80-pixel circle.
+                int _half_width = (int)_aou_radius;
                 int _x2 = _x - _half_width;
                 int _y2 = _y - _half_width;
                 Point absPos = new Point(_x2, _y2);
-                Rectangle rect2 = new Rectangle(absPos, new Size((int)_aou_radius, (int)_aou_radius));
+                Rectangle rect2 = new Rectangle(absPos, new Size(2 * _half_width, 2 * _half_width));
                 // The circle, triangle and label are drawn only when Show() is on, while the
                 // selection ring is drawn regardless.
                 if (AppInfo.DisplaySettings.SelectedLiveShowRogues)

@@ -601,6 +601,11 @@ namespace ZenlaDor
 
             var content = response.Content;
             var cr = JsonConvert.DeserializeObject<ClientResult>(content);
+            if (cr == null)
+            {
+                this.fg.Connected = false;
+                return null;
+            }
 
             List<ClientResult.Client> lc = null;
           
@@ -645,7 +650,7 @@ namespace ZenlaDor
             
             foreach (var rogueLocation in locs)
             {
-                 project.LiveRogue.Where(lr=>lr.bssid != rogueLocation.mac).All(a =>
+                 project.LiveRogue.Where(lr=>!locs.Any(l=>l.mac == lr.bssid)).All(a =>
                  {
                      var rogueLocRow = a;
                      rogueLocRow.is_located = false;
@@ -656,6 +661,7 @@ namespace ZenlaDor
                  {
                  
                      var rogueLocRow = a;
+                     rogueLocRow.is_located = true;
                      rogueLocRow.metric = rogueLocation.metric;
                      rogueLocRow.pair_count = rogueLocation.pc;
                      rogueLocRow.standard_deviation = rogueLocation.stddev;
@@ -683,6 +689,11 @@ namespace ZenlaDor
             var content = response.Content;
             var response2 = client.Execute<rogue_ap>(request);
             var responseLocation = JsonConvert.DeserializeObject<rogue_ap>(content);
+            if (responseLocation == null)
+            {
+                this.fg.Connected = false;
+                return null;
+            }
             List<rogue_ap.Result> rogue_list = null;
           
             

@@ -190,10 +190,11 @@ namespace ZenlaDor
                 }
             }
             var surveySampleList = surveyPointDic.Values.ToList();
+            // With no survey data past the filter there is no map to make.
+            if (surveySampleList.Count == 0) return;
 
-            // First() throws InvalidOperationException when no survey data passes the filter. The
-            // grid uses the dimension_ppm of that first row, and enumerating result again reruns
-            // the whole join chain.
+            // The grid uses the dimension_ppm of the first row, and enumerating result again
+            // reruns the whole join chain.
             var sw = new SurveyEngine( 2048, 2048, result.First().dimension_ppm );
             sw.DoInterpolation( surveySampleList, 20 );
             var bmp = sw.matrix.GenerateImage1( null, null, false );

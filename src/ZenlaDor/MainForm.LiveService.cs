@@ -170,7 +170,7 @@ namespace ZenlaDor
                 if (client.sta_ip == String.Empty || client.sta_ip == null)
                 {
                     AccessPoint.ClientsNo--;
-                    break;
+                    continue;
                 }
                 EnumerableRowCollection<ProjectDataSet.RTAPClientRow> ers = from s in this.projectData.RTAPClient where (s.sta_ip == client.sta_ip) && (s.wtp_id == client.wtp_id) select s;
 

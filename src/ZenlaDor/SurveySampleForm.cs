@@ -194,7 +194,7 @@ namespace ZenlaDor
 
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{			
-			DialogResult = DialogResult.OK;
+			DialogResult = e.Error == null ? DialogResult.OK : DialogResult.Cancel;
 			Close();
 		}
 

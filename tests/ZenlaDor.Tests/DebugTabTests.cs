@@ -71,7 +71,9 @@ namespace ZenlaDor.Tests
                 Assert.NotEqual(0, map.GetPixel(100, 150).A);
                 Assert.NotEqual(0, map.GetPixel(300, 150).A);
                 Assert.Equal(0, map.GetPixel(1800, 1800).A);
-            }); }
+            });
+            // A site with no survey data has no map to make, and the handler leaves the display as it is.
+            RunHandler((p, floor) => { }, "OnGenerateCoverageMapClicked", form => { }); }
             finally { ResultMatrix.PixilateSize = pixel; }
         }
     

@@ -146,6 +146,7 @@ namespace ZenlaDor.Tests
                 while (!poll.IsCompleted) Application.DoEvents();
                 poll.Wait();
 
+                // AP-Lobby's busiest client has no address yet: it is left out, and the clients after it are still synced.
                 var aps = p.RTAccessPoint.Where(a => a.fortigate_id == gate.fortigate_id).OrderBy(a => a.wtp_id).ToList();
                 Assert.Equal(new[] { "AP-Lobby", "AP-Office", "AP-Store" }, aps.Select(a => a.name));
                 Assert.Equal(new[] { 2, 1, 0 }, aps.Select(a => a.ClientsNo));
@@ -169,12 +170,20 @@ namespace ZenlaDor.Tests
             rogue.fortigate_id = aps[0].fortigate_id;
             rogue.bssid = "de:ad:be:ef:00:01";
             p.LiveRogue.AddLiveRogueRow(rogue);
+            // A second target, heard by two of the access points, which the engine is set to accept.
+            var second = p.LiveRogue.NewLiveRogueRow();
+            second.fortigate_id = rogue.fortigate_id;
+            second.bssid = "de:ad:be:ef:00:02";
+            p.LiveRogue.AddLiveRogueRow(second);
+            LiveServiceHelper.LoopbackProcess("json {\"action\":[\"minap\",2]}", "");
 
             lc.AddTarget(rogue);
+            lc.AddTarget(second);
             lc.RssiInput();
-            var loc = lc.GetTargetLocations(p).Single();
+            var loc = lc.GetTargetLocations(p).Single(l => l.mac == rogue.bssid);
 
             Assert.True(rogue.is_tracking);
+            Assert.True(rogue.is_located && second.is_located);
             Assert.Equal(rogue.bssid, loc.mac);
             Assert.Equal(3, loc.pc);
             Assert.InRange(loc.x, 10, 20);
@@ -200,7 +209,7 @@ namespace ZenlaDor.Tests
                 var aps = PlaceAccessPoints(p, out lc, new[] { 100, 100 }, new[] { 500, 100 }, new[] { 300, 400 });
                 var rogue = p.LiveRogue.NewLiveRogueRow();
                 rogue.fortigate_id = aps[0].fortigate_id;
-                rogue.bssid = "de:ad:be:ef:00:01";
+                rogue.bssid = rogue.name = "de:ad:be:ef:00:01";
                 rogue.ssid = "FreeWifi";
                 p.LiveRogue.AddLiveRogueRow(rogue);
                 var zone = (ProjectDataSet.AlertZoneRow)p.AlertZone.NewRow();
@@ -218,11 +227,21 @@ namespace ZenlaDor.Tests
                 form.LiveRefreshLocation(lc, gate, CancellationToken.None);
 
                 Assert.True(rogue.is_located);
+                // Its uncertainty circle has the radius the label reports: 40 px reaches 40 px below the marker.
+                rogue.aou_radius = 40;
+                Settings.Default.live_show_rogue = true;
+                DrawableLiveRogue.show_aou = true;
+                using (var bmp = new Bitmap(400, 300))
+                {
+                    using (var g = Graphics.FromImage(bmp)) rogue.GetDrawableObject().Draw(g);
+                    Assert.Contains(Color.DarkRed.ToArgb(), Enumerable.Range(38, 5).Select(d => bmp.GetPixel(rogue.pos_x - 8, rogue.pos_y - 8 + d).ToArgb()));
+                }
                 Assert.Equal(new[] { "Alert: FreeWifi - de:ad:be:ef:00:01 is in Lobby!!!", "Alert: FreeWifi - de:ad:be:ef:00:01 disappears from Lobby!!!" },
                     mem.GetEvents().Select(e => e.RenderedMessage).Where(m => m.StartsWith("Alert:")));
             }
             finally
             {
+                DrawableLiveRogue.show_aou = false;
                 log.Root.RemoveAppender(mem);
                 log.Configured = configured;
                 MainFormTests.Shut(form);

@@ -25,13 +25,17 @@ namespace ZenlaDor.Tests
             try
             {
                 var form = new SurveySampleForm();
-                form.ShowDialog();
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
                 var found = form.found_ap_list.Values.Cast<WlanAP>().ToList();
                 Assert.Equal(2, found.Count);
                 var lab = found.Single(ap => ap.ssid == "lab");
                 Assert.InRange(lab.rssi, -69, -51);
                 Assert.Equal(6u, lab.Channel);
                 Assert.Equal(36u, found.Single(ap => ap.ssid == "guest").Channel);
+
+                // A scan the adapter can't complete cancels the sample rather than keeping it empty.
+                File.WriteAllText(file, "lab,00:11:22:33:44:55,,2437\n");
+                Assert.Equal(DialogResult.Cancel, new SurveySampleForm().ShowDialog());
             }
             finally
             {
